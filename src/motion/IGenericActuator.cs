@@ -11,11 +11,11 @@ namespace motion {
 
 			global::motion.actuators.IGenericActuator ease(global::motion.easing.IEasing easing);
 
-			global::motion.actuators.IGenericActuator onComplete(object handler, global::Array parameters);
+			global::motion.actuators.IGenericActuator onComplete(object handler, object parameters);
 
 			global::motion.actuators.IGenericActuator onRepeat(object handler, global::Array parameters);
 
-			global::motion.actuators.IGenericActuator onUpdate(object handler, global::Array parameters);
+			global::motion.actuators.IGenericActuator onUpdate(object handler, object parameters);
 
 			global::motion.actuators.IGenericActuator reflect(global::haxe.lang.Null<bool> @value);
 

@@ -19,8 +19,8 @@ namespace com.fennono.utils {
 		/// disk and _url only selects which text to parse.
 		/// </summary>
 		static SettingsLoader() {
-			_sounds_cfg = Resources.sounds;
-			_values_cfg = Resources.values;
+			_sounds_cfg = global::com.fennono.games.spaceblocks.Resources.sounds;
+			_values_cfg = global::com.fennono.games.spaceblocks.Resources.values;
 		}
 
 

@@ -167,7 +167,7 @@ namespace com.fennono.games.spaceblocks{
 			if (( ( (loadSavedGame1) && (global::com.fennono.games.spaceblocks.managers.SaveManager.hasSave()) ) && (global::com.fennono.games.spaceblocks.managers.SaveManager.load()) )) {
 			}
 			else {
-				this.build.reset(default(global::haxe.lang.Null<bool>));
+				this.build.reset(default(global::com.fennono.games.spaceblocks.grid.Station));
 				string station = default(string);
 				// Chooses the station layout by mode: 1 is "map_plus", 2 is "map_zen", and
 				// anything else is "map".
@@ -194,7 +194,7 @@ namespace com.fennono.games.spaceblocks{
 					
 				}
 				global::com.fennono.games.spaceblocks.managers.GridManager.createStation(this.build.station, station);
-				this.enemies.reset(default(global::haxe.lang.Null<double>));
+				this.enemies.reset(default(object));
 			}
 			// Tutorial, missions, camera, input and the station render are reset on both paths, so
 			// a loaded game and a new game start from the same view state.
@@ -247,7 +247,7 @@ namespace com.fennono.games.spaceblocks{
 			// _delta.
 			if ( ! (this.build.station.get_alive()) ) {
 				this.timestep.gameSpeed = ((double) (0) );
-				this.build.set_selected(default(global::com.fennono.games.spaceblocks.Room));
+				this.build.set_selected(default(global::com.fennono.games.spaceblocks.grid.Room));
 				this.build.hideRoom();
 				this.render.rotation += ( this.timestep._delta * ( (double) (0.1) ) );
 			}

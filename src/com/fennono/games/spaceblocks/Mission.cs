@@ -87,7 +87,7 @@ namespace com.fennono.games.spaceblocks{
 		public virtual void setCompletedPreviously() {
 			// Logs the mission type before setting the flag. The trailing object carries the
 			// method, class and file names plus a line number for the log output.
-			global::haxe.Log.trace.__hx_invoke2_o(default(double), "mission: " + global::Std.@string(((object) (this.type) )) + " set as completed ", default(double), new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"setCompletedPreviously", "com.fennono.games.spaceblocks.Mission", "Mission.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{30})));
+			global::haxe.Log.trace.__hx_invoke2_o(default(double), default(double), "mission: " + global::Std.@string(((object) (this.type) )) + " set as completed ", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"setCompletedPreviously", "com.fennono.games.spaceblocks.Mission", "Mission.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{30})));
 			this.completedPreviously = true;
 		}
 		

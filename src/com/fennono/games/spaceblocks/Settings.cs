@@ -2,7 +2,6 @@ using System;
 using com.fennono.games.spaceblocks.grid;
 using com.fennono.games.spaceblocks.tasks;
 using haxe.lang;
-using haxe.root;
 
 namespace com.fennono.games.spaceblocks{
 	/// <summary>
@@ -1126,7 +1125,7 @@ namespace com.fennono.games.spaceblocks{
 						// where r is in [0, 1). The result is in the range 0 to 16777214, and it
 						// differs on every call, so an unmapped cell will flicker if redrawn each
 						// frame.
-						return ((int) (global::System.Math.Floor((double)((global::haxe.root.Math.rand.NextDouble() * 1.6777215E7)))));
+						return ((int) (global::System.Math.Floor((double)((global::Math.rand.NextDouble() * 1.6777215E7)))));
 					}
 					
 				}
@@ -1242,7 +1241,7 @@ namespace com.fennono.games.spaceblocks{
 		/// <summary>
 		/// Runtime hook for reflective creation. The argument array is ignored.
 		/// </summary>
-		public static new object __hx_create(global::haxe.root.Array arr)
+		public static new object __hx_create(global::Array arr)
 		{
 			return new global::com.fennono.games.spaceblocks.Settings();
 		}

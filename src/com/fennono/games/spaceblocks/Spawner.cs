@@ -9,7 +9,7 @@ namespace com.fennono.games.spaceblocks
 	/// Holds pending spawns, each with its own countdown, and releases them against the station as
 	/// update is called with elapsed time.
 	/// </summary>
-	public class Spawner : global::Serializable
+	public class Spawner : global::com.fennono.games.spaceblocks.Serializable
 	{
 		/// <summary>
 		/// Bare construction path for the runtime and deserializer; fields stay unset until
@@ -61,7 +61,7 @@ namespace com.fennono.games.spaceblocks
 		/// </summary>
 		public virtual void spawnMinionWithOffset(global::com.fennono.games.spaceblocks.grid.Cell cell, double delay, double offsetX, double offsetY)
 		{
-			this.queue.push(new global::com.fennono.games.spaceblocks._Spawner.SpawnItem(((double) (delay) ), ((global::MinionType) (global::MinionType.normal) ), ((global::Resource) (global::Resource._null) ), default(global::com.fennono.games.spaceblocks.grid.Room), cell, new global::haxe.lang.Null<double>(offsetX, true), new global::haxe.lang.Null<double>(offsetY, true)));
+			this.queue.push(new global::com.fennono.games.spaceblocks._Spawner.SpawnItem(((double) (delay) ), ((global::com.fennono.games.spaceblocks.MinionType) (global::com.fennono.games.spaceblocks.MinionType.normal) ), ((global::com.fennono.games.spaceblocks.Resource) (global::com.fennono.games.spaceblocks.Resource._null) ), default(global::com.fennono.games.spaceblocks.grid.Room), cell, new global::haxe.lang.Null<double>(offsetX, true), new global::haxe.lang.Null<double>(offsetY, true)));
 		}
 		
 		
@@ -80,7 +80,7 @@ namespace com.fennono.games.spaceblocks
 		/// </summary>
 		public virtual void spawnInstabuilder(global::com.fennono.games.spaceblocks.grid.Cell cell, double delay)
 		{
-			this.queue.push(new global::com.fennono.games.spaceblocks._Spawner.SpawnItem(((double) (delay) ), ((global::MinionType) (global::MinionType.instabuilder) ), ((global::Resource) (global::Resource._null) ), default(global::com.fennono.games.spaceblocks.grid.Room), cell, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>)));
+			this.queue.push(new global::com.fennono.games.spaceblocks._Spawner.SpawnItem(((double) (delay) ), ((global::com.fennono.games.spaceblocks.MinionType) (global::com.fennono.games.spaceblocks.MinionType.instabuilder) ), ((global::com.fennono.games.spaceblocks.Resource) (global::com.fennono.games.spaceblocks.Resource._null) ), default(global::com.fennono.games.spaceblocks.grid.Room), cell, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>)));
 		}
 		
 		
@@ -88,9 +88,9 @@ namespace com.fennono.games.spaceblocks
 		/// Minion type none sends the item to the resource branch of spawn; the room receives the
 		/// drop and the cell stays unset.
 		/// </summary>
-		public virtual void spawnResource(global::com.fennono.games.spaceblocks.grid.Room room, global::Resource type, double delay)
+		public virtual void spawnResource(global::com.fennono.games.spaceblocks.grid.Room room, global::com.fennono.games.spaceblocks.Resource type, double delay)
 		{
-			this.queue.push(new global::com.fennono.games.spaceblocks._Spawner.SpawnItem(((double) (delay) ), ((global::MinionType) (global::MinionType.none) ), type, room, default(global::com.fennono.games.spaceblocks.grid.Cell), default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>)));
+			this.queue.push(new global::com.fennono.games.spaceblocks._Spawner.SpawnItem(((double) (delay) ), ((global::com.fennono.games.spaceblocks.MinionType) (global::com.fennono.games.spaceblocks.MinionType.none) ), type, room, default(global::com.fennono.games.spaceblocks.grid.Cell), default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>)));
 		}
 		
 		
@@ -130,12 +130,12 @@ namespace com.fennono.games.spaceblocks
 			this.queue.@remove(((object) (item) ));
 			// Any minion type other than none takes this branch, so resource is not looked at
 			// here.
-			if (((item.minion != default(global::MinionType)) && (!(global::Type.enumEq(((global::System.Enum) (item.minion) ), global::MinionType.none))))) {
+			if (((item.minion != default(global::com.fennono.games.spaceblocks.MinionType)) && (!(global::Type.enumEq(((global::System.Enum) (item.minion) ), global::com.fennono.games.spaceblocks.MinionType.none))))) {
 				global::com.fennono.games.spaceblocks.actors.Minion minion = default(global::com.fennono.games.spaceblocks.actors.Minion);
-				if (global::Type.enumEq(((global::System.Enum) (item.minion) ), global::MinionType.normal)) {
+				if (global::Type.enumEq(((global::System.Enum) (item.minion) ), global::com.fennono.games.spaceblocks.MinionType.normal)) {
 					minion = new global::com.fennono.games.spaceblocks.actors.Minion(this.station, item.cell);
 				}
-				else if (global::Type.enumEq(((global::System.Enum) (item.minion) ), ((global::System.Enum) (global::MinionType.instabuilder) ))) {
+				else if (global::Type.enumEq(((global::System.Enum) (item.minion) ), ((global::System.Enum) (global::com.fennono.games.spaceblocks.MinionType.instabuilder) ))) {
 					minion = new global::com.fennono.games.spaceblocks.actors.InstaBuilder(this.station, item.cell);
 				}
 				else {
@@ -149,12 +149,12 @@ namespace com.fennono.games.spaceblocks
 				}
 				this.station.addMinion(minion);
 			}
-			else if (!(item.resource == global::Resource._null))
+			else if (!(item.resource == global::com.fennono.games.spaceblocks.Resource._null))
 			{
 				// One unit per item; several units mean queuing several items.
 				item.room.inventory.add(item.resource, new global::haxe.lang.Null<int>(1, true));
 				// The drop sound plays at the room's average center in grid coordinates.
-				global::com.fennono.games.spaceblocks.managers.SoundManager.playAtGridPos(((global::Sfx) (global::Sfx.minion_resource_drop) ), ((double) (item.room.avgCenterX) ), ((double) (item.room.avgCenterY) ));
+				global::com.fennono.games.spaceblocks.managers.SoundManager.playAtGridPos(((global::com.fennono.games.spaceblocks.Sfx) (global::com.fennono.games.spaceblocks.Sfx.minion_resource_drop) ), ((double) (item.room.avgCenterX) ), ((double) (item.room.avgCenterY) ));
 			}
 		}
 		
@@ -166,7 +166,7 @@ namespace com.fennono.games.spaceblocks
 		public override object _serialize()
 		{
 			object _this = this.station.serialize();
-			global::Array _this1 = global::Serializer.serializeList(this.queue);
+			global::Array _this1 = global::com.fennono.games.spaceblocks.Serializer.serializeList(this.queue);
 			return new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{((int) (912606836) ), ((int) (1575652753) )}), new global::Array<object>(new object[]{_this, _this1}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 		}
 		
@@ -177,9 +177,9 @@ namespace com.fennono.games.spaceblocks
 		/// </summary>
 		public override void deserialize(object data)
 		{
-			this.station = ((global::com.fennono.games.spaceblocks.grid.Station) (global::Deserializer.fetch(((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "station", ((int) (912606836) ), true))) ))) );
+			this.station = ((global::com.fennono.games.spaceblocks.grid.Station) (global::com.fennono.games.spaceblocks.Deserializer.fetch(((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "station", ((int) (912606836) ), true))) ))) );
 			this.queue = new global::Array<object>(new object[]{});
-			global::Deserializer.deserializeList(this.queue, ((global::Array) (global::haxe.lang.Runtime.getField(data, "queue", ((int) (1575652753) ), true)) ));
+			global::com.fennono.games.spaceblocks.Deserializer.deserializeList(this.queue, ((global::Array) (global::haxe.lang.Runtime.getField(data, "queue", ((int) (1575652753) ), true)) ));
 		}
 		
 		
@@ -324,7 +324,7 @@ namespace com.fennono.games.spaceblocks
 				
 				case 1613359657:
 				{
-					this.spawnResource(((global::com.fennono.games.spaceblocks.grid.Room) (dynargs[0]) ), ((global::Resource) (dynargs[1]) ), ((double) (global::haxe.lang.Runtime.toDouble(dynargs[2])) ));
+					this.spawnResource(((global::com.fennono.games.spaceblocks.grid.Room) (dynargs[0]) ), ((global::com.fennono.games.spaceblocks.Resource) (dynargs[1]) ), ((double) (global::haxe.lang.Runtime.toDouble(dynargs[2])) ));
 					break;
 				}
 				
@@ -382,14 +382,14 @@ namespace com.fennono.games.spaceblocks._Spawner
 	/// One pending spawn: a countdown plus either a minion type and cell or a resource and room,
 	/// and an optional minion offset.
 	/// </summary>
-	public class SpawnItem : global::Serializable
+	public class SpawnItem : global::com.fennono.games.spaceblocks.Serializable
 	{
 		public SpawnItem(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY)
 		{
 		}
 		
 		
-		public SpawnItem(double delay, global::MinionType minion, global::Resource resource, global::com.fennono.games.spaceblocks.grid.Room room, global::com.fennono.games.spaceblocks.grid.Cell cell, global::haxe.lang.Null<double> offsetX, global::haxe.lang.Null<double> offsetY)
+		public SpawnItem(double delay, global::com.fennono.games.spaceblocks.MinionType minion, global::com.fennono.games.spaceblocks.Resource resource, global::com.fennono.games.spaceblocks.grid.Room room, global::com.fennono.games.spaceblocks.grid.Cell cell, global::haxe.lang.Null<double> offsetX, global::haxe.lang.Null<double> offsetY)
 		{
 			global::com.fennono.games.spaceblocks._Spawner.SpawnItem.__hx_ctor_com_fennono_games_spaceblocks__Spawner_SpawnItem(this, delay, minion, resource, room, cell, offsetX, offsetY);
 		}
@@ -399,7 +399,7 @@ namespace com.fennono.games.spaceblocks._Spawner
 		/// Missing offsets become 0, so offsetX and offsetY are always plain doubles after
 		/// construction and spawn can compare them with zero.
 		/// </summary>
-		public static void __hx_ctor_com_fennono_games_spaceblocks__Spawner_SpawnItem(global::com.fennono.games.spaceblocks._Spawner.SpawnItem __temp_me43, double delay, global::MinionType minion, global::Resource resource, global::com.fennono.games.spaceblocks.grid.Room room, global::com.fennono.games.spaceblocks.grid.Cell cell, global::haxe.lang.Null<double> offsetX, global::haxe.lang.Null<double> offsetY)
+		public static void __hx_ctor_com_fennono_games_spaceblocks__Spawner_SpawnItem(global::com.fennono.games.spaceblocks._Spawner.SpawnItem __temp_me43, double delay, global::com.fennono.games.spaceblocks.MinionType minion, global::com.fennono.games.spaceblocks.Resource resource, global::com.fennono.games.spaceblocks.grid.Room room, global::com.fennono.games.spaceblocks.grid.Cell cell, global::haxe.lang.Null<double> offsetX, global::haxe.lang.Null<double> offsetY)
 		{
 			double offsetX1 = default(double);
 			double offsetY1 = default(double);
@@ -440,15 +440,15 @@ namespace com.fennono.games.spaceblocks._Spawner
 		
 		public static new object __hx_create(global::Array arr)
 		{
-			return new global::com.fennono.games.spaceblocks._Spawner.SpawnItem(((double) (global::haxe.lang.Runtime.toDouble(arr[0])) ), ((global::MinionType) (arr[1]) ), ((global::Resource) (arr[2]) ), ((global::com.fennono.games.spaceblocks.grid.Room) (arr[3]) ), ((global::com.fennono.games.spaceblocks.grid.Cell) (arr[4]) ), global::haxe.lang.Null<object>.ofDynamic<double>(arr[5]), global::haxe.lang.Null<object>.ofDynamic<double>(arr[6]));
+			return new global::com.fennono.games.spaceblocks._Spawner.SpawnItem(((double) (global::haxe.lang.Runtime.toDouble(arr[0])) ), ((global::com.fennono.games.spaceblocks.MinionType) (arr[1]) ), ((global::com.fennono.games.spaceblocks.Resource) (arr[2]) ), ((global::com.fennono.games.spaceblocks.grid.Room) (arr[3]) ), ((global::com.fennono.games.spaceblocks.grid.Cell) (arr[4]) ), global::haxe.lang.Null<object>.ofDynamic<double>(arr[5]), global::haxe.lang.Null<object>.ofDynamic<double>(arr[6]));
 		}
 		
 		
 		public double delay;
 		
-		public global::MinionType minion;
+		public global::com.fennono.games.spaceblocks.MinionType minion;
 		
-		public global::Resource resource;
+		public global::com.fennono.games.spaceblocks.Resource resource;
 		
 		public global::com.fennono.games.spaceblocks.grid.Cell cell;
 		
@@ -465,9 +465,9 @@ namespace com.fennono.games.spaceblocks._Spawner
 		public override object _serialize()
 		{
 			global::System.Enum _this = ((global::System.Enum) (this.minion) );
-			int _this1 = global::Serializer.serializeEnum(((global::System.Enum) (_this) ));
+			int _this1 = global::com.fennono.games.spaceblocks.Serializer.serializeEnum(((global::System.Enum) (_this) ));
 			global::System.Enum _this2 = ((global::System.Enum) (this.resource) );
-			int _this3 = global::Serializer.serializeEnum(((global::System.Enum) (_this2) ));
+			int _this3 = global::com.fennono.games.spaceblocks.Serializer.serializeEnum(((global::System.Enum) (_this2) ));
 			int _this4;
 			if (((this.cell) == default(global::com.fennono.games.spaceblocks.grid.Cell)))
 			{
@@ -504,10 +504,10 @@ namespace com.fennono.games.spaceblocks._Spawner
 			// delay is restored with whatever time was left at save time, so the countdown goes on
 			// from there after load.
 			this.delay = ((double) (global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(data, "delay", ((int) (1462163331) ), true))) );
-			this.minion = ((global::MinionType) (global::Deserializer.getEnum(((global::System.Type) (typeof(global::MinionType)) ), ((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "minion", ((int) (1392427894) ), true))) ))) );
-			this.resource = ((global::Resource) (global::Deserializer.getEnum(((global::System.Type) (typeof(global::Resource)) ), ((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "resource", ((int) (312499406) ), true))) ))) );
-			this.cell = ((global::com.fennono.games.spaceblocks.grid.Cell) (global::Deserializer.fetch(((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "cell", ((int) (1102913954) ), true))) ))) );
-			this.room = ((global::com.fennono.games.spaceblocks.grid.Room) (global::Deserializer.fetch(((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "room", ((int) (1269755419) ), true))) ))) );
+			this.minion = ((global::com.fennono.games.spaceblocks.MinionType) (global::com.fennono.games.spaceblocks.Deserializer.getEnum(((global::System.Type) (typeof(global::com.fennono.games.spaceblocks.MinionType)) ), ((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "minion", ((int) (1392427894) ), true))) ))) );
+			this.resource = ((global::com.fennono.games.spaceblocks.Resource) (global::com.fennono.games.spaceblocks.Deserializer.getEnum(((global::System.Type) (typeof(global::com.fennono.games.spaceblocks.Resource)) ), ((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "resource", ((int) (312499406) ), true))) ))) );
+			this.cell = ((global::com.fennono.games.spaceblocks.grid.Cell) (global::com.fennono.games.spaceblocks.Deserializer.fetch(((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "cell", ((int) (1102913954) ), true))) ))) );
+			this.room = ((global::com.fennono.games.spaceblocks.grid.Room) (global::com.fennono.games.spaceblocks.Deserializer.fetch(((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "room", ((int) (1269755419) ), true))) ))) );
 			this.offsetX = ((double) (global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(data, "offsetX", ((int) (1466239333) ), true))) );
 			this.offsetY = ((double) (global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(data, "offsetY", ((int) (1466239334) ), true))) );
 		}
@@ -557,7 +557,7 @@ namespace com.fennono.games.spaceblocks._Spawner
 			{
 				case 312499406:
 				{
-					this.resource = ((global::Resource) (value) );
+					this.resource = ((global::com.fennono.games.spaceblocks.Resource) (value) );
 					return ((object) (value) );
 				}
 				
@@ -578,7 +578,7 @@ namespace com.fennono.games.spaceblocks._Spawner
 				
 				case 1392427894:
 				{
-					this.minion = ((global::MinionType) (value) );
+					this.minion = ((global::com.fennono.games.spaceblocks.MinionType) (value) );
 					return ((object) (value) );
 				}
 				

@@ -6,7 +6,7 @@ namespace com.fennono.games.spaceblocks.actors
 	/// Base game object with position, health and a damage marker, saved through _serialize and
 	/// deserialize.
 	/// </summary>
-	public class Actor : global::Serializable
+	public class Actor : global::com.fennono.games.spaceblocks.Serializable
 	{
 		public Actor(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY)
 		{

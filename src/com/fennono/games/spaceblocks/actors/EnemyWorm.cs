@@ -92,11 +92,11 @@ namespace com.fennono.games.spaceblocks.actors {
 				double noseX = this.verts[noseXIndex];
 				// Each coordinate moves by a random offset in [-GLITCH_AMOUNT/2, GLITCH_AMOUNT/2)
 				// times wasDamaged. With wasDamaged 1 that is up to ±5 pixels.
-				double glitchedNoseX = ( noseX + ( ( ( (( global::com.fennono.games.spaceblocks.actors.Math.rand.NextDouble() - 0.5 )) * global::com.fennono.games.spaceblocks.actors.EnemyWorm.GLITCH_AMOUNT ) ) * this.wasDamaged ) );
+				double glitchedNoseX = ( noseX + ( ( ( (( global::Math.rand.NextDouble() - 0.5 )) * global::com.fennono.games.spaceblocks.actors.EnemyWorm.GLITCH_AMOUNT ) ) * this.wasDamaged ) );
 				this.verts[noseXIndex] = ((double) (glitchedNoseX) );
 				int noseYIndex = 1;
 				double noseY = this.verts[noseYIndex];
-				double glitchedNoseY = ( noseY + ( ( ( (( global::com.fennono.games.spaceblocks.actors.Math.rand.NextDouble() - 0.5 )) * global::com.fennono.games.spaceblocks.actors.EnemyWorm.GLITCH_AMOUNT ) ) * this.wasDamaged ) );
+				double glitchedNoseY = ( noseY + ( ( ( (( global::Math.rand.NextDouble() - 0.5 )) * global::com.fennono.games.spaceblocks.actors.EnemyWorm.GLITCH_AMOUNT ) ) * this.wasDamaged ) );
 				this.verts[noseYIndex] = ((double) (glitchedNoseY) );
 			}
 			double halfWidth = 0;
@@ -124,19 +124,19 @@ namespace com.fennono.games.spaceblocks.actors {
 				if ((this.wasDamaged > 0)) {
 					int leftXIndex = ( ( index * 4 ) + 2 );
 					double leftX = this.verts[leftXIndex];
-					double glitchedLeftX = ( leftX + ( ( ( (( global::com.fennono.games.spaceblocks.actors.Math.rand.NextDouble() - 0.5 )) * global::com.fennono.games.spaceblocks.actors.EnemyWorm.GLITCH_AMOUNT ) ) * this.wasDamaged ) );
+					double glitchedLeftX = ( leftX + ( ( ( (( global::Math.rand.NextDouble() - 0.5 )) * global::com.fennono.games.spaceblocks.actors.EnemyWorm.GLITCH_AMOUNT ) ) * this.wasDamaged ) );
 					this.verts[leftXIndex] = ((double) (glitchedLeftX) );
 					int leftYIndex = ( ( ( index * 4 ) + 2 ) + 1 );
 					double leftY = this.verts[leftYIndex];
-					double glitchedLeftY = ( leftY + ( ( ( (( global::com.fennono.games.spaceblocks.actors.Math.rand.NextDouble() - 0.5 )) * global::com.fennono.games.spaceblocks.actors.EnemyWorm.GLITCH_AMOUNT ) ) * this.wasDamaged ) );
+					double glitchedLeftY = ( leftY + ( ( ( (( global::Math.rand.NextDouble() - 0.5 )) * global::com.fennono.games.spaceblocks.actors.EnemyWorm.GLITCH_AMOUNT ) ) * this.wasDamaged ) );
 					this.verts[leftYIndex] = ((double) (glitchedLeftY) );
 					int rightXIndex = ( ( ( index * 4 ) + 2 ) + 2 );
 					double rightX = this.verts[rightXIndex];
-					double glitchedRightX = ( rightX + ( ( ( (( global::com.fennono.games.spaceblocks.actors.Math.rand.NextDouble() - 0.5 )) * global::com.fennono.games.spaceblocks.actors.EnemyWorm.GLITCH_AMOUNT ) ) * this.wasDamaged ) );
+					double glitchedRightX = ( rightX + ( ( ( (( global::Math.rand.NextDouble() - 0.5 )) * global::com.fennono.games.spaceblocks.actors.EnemyWorm.GLITCH_AMOUNT ) ) * this.wasDamaged ) );
 					this.verts[rightXIndex] = ((double) (glitchedRightX) );
 					int rightYIndex = ( ( ( ( index * 4 ) + 2 ) + 2 ) + 1 );
 					double rightY = this.verts[rightYIndex];
-					double glitchedRightY = ( rightY + ( ( ( (( global::com.fennono.games.spaceblocks.actors.Math.rand.NextDouble() - 0.5 )) * global::com.fennono.games.spaceblocks.actors.EnemyWorm.GLITCH_AMOUNT ) ) * this.wasDamaged ) );
+					double glitchedRightY = ( rightY + ( ( ( (( global::Math.rand.NextDouble() - 0.5 )) * global::com.fennono.games.spaceblocks.actors.EnemyWorm.GLITCH_AMOUNT ) ) * this.wasDamaged ) );
 					this.verts[rightYIndex] = ((double) (glitchedRightY) );
 				}
 				index--;

@@ -59,7 +59,7 @@ namespace com.fennono.games.spaceblocks.actors {
 		/// <summary>
 		/// Left empty, so this worker never takes resources from an inventory.
 		/// </summary>
-		public override void pickUp(global::com.fennono.games.spaceblocks.actors.Resource type, global::com.fennono.games.spaceblocks.actors.Inventory sourceInventory) {
+		public override void pickUp(global::com.fennono.games.spaceblocks.Resource type, global::com.fennono.games.spaceblocks.Inventory sourceInventory) {
 			unchecked {
 				#line 15 "InstaBuilder.hx"
 				{
@@ -86,7 +86,7 @@ namespace com.fennono.games.spaceblocks.actors {
 		public override void playDeathSound() {
 			unchecked {
 				#line 21 "InstaBuilder.hx"
-				global::com.fennono.games.spaceblocks.managers.SoundManager.playPositional(global::com.fennono.games.spaceblocks.actors.Sfx.instabuilder_die, this);
+				global::com.fennono.games.spaceblocks.managers.SoundManager.playPositional(global::com.fennono.games.spaceblocks.Sfx.instabuilder_die, this);
 			}
 			#line default
 		}
@@ -95,7 +95,7 @@ namespace com.fennono.games.spaceblocks.actors {
 		public override void playSpawnSound() {
 			unchecked {
 				#line 24 "InstaBuilder.hx"
-				global::com.fennono.games.spaceblocks.managers.SoundManager.playPositional(global::com.fennono.games.spaceblocks.actors.Sfx.instabuilder_spawn, this);
+				global::com.fennono.games.spaceblocks.managers.SoundManager.playPositional(global::com.fennono.games.spaceblocks.Sfx.instabuilder_spawn, this);
 			}
 			#line default
 		}

@@ -39,7 +39,7 @@ namespace com.fennono.games.spaceblocks.actors {
 				#line 35 "Minion.hx"
 				__temp_me56.currentCell = cell;
 				#line 36 "Minion.hx"
-				__temp_me56.carrying = global::com.fennono.games.spaceblocks.actors.Resource.empty;
+				__temp_me56.carrying = global::com.fennono.games.spaceblocks.Resource.empty;
 				#line 37 "Minion.hx"
 				__temp_me56._progress = 0.0;
 				#line 38 "Minion.hx"
@@ -47,20 +47,20 @@ namespace com.fennono.games.spaceblocks.actors {
 				#line 39 "Minion.hx"
 				// Offsets fall in [-0.15, 0.15) so workers on the same cell don't draw on top of
 				// each other.
-				__temp_me56._offsetX = ( global::com.fennono.games.spaceblocks.Math.rand.NextDouble() * 0.3 - 0.15 );
+				__temp_me56._offsetX = ( global::Math.rand.NextDouble() * 0.3 - 0.15 );
 				#line 40 "Minion.hx"
-				__temp_me56._offsetY = ( global::com.fennono.games.spaceblocks.Math.rand.NextDouble() * 0.3 - 0.15 );
+				__temp_me56._offsetY = ( global::Math.rand.NextDouble() * 0.3 - 0.15 );
 				#line 41 "Minion.hx"
 				__temp_me56.resetBoostCooldown(default(global::haxe.lang.Null<bool>));
 				#line 43 "Minion.hx"
 				// Per-worker speed factor in [0.9, 1.1), e.g. a roll of 0.5 gives 1.0.
-				__temp_me56._speed = ( 0.9 + ( global::com.fennono.games.spaceblocks.Math.rand.NextDouble() * 0.1 * 2.0 ) );
+				__temp_me56._speed = ( 0.9 + ( global::Math.rand.NextDouble() * 0.1 * 2.0 ) );
 				#line 46 "Minion.hx"
 				__temp_me56.task = new global::com.fennono.games.spaceblocks.tasks.IdleTask(((global::com.fennono.games.spaceblocks.actors.Minion) (__temp_me56) ), station);
 				#line 47 "Minion.hx"
 				// reset runs last so the worker is placed at cell with its offset and the new
 				// IdleTask gets a first recalculate.
-				__temp_me56.shooter = new global::com.fennono.games.spaceblocks.actors.Shooter(((double) (0.2) ), ((double) (0.2) ), ((double) (0.1) ), ((double) (0.5) ), ((double) (global::com.fennono.games.spaceblocks.Settings.WEAPON_RANGE) ), ((global::com.fennono.games.spaceblocks.actors.Sfx) (global::com.fennono.games.spaceblocks.actors.Sfx.minion_fire) ));
+				__temp_me56.shooter = new global::com.fennono.games.spaceblocks.actors.Shooter(((double) (0.2) ), ((double) (0.2) ), ((double) (0.1) ), ((double) (0.5) ), ((double) (global::com.fennono.games.spaceblocks.Settings.WEAPON_RANGE) ), ((global::com.fennono.games.spaceblocks.Sfx) (global::com.fennono.games.spaceblocks.Sfx.minion_fire) ));
 				#line 49 "Minion.hx"
 				__temp_me56.reset(cell);
 			}
@@ -151,7 +151,7 @@ namespace com.fennono.games.spaceblocks.actors {
 							#line 83 "Minion.hx"
 							this.resetBoostCooldown(new global::haxe.lang.Null<bool>(true, true));
 							#line 84 "Minion.hx"
-							global::com.fennono.games.spaceblocks.managers.SoundManager.playPositional(global::com.fennono.games.spaceblocks.actors.Sfx.minion_boost, this);
+							global::com.fennono.games.spaceblocks.managers.SoundManager.playPositional(global::com.fennono.games.spaceblocks.Sfx.minion_boost, this);
 						}
 						#line 88 "Minion.hx"
 						// _boost falls from 1 toward 0 at MINION_BOOST_FALLOFF per unit delta; the
@@ -223,7 +223,7 @@ namespace com.fennono.games.spaceblocks.actors {
 				#line 115 "Minion.hx"
 				a = ( ( ! (global::haxe.lang.Runtime.eq(d, b.toDynamic())) ) && giveBoost.value );
 				#line 117 "Minion.hx"
-				this._boostCooldown = ( global::com.fennono.games.spaceblocks.Settings.MINION_BOOST_COOLDOWN_MIN + ( global::com.fennono.games.spaceblocks.Math.rand.NextDouble() * ( global::com.fennono.games.spaceblocks.Settings.MINION_BOOST_COOLDOWN_MAX - global::com.fennono.games.spaceblocks.Settings.MINION_BOOST_COOLDOWN_MIN ) ) );
+				this._boostCooldown = ( global::com.fennono.games.spaceblocks.Settings.MINION_BOOST_COOLDOWN_MIN + ( global::Math.rand.NextDouble() * ( global::com.fennono.games.spaceblocks.Settings.MINION_BOOST_COOLDOWN_MAX - global::com.fennono.games.spaceblocks.Settings.MINION_BOOST_COOLDOWN_MIN ) ) );
 				#line 118 "Minion.hx"
 				if (a) {
 					#line 118 "Minion.hx"
@@ -289,7 +289,7 @@ namespace com.fennono.games.spaceblocks.actors {
 		/// Does nothing if the inventory lacks the resource; any resource already carried is
 		/// overwritten.
 		/// </summary>
-		public virtual void pickUp(global::com.fennono.games.spaceblocks.actors.Resource type, global::com.fennono.games.spaceblocks.actors.Inventory sourceInventory) {
+		public virtual void pickUp(global::com.fennono.games.spaceblocks.Resource type, global::com.fennono.games.spaceblocks.Inventory sourceInventory) {
 			unchecked {
 				#line 145 "Minion.hx"
 				if (sourceInventory.has(type)) {
@@ -303,12 +303,12 @@ namespace com.fennono.games.spaceblocks.actors {
 		}
 		
 		
-		public virtual void dropOff(global::com.fennono.games.spaceblocks.actors.Inventory targetInventory) {
+		public virtual void dropOff(global::com.fennono.games.spaceblocks.Inventory targetInventory) {
 			unchecked {
 				#line 151 "Minion.hx"
 				targetInventory.add(this.carrying, default(global::haxe.lang.Null<int>));
 				#line 152 "Minion.hx"
-				this.carrying = global::com.fennono.games.spaceblocks.actors.Resource.empty;
+				this.carrying = global::com.fennono.games.spaceblocks.Resource.empty;
 			}
 			#line default
 		}
@@ -399,7 +399,7 @@ namespace com.fennono.games.spaceblocks.actors {
 		public virtual void returnCarriedResource() {
 			unchecked {
 				#line 187 "Minion.hx"
-				if (( this.carrying != global::com.fennono.games.spaceblocks.actors.Resource.empty )) {
+				if (( this.carrying != global::com.fennono.games.spaceblocks.Resource.empty )) {
 					#line 188 "Minion.hx"
 					if (( ( this.task.sourceRoom != default(object) ) && this.task.sourceRoom.inventory.hasRoom(this.carrying) )) {
 						#line 189 "Minion.hx"
@@ -418,7 +418,7 @@ namespace com.fennono.games.spaceblocks.actors {
 		public virtual void playDeathSound() {
 			unchecked {
 				#line 195 "Minion.hx"
-				global::com.fennono.games.spaceblocks.managers.SoundManager.playPositional(global::com.fennono.games.spaceblocks.actors.Sfx.minion_die, this);
+				global::com.fennono.games.spaceblocks.managers.SoundManager.playPositional(global::com.fennono.games.spaceblocks.Sfx.minion_die, this);
 			}
 			#line default
 		}
@@ -427,7 +427,7 @@ namespace com.fennono.games.spaceblocks.actors {
 		public virtual void playSpawnSound() {
 			unchecked {
 				#line 198 "Minion.hx"
-				global::com.fennono.games.spaceblocks.managers.SoundManager.playPositional(global::com.fennono.games.spaceblocks.actors.Sfx.minion_spawn, this);
+				global::com.fennono.games.spaceblocks.managers.SoundManager.playPositional(global::com.fennono.games.spaceblocks.Sfx.minion_spawn, this);
 			}
 			#line default
 		}
@@ -473,7 +473,7 @@ namespace com.fennono.games.spaceblocks.actors {
 				#line 228 "Minion.hx"
 				this.currentCell = ((global::com.fennono.games.spaceblocks.grid.Cell) (global::com.fennono.games.spaceblocks.Deserializer.fetch(Runtime.toInt(Runtime.getField(data, "currentCell", 2051996283, true)))) );
 				#line 229 "Minion.hx"
-				this.carrying = ((global::com.fennono.games.spaceblocks.actors.Resource) (global::com.fennono.games.spaceblocks.Deserializer.getEnum(typeof(global::com.fennono.games.spaceblocks.actors.Resource), Runtime.toInt(Runtime.getField(data, "carrying", 1758216935, true)))) );
+				this.carrying = ((global::com.fennono.games.spaceblocks.Resource) (global::com.fennono.games.spaceblocks.Deserializer.getEnum(typeof(global::com.fennono.games.spaceblocks.Resource), Runtime.toInt(Runtime.getField(data, "carrying", 1758216935, true)))) );
 				#line 230 "Minion.hx"
 				this.task = ((global::com.fennono.games.spaceblocks.tasks.BaseTask) (global::com.fennono.games.spaceblocks.Deserializer.fetch(Runtime.toInt(Runtime.getField(data, "task", 1291239237, true)))) );
 				#line 231 "Minion.hx"
@@ -693,7 +693,7 @@ namespace com.fennono.games.spaceblocks.actors {
 					case 1758216935:
 					{
 						#line 8 "Minion.hx"
-						this.carrying = ((global::com.fennono.games.spaceblocks.actors.Resource) (value) );
+						this.carrying = ((global::com.fennono.games.spaceblocks.Resource) (value) );
 						#line 8 "Minion.hx"
 						return value;
 					}
@@ -1066,7 +1066,7 @@ namespace com.fennono.games.spaceblocks.actors {
 					case 2127359388:
 					{
 						#line 8 "Minion.hx"
-						this.pickUp(((global::com.fennono.games.spaceblocks.actors.Resource) (dynargs[0]) ), ((global::com.fennono.games.spaceblocks.actors.Inventory) (dynargs[1]) ));
+						this.pickUp(((global::com.fennono.games.spaceblocks.Resource) (dynargs[0]) ), ((global::com.fennono.games.spaceblocks.Inventory) (dynargs[1]) ));
 						#line 8 "Minion.hx"
 						break;
 					}
@@ -1075,7 +1075,7 @@ namespace com.fennono.games.spaceblocks.actors {
 					case 114301568:
 					{
 						#line 8 "Minion.hx"
-						this.dropOff(((global::com.fennono.games.spaceblocks.actors.Inventory) (dynargs[0]) ));
+						this.dropOff(((global::com.fennono.games.spaceblocks.Inventory) (dynargs[0]) ));
 						#line 8 "Minion.hx"
 						break;
 					}
@@ -1209,7 +1209,7 @@ namespace com.fennono.games.spaceblocks.actors {
 		
 		public global::com.fennono.games.spaceblocks.grid.Cell currentCell;
 		
-		public global::com.fennono.games.spaceblocks.actors.Resource carrying;
+		public global::com.fennono.games.spaceblocks.Resource carrying;
 		
 		public global::com.fennono.games.spaceblocks.tasks.BaseTask task;
 		

@@ -57,7 +57,7 @@ namespace com.fennono.games.spaceblocks.actors {
 		public static object __hx_create(global::Array arr) {
 			// Argument order matches the constructor: damage, shootDuration, reloadDuration,
 			// scanDelay, range, sfx.
-			return new Shooter(((double) (global::haxe.lang.Runtime.toDouble(arr[0])) ), ((double) (global::haxe.lang.Runtime.toDouble(arr[1])) ), ((double) (global::haxe.lang.Runtime.toDouble(arr[2])) ), ((double) (global::haxe.lang.Runtime.toDouble(arr[3])) ), ((double) (global::haxe.lang.Runtime.toDouble(arr[4])) ), ((global::com.fennono.games.spaceblocks.actors.Sfx) (arr[5]) ));
+			return new Shooter(((double) (global::haxe.lang.Runtime.toDouble(arr[0])) ), ((double) (global::haxe.lang.Runtime.toDouble(arr[1])) ), ((double) (global::haxe.lang.Runtime.toDouble(arr[2])) ), ((double) (global::haxe.lang.Runtime.toDouble(arr[3])) ), ((double) (global::haxe.lang.Runtime.toDouble(arr[4])) ), ((global::com.fennono.games.spaceblocks.Sfx) (arr[5]) ));
 		}
 		/// <summary>
 		/// Advances cooldowns by delta, toggles between starting and finishing a shot, and records
@@ -243,7 +243,7 @@ namespace com.fennono.games.spaceblocks.actors {
 			this._sourceY = ((double) (global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(((object) (data) ), "sourceY", 961089310, true))) );
 			this.distanceSquared = ((double) (global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(((object) (data) ), "distanceSquared", 205528690, true))) );
 			this.rangeSquared = ((double) (global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(((object) (data) ), "rangeSquared", 1940712682, true))) );
-			this._sfx = ((global::com.fennono.games.spaceblocks.actors.Sfx) (Deserializer.getEnum(typeof(global::com.fennono.games.spaceblocks.actors.Sfx), global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(((object) (data) ), "sfx", 5741701, true)))) );
+			this._sfx = ((global::com.fennono.games.spaceblocks.Sfx) (Deserializer.getEnum(typeof(global::com.fennono.games.spaceblocks.Sfx), global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(((object) (data) ), "sfx", 5741701, true)))) );
 		}
 
 		/// <summary>
@@ -391,7 +391,7 @@ namespace com.fennono.games.spaceblocks.actors {
 
 						case 1059250566:
 						{
-							this._sfx = ((global::com.fennono.games.spaceblocks.actors.Sfx) (value) );
+							this._sfx = ((global::com.fennono.games.spaceblocks.Sfx) (value) );
 							return value;
 						}
 

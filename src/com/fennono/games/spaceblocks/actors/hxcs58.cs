@@ -51,7 +51,7 @@ namespace com.fennono.games.spaceblocks.actors {
 				__temp_me48.instantShot = false;
 				// Shooter arguments in order: damage, shootDuration, reloadDuration, scanDelay,
 				// range, fire sound.
-				__temp_me48.shooter = new global::com.fennono.games.spaceblocks.actors._Enemy.Shooter(((double) (_damage) ), ((double) (_shootDuration) ), ((double) (_reloadDuration) ), ((double) ((( (haxe.lang.Runtime.eq((scanDelay).toDynamic(), new haxe.lang.Null<double>(default(double), false).toDynamic())) ? (1) : (scanDelay.@value) ))) ), ((double) ((( (haxe.lang.Runtime.eq((range).toDynamic(), new haxe.lang.Null<double>(default(double), false).toDynamic())) ? (3) : (range.@value) ))) ), global::Sfx.flyer_fire);
+				__temp_me48.shooter = new global::com.fennono.games.spaceblocks.actors.Shooter(((double) (_damage) ), ((double) (_shootDuration) ), ((double) (_reloadDuration) ), ((double) ((( (haxe.lang.Runtime.eq((scanDelay).toDynamic(), new haxe.lang.Null<double>(default(double), false).toDynamic())) ? (1) : (scanDelay.@value) ))) ), ((double) ((( (haxe.lang.Runtime.eq((range).toDynamic(), new haxe.lang.Null<double>(default(double), false).toDynamic())) ? (3) : (range.@value) ))) ), global::com.fennono.games.spaceblocks.Sfx.flyer_fire);
 				// Both components come from NextDouble, so the starting heading always points into
 				// the +x, +y quadrant. normalize then scales it to length _speed.
 				__temp_me48.velocity = new global::psm.geom.Point(new haxe.lang.Null<double>(global::Math.rand.NextDouble(), true), new haxe.lang.Null<double>(global::Math.rand.NextDouble(), true));
@@ -82,7 +82,7 @@ namespace com.fennono.games.spaceblocks.actors {
 		public virtual void update(double delta) {
 			unchecked {
 				this.age += delta;
-				if ((this.shooter != default(global::com.fennono.games.spaceblocks.actors._Enemy.Shooter))) {
+				if ((this.shooter != default(global::com.fennono.games.spaceblocks.actors.Shooter))) {
 					this.shooter.update(this.x, this.y, delta, default(haxe.lang.Null<bool>));
 					// Velocity is pulled toward the target by offset × delta, then renormalized,
 					// so only the heading changes and the magnitude stays _speed. Example: with
@@ -109,7 +109,7 @@ namespace com.fennono.games.spaceblocks.actors {
 		/// </summary>
 		public virtual void scan(global::com.fennono.games.spaceblocks.grid.Station station) {
 			unchecked {
-				if (((this.shooter != default(global::com.fennono.games.spaceblocks.actors._Enemy.Shooter)) && this.shooter.get_readyToScan())) {
+				if (((this.shooter != default(global::com.fennono.games.spaceblocks.actors.Shooter)) && this.shooter.get_readyToScan())) {
 					this.shooter.scan(station.minions);
 				}
 				
@@ -126,10 +126,10 @@ namespace com.fennono.games.spaceblocks.actors {
 			unchecked {
 				object baseData = base._serialize();
 				object data = null;
-				int type1 = global::Serializer.serializeEnum(((object) (this.type) ));
+				int type1 = global::com.fennono.games.spaceblocks.Serializer.serializeEnum(((object) (this.type) ));
 				// The shooter is stored as the number returned by its own serialize, or -1 when
 				// there is none.
-				int ref1 = ( (! (( (this.shooter == default(global::com.fennono.games.spaceblocks.actors._Enemy.Shooter)) ))) ? (haxe.lang.Runtime.toInt(this.shooter.serialize())) : (-1) );
+				int ref1 = ( (! (( (this.shooter == default(global::com.fennono.games.spaceblocks.actors.Shooter)) ))) ? (haxe.lang.Runtime.toInt(this.shooter.serialize())) : (-1) );
 				// Each hash array is ascending and paired by position with its value array. A new
 				// key goes in at its sorted place in both.
 				global::Array<int> _this = new global::Array<int>(new int[]{519963165, 1729256571});
@@ -147,12 +147,12 @@ namespace com.fennono.games.spaceblocks.actors {
 		public override void deserialize(object data) {
 			unchecked {
 				base.deserialize(data);
-				this.type = ((global::com.fennono.games.spaceblocks.actors.EnemyType) (((object) (global::Deserializer.getEnum(typeof(global::com.fennono.games.spaceblocks.actors.EnemyType), haxe.lang.Runtime.toInt(haxe.lang.Runtime.getField(data, "type", 1292432058, true)))))) );
+				this.type = ((global::com.fennono.games.spaceblocks.actors.EnemyType) (((object) (global::com.fennono.games.spaceblocks.Deserializer.getEnum(typeof(global::com.fennono.games.spaceblocks.actors.EnemyType), haxe.lang.Runtime.toInt(haxe.lang.Runtime.getField(data, "type", 1292432058, true)))))) );
 				// velocity is rebuilt as a new Point from the saved x and y, so the restored enemy
 				// does not hold the saved object itself.
 				this.velocity = new global::psm.geom.Point(global::haxe.lang.Null<object>.ofDynamic<double>(haxe.lang.Runtime.getField(haxe.lang.Runtime.getField(data, "velocity", 519963165, true), "x", 120, true)), global::haxe.lang.Null<object>.ofDynamic<double>(haxe.lang.Runtime.getField(haxe.lang.Runtime.getField(data, "velocity", 519963165, true), "y", 121, true)));
 				// Turns the number written by _serialize back into a Shooter.
-				this.shooter = ((global::com.fennono.games.spaceblocks.actors._Enemy.Shooter) (global::Deserializer.fetch(haxe.lang.Runtime.toInt(haxe.lang.Runtime.getField(data, "shooter", 1987268620, true)))) );
+				this.shooter = ((global::com.fennono.games.spaceblocks.actors.Shooter) (global::com.fennono.games.spaceblocks.Deserializer.fetch(haxe.lang.Runtime.toInt(haxe.lang.Runtime.getField(data, "shooter", 1987268620, true)))) );
 				this.instantShot = ((bool) (haxe.lang.Runtime.getField(data, "instantShot", 1729256571, true)) );
 				this._speed = ((double) (haxe.lang.Runtime.toDouble(haxe.lang.Runtime.getField(data, "speed", 23697287, true))) );
 			}
@@ -203,7 +203,7 @@ namespace com.fennono.games.spaceblocks.actors {
 					
 					case 1987268620:
 					{
-						this.shooter = ((global::com.fennono.games.spaceblocks.actors._Enemy.Shooter) (value) );
+						this.shooter = ((global::com.fennono.games.spaceblocks.actors.Shooter) (value) );
 						return value;
 					}
 					
@@ -378,7 +378,7 @@ namespace com.fennono.games.spaceblocks.actors {
 		
 		public bool instantShot;
 		
-		public global::com.fennono.games.spaceblocks.actors._Enemy.Shooter shooter;
+		public global::com.fennono.games.spaceblocks.actors.Shooter shooter;
 		
 		public global::psm.geom.Point velocity;
 		
@@ -416,7 +416,7 @@ namespace com.fennono.games.spaceblocks.actors {
 				global::com.fennono.games.spaceblocks.actors.Enemy.__hx_ctor_com_fennono_games_spaceblocks_actors_Enemy(__temp_me49, global::com.fennono.games.spaceblocks.actors.EnemyType.pyramid, x, y, 1.7, 0.1, new haxe.lang.Null<double>(60.0, true), default(haxe.lang.Null<double>), default(haxe.lang.Null<double>), default(haxe.lang.Null<double>), default(haxe.lang.Null<double>), default(haxe.lang.Null<double>));
 				__temp_me49.scanCooldown = ((double) (0.0) );
 				__temp_me49.zTime = ((double) (0) );
-				__temp_me49.shooter = default(global::com.fennono.games.spaceblocks.actors._Enemy.Shooter);
+				__temp_me49.shooter = default(global::com.fennono.games.spaceblocks.actors.Shooter);
 				__temp_me49.zTime = ((double) (0.0) );
 			}
 		}
@@ -497,7 +497,7 @@ namespace com.fennono.games.spaceblocks.actors {
 			unchecked {
 				this.targetRoom = default(global::com.fennono.games.spaceblocks.grid.Room);
 				this.targetCell = default(global::com.fennono.games.spaceblocks.grid.Cell);
-				this.targetResource = global::com.fennono.games.spaceblocks.grid.Resource._null;
+				this.targetResource = global::com.fennono.games.spaceblocks.Resource._null;
 				this.targetResourceCount = ((int) (-1) );
 				this.scanCooldown = ((double) (0.0) );
 			}
@@ -535,7 +535,7 @@ namespace com.fennono.games.spaceblocks.actors {
 							continue;
 						}
 						
-						if ((! (((room.inventory.has(global::com.fennono.games.spaceblocks.grid.Resource.energy) || room.inventory.has(global::com.fennono.games.spaceblocks.grid.Resource.food)) || room.inventory.has(global::com.fennono.games.spaceblocks.grid.Resource.rawfood)) || room.inventory.has(global::com.fennono.games.spaceblocks.grid.Resource.material)) )) {
+						if ((! (((room.inventory.has(global::com.fennono.games.spaceblocks.Resource.energy) || room.inventory.has(global::com.fennono.games.spaceblocks.Resource.food)) || room.inventory.has(global::com.fennono.games.spaceblocks.Resource.rawfood)) || room.inventory.has(global::com.fennono.games.spaceblocks.Resource.material)) )) {
 							continue;
 						}
 						
@@ -561,24 +561,24 @@ namespace com.fennono.games.spaceblocks.actors {
 				
 				// Later checks overwrite earlier ones, giving the priority material > food >
 				// energy > rawfood.
-				this.targetResource = global::com.fennono.games.spaceblocks.grid.Resource._null;
-				if (this.targetRoom.inventory.has(global::com.fennono.games.spaceblocks.grid.Resource.rawfood)) {
-					this.targetResource = global::com.fennono.games.spaceblocks.grid.Resource.rawfood;
+				this.targetResource = global::com.fennono.games.spaceblocks.Resource._null;
+				if (this.targetRoom.inventory.has(global::com.fennono.games.spaceblocks.Resource.rawfood)) {
+					this.targetResource = global::com.fennono.games.spaceblocks.Resource.rawfood;
 				}
 				
-				if (this.targetRoom.inventory.has(global::com.fennono.games.spaceblocks.grid.Resource.energy)) {
-					this.targetResource = global::com.fennono.games.spaceblocks.grid.Resource.energy;
+				if (this.targetRoom.inventory.has(global::com.fennono.games.spaceblocks.Resource.energy)) {
+					this.targetResource = global::com.fennono.games.spaceblocks.Resource.energy;
 				}
 				
-				if (this.targetRoom.inventory.has(global::com.fennono.games.spaceblocks.grid.Resource.food)) {
-					this.targetResource = global::com.fennono.games.spaceblocks.grid.Resource.food;
+				if (this.targetRoom.inventory.has(global::com.fennono.games.spaceblocks.Resource.food)) {
+					this.targetResource = global::com.fennono.games.spaceblocks.Resource.food;
 				}
 				
-				if (this.targetRoom.inventory.has(global::com.fennono.games.spaceblocks.grid.Resource.material)) {
-					this.targetResource = global::com.fennono.games.spaceblocks.grid.Resource.material;
+				if (this.targetRoom.inventory.has(global::com.fennono.games.spaceblocks.Resource.material)) {
+					this.targetResource = global::com.fennono.games.spaceblocks.Resource.material;
 				}
 				
-				if ((this.targetResource == global::com.fennono.games.spaceblocks.grid.Resource._null)) {
+				if ((this.targetResource == global::com.fennono.games.spaceblocks.Resource._null)) {
 					this.targetRoom = default(global::com.fennono.games.spaceblocks.grid.Room);
 					this.targetCell = default(global::com.fennono.games.spaceblocks.grid.Cell);
 				}
@@ -691,7 +691,7 @@ namespace com.fennono.games.spaceblocks.actors {
 					
 					case 608978239:
 					{
-						this.targetResource = ((global::com.fennono.games.spaceblocks.grid.Resource) (value) );
+						this.targetResource = ((global::com.fennono.games.spaceblocks.Resource) (value) );
 						return value;
 					}
 					
@@ -891,7 +891,7 @@ namespace com.fennono.games.spaceblocks.actors {
 		
 		public global::com.fennono.games.spaceblocks.grid.Room targetRoom;
 		
-		public global::com.fennono.games.spaceblocks.grid.Resource targetResource;
+		public global::com.fennono.games.spaceblocks.Resource targetResource;
 		
 		public int targetResourceCount;
 		
@@ -973,7 +973,7 @@ namespace com.fennono.games.spaceblocks.actors {
 				
 				if ((((double) (this.frame) ) > 1)) {
 					if (this.queuedSound) {
-						global::com.fennono.games.spaceblocks.managers.SoundManager.playPositional(global::Sfx.scout_ping, this);
+						global::com.fennono.games.spaceblocks.managers.SoundManager.playPositional(global::com.fennono.games.spaceblocks.Sfx.scout_ping, this);
 						this.queuedSound = false;
 					}
 					

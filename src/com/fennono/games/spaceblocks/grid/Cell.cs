@@ -1,7 +1,7 @@
 using System;
 
 namespace com.fennono.games.spaceblocks.grid{
-	using Serializable = com.fennono.Serializable;
+	using Serializable = com.fennono.games.spaceblocks.Serializable;
 	using CellPos = com.fennono.games.spaceblocks.managers.CellPos;
 	/// <summary>
 	/// A single square of a grid, with its position, its type and four link and potential-door
@@ -46,10 +46,10 @@ namespace com.fennono.games.spaceblocks.grid{
 				self.type = type;
 				global::com.fennono.games.spaceblocks.grid.Cell linkTarget = self;
 				bool[] linkFlags = new bool[4];
-				linkTarget.links = new global::haxe.lang.Array<bool>(((bool[]) (linkFlags) ));
+				linkTarget.links = new global::Array<bool>(((bool[]) (linkFlags) ));
 				global::com.fennono.games.spaceblocks.grid.Cell doorTarget = self;
 				bool[] doorFlags = new bool[4];
-				doorTarget.potentialDoors = new global::haxe.lang.Array<bool>(((bool[]) (doorFlags) ));
+				doorTarget.potentialDoors = new global::Array<bool>(((bool[]) (doorFlags) ));
 				self.renderable = true;
 				self.walkable = true;
 				self.spawnProgress = -1;
@@ -71,7 +71,7 @@ namespace com.fennono.games.spaceblocks.grid{
 		/// <summary>
 		/// Runtime factory; arr[0] must be a CellType.
 		/// </summary>
-		public static object __hx_create(global::haxe.lang.Array arr) {
+		public static object __hx_create(global::Array arr) {
 			unchecked {
 				return new global::com.fennono.games.spaceblocks.grid.Cell(((global::com.fennono.games.spaceblocks.grid.CellType) (arr[0]) ));
 			}
@@ -84,9 +84,9 @@ namespace com.fennono.games.spaceblocks.grid{
 		
 		public global::com.fennono.games.spaceblocks.grid.CellType type;
 		
-		public global::haxe.lang.Array<bool> links;
+		public global::Array<bool> links;
 		
-		public global::haxe.lang.Array<bool> potentialDoors;
+		public global::Array<bool> potentialDoors;
 		
 		public bool constructed;
 		
@@ -200,12 +200,12 @@ namespace com.fennono.games.spaceblocks.grid{
 		/// </summary>
 		public override object _serialize() {
 			unchecked {
-				int type = global::com.fennono.Serializer.serializeEnum(((object) (this.type) ));
-				global::haxe.lang.Array<int> links = global::com.fennono.Serializer.serializeBoolArray(this.links);
-				global::haxe.lang.Array<int> potentialDoors = global::com.fennono.Serializer.serializeBoolArray(this.potentialDoors);
-				global::haxe.lang.Array<int> fields = new global::haxe.lang.Array<int>(new int[]{398795830, 419200135, 794074240, 1659405091, 1887113800, 1922644976, 1963057977});
-				global::haxe.lang.Array<object> values = new global::haxe.lang.Array<object>(new object[]{this.constructed, ((object) (potentialDoors) ), this.isEntrance, this.walkable, this.enemy, this.renderable, ((object) (links) )});
-				return new global::haxe.lang.DynamicObject(fields, values, new global::haxe.lang.Array<int>(new int[]{120, 121, 1292432058, 1404339464}), new global::haxe.lang.Array<double>(new double[]{((double) (this.x) ), ((double) (this.y) ), ((double) (type) ), ((double) (this.spawnProgress) )}));
+				int type = global::com.fennono.games.spaceblocks.Serializer.serializeEnum(((object) (this.type) ));
+				global::Array<int> links = global::com.fennono.games.spaceblocks.Serializer.serializeBoolArray(this.links);
+				global::Array<int> potentialDoors = global::com.fennono.games.spaceblocks.Serializer.serializeBoolArray(this.potentialDoors);
+				global::Array<int> fields = new global::Array<int>(new int[]{398795830, 419200135, 794074240, 1659405091, 1887113800, 1922644976, 1963057977});
+				global::Array<object> values = new global::Array<object>(new object[]{this.constructed, ((object) (potentialDoors) ), this.isEntrance, this.walkable, this.enemy, this.renderable, ((object) (links) )});
+				return new global::haxe.lang.DynamicObject(fields, values, new global::Array<int>(new int[]{120, 121, 1292432058, 1404339464}), new global::Array<double>(new double[]{((double) (this.x) ), ((double) (this.y) ), ((double) (type) ), ((double) (this.spawnProgress) )}));
 			}
 		}
 		
@@ -219,7 +219,7 @@ namespace com.fennono.games.spaceblocks.grid{
 				this.x = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "x", 120, true));
 				this.y = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "y", 121, true));
 				// type is stored as an enum index and mapped back through CellType.
-				this.type = ((global::com.fennono.games.spaceblocks.grid.CellType) (global::com.fennono.Deserializer.getEnum(typeof(global::com.fennono.games.spaceblocks.grid.CellType), global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "type", 1292432058, true)))) );
+				this.type = ((global::com.fennono.games.spaceblocks.grid.CellType) (global::com.fennono.games.spaceblocks.Deserializer.getEnum(typeof(global::com.fennono.games.spaceblocks.grid.CellType), global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "type", 1292432058, true)))) );
 				this.constructed = ((bool) (global::haxe.lang.Runtime.getField(data, "constructed", 398795830, true)) );
 				this.enemy = ((bool) (global::haxe.lang.Runtime.getField(data, "enemy", 1887113800, true)) );
 				this.isEntrance = ((bool) (global::haxe.lang.Runtime.getField(data, "isEntrance", 794074240, true)) );
@@ -228,12 +228,12 @@ namespace com.fennono.games.spaceblocks.grid{
 				this.spawnProgress = ((double) (global::haxe.lang.Runtime.toDouble(global::haxe.lang.Runtime.getField(data, "spawnProgress", 1404339464, true))) );
 				global::com.fennono.games.spaceblocks.grid.Cell linkTarget = this;
 				bool[] linkFlags = new bool[4];
-				linkTarget.links = new global::haxe.lang.Array<bool>(((bool[]) (linkFlags) ));
-				global::com.fennono.Deserializer.deserializeBoolArray(this.links, ((global::haxe.lang.Array) (global::haxe.lang.Runtime.getField(data, "links", 1963057977, true)) ));
+				linkTarget.links = new global::Array<bool>(((bool[]) (linkFlags) ));
+				global::com.fennono.games.spaceblocks.Deserializer.deserializeBoolArray(this.links, ((global::Array) (global::haxe.lang.Runtime.getField(data, "links", 1963057977, true)) ));
 				global::com.fennono.games.spaceblocks.grid.Cell doorTarget = this;
 				bool[] doorFlags = new bool[4];
-				doorTarget.potentialDoors = new global::haxe.lang.Array<bool>(((bool[]) (doorFlags) ));
-				global::com.fennono.Deserializer.deserializeBoolArray(this.potentialDoors, ((global::haxe.lang.Array) (global::haxe.lang.Runtime.getField(data, "potentialDoors", 419200135, true)) ));
+				doorTarget.potentialDoors = new global::Array<bool>(((bool[]) (doorFlags) ));
+				global::com.fennono.games.spaceblocks.Deserializer.deserializeBoolArray(this.potentialDoors, ((global::Array) (global::haxe.lang.Runtime.getField(data, "potentialDoors", 419200135, true)) ));
 			}
 		}
 		
@@ -326,14 +326,14 @@ namespace com.fennono.games.spaceblocks.grid{
 					
 					case 419200135:
 					{
-						this.potentialDoors = ((global::haxe.lang.Array<bool>) (global::haxe.lang.Array<object>.__hx_cast<bool>(((global::haxe.lang.Array) (value) ))) );
+						this.potentialDoors = ((global::Array<bool>) (global::Array<object>.__hx_cast<bool>(((global::Array) (value) ))) );
 						return value;
 					}
 					
 					
 					case 1963057977:
 					{
-						this.links = ((global::haxe.lang.Array<bool>) (global::haxe.lang.Array<object>.__hx_cast<bool>(((global::haxe.lang.Array) (value) ))) );
+						this.links = ((global::Array<bool>) (global::Array<object>.__hx_cast<bool>(((global::Array) (value) ))) );
 						return value;
 					}
 					
@@ -538,7 +538,7 @@ namespace com.fennono.games.spaceblocks.grid{
 		/// Runs a method by name hash; rotate returns null, and _serialize and deserialize go
 		/// through the slower reflective call.
 		/// </summary>
-		public override object __hx_invokeField(string field, int hash, global::haxe.lang.Array dynargs) {
+		public override object __hx_invokeField(string field, int hash, global::Array dynargs) {
 			unchecked {
 				switch (hash) {
 					case 691375679:
@@ -600,7 +600,7 @@ namespace com.fennono.games.spaceblocks.grid{
 		/// <summary>
 		/// Lists the field names for reflection, then the base class adds its own.
 		/// </summary>
-		public override void __hx_getFields(global::haxe.lang.Array<object> baseArr) {
+		public override void __hx_getFields(global::Array<object> baseArr) {
 			unchecked {
 				baseArr.push("spawnProgress");
 				baseArr.push("walkable");

@@ -1,8 +1,7 @@
 using System;
 
 namespace com.fennono.games.spaceblocks.grid{
-	using Math = com.fennono.Math;
-	using Serializable = com.fennono.Serializable;
+	using Serializable = com.fennono.games.spaceblocks.Serializable;
 	/// <summary>
 	/// A set of cells kept in cellsOrdered, placed in world space by offsetX and offsetY, with
 	/// cached bounds, centre and diagonal length that must be recalculated after any change.
@@ -37,14 +36,14 @@ namespace com.fennono.games.spaceblocks.grid{
 		}
 		
 		
-		public static object __hx_create(global::haxe.lang.Array arr) {
+		public static object __hx_create(global::Array arr) {
 			unchecked {
 				return new global::com.fennono.games.spaceblocks.grid.Grid();
 			}
 		}
 		
 		
-		public global::haxe.lang.Array<object> cellsOrdered;
+		public global::Array<object> cellsOrdered;
 		
 		public int offsetX;
 		
@@ -74,7 +73,7 @@ namespace com.fennono.games.spaceblocks.grid{
 				grid.offsetY = this.offsetY;
 				{
 					int i = 0;
-					global::haxe.lang.Array<object> cells = this.cellsOrdered;
+					global::Array<object> cells = this.cellsOrdered;
 					while (( i < cells.length )) {
 						global::com.fennono.games.spaceblocks.grid.Cell cell = ((global::com.fennono.games.spaceblocks.grid.Cell) (cells[i]) );
 						 ++ i;
@@ -100,7 +99,7 @@ namespace com.fennono.games.spaceblocks.grid{
 		/// </summary>
 		public virtual void clear() {
 			unchecked {
-				this.cellsOrdered = new global::haxe.lang.Array<object>();
+				this.cellsOrdered = new global::Array<object>();
 			}
 		}
 		
@@ -113,7 +112,7 @@ namespace com.fennono.games.spaceblocks.grid{
 			unchecked {
 				{
 					int i = 0;
-					global::haxe.lang.Array<object> cells = other.cellsOrdered;
+					global::Array<object> cells = other.cellsOrdered;
 					while (( i < cells.length )) {
 						global::com.fennono.games.spaceblocks.grid.Cell cell = ((global::com.fennono.games.spaceblocks.grid.Cell) (cells[i]) );
 						 ++ i;
@@ -143,7 +142,7 @@ namespace com.fennono.games.spaceblocks.grid{
 			unchecked {
 				{
 					int i = 0;
-					global::haxe.lang.Array<object> cells = other.cellsOrdered;
+					global::Array<object> cells = other.cellsOrdered;
 					while (( i < cells.length )) {
 						global::com.fennono.games.spaceblocks.grid.Cell cell = ((global::com.fennono.games.spaceblocks.grid.Cell) (cells[i]) );
 						 ++ i;
@@ -184,11 +183,11 @@ namespace com.fennono.games.spaceblocks.grid{
 			unchecked {
 				// A copy is needed because other.clear() swaps in a new list while the loop still
 				// reads the old cells.
-				global::haxe.lang.Array<object> oldCells = other.cellsOrdered.copy();
+				global::Array<object> oldCells = other.cellsOrdered.copy();
 				other.clear();
 				{
 					int i = 0;
-					global::haxe.lang.Array<object> cells = oldCells;
+					global::Array<object> cells = oldCells;
 					while (( i < cells.length )) {
 						global::com.fennono.games.spaceblocks.grid.Cell cell = ((global::com.fennono.games.spaceblocks.grid.Cell) (cells[i]) );
 						 ++ i;
@@ -219,7 +218,7 @@ namespace com.fennono.games.spaceblocks.grid{
 		/// </summary>
 		public virtual void rotate() {
 			unchecked {
-				global::haxe.lang.Array<object> oldCells = this.cellsOrdered;
+				global::Array<object> oldCells = this.cellsOrdered;
 				// The old centre and maxY must be read before clear() and the rebuild change them.
 				double x = this.avgCenterX;
 				double y = this.avgCenterY;
@@ -227,7 +226,7 @@ namespace com.fennono.games.spaceblocks.grid{
 				this.clear();
 				{
 					int i = 0;
-					global::haxe.lang.Array<object> cells = oldCells;
+					global::Array<object> cells = oldCells;
 					while (( i < cells.length )) {
 						global::com.fennono.games.spaceblocks.grid.Cell cell = ((global::com.fennono.games.spaceblocks.grid.Cell) (cells[i]) );
 						 ++ i;
@@ -242,8 +241,8 @@ namespace com.fennono.games.spaceblocks.grid{
 				this.calcCenter();
 				// Example: if the old centre X was 1.5 and the new one is 0.5, offsetX grows by 2
 				// - 1 = 1. Math.round is used here as given.
-				this.offsetX = ( ( this.offsetX - ( global::com.fennono.Math.round(this.avgCenterX) ) ) + ( global::com.fennono.Math.round(x) ) );
-				this.offsetY = ( ( this.offsetY - ( global::com.fennono.Math.round(this.avgCenterY) ) ) + ( global::com.fennono.Math.round(y) ) );
+				this.offsetX = ( ( this.offsetX - ( global::Math.round(this.avgCenterX) ) ) + ( global::Math.round(x) ) );
+				this.offsetY = ( ( this.offsetY - ( global::Math.round(this.avgCenterY) ) ) + ( global::Math.round(y) ) );
 			}
 		}
 		
@@ -301,10 +300,10 @@ namespace com.fennono.games.spaceblocks.grid{
 						double firstNumber = ((double) (0) );
 						double secondNumber = ((double) (0) );
 						string message = ((string) ((( (( "overwriting cell at " + global::haxe.lang.Runtime.toString(x) )) + "," )) + global::haxe.lang.Runtime.toString(y)) );
-						global::haxe.lang.Array<int> infoFields = new global::haxe.lang.Array<int>(new int[]{302979532, 1547539107, 1648581351});
-						global::haxe.lang.Array<object> infoValues = new global::haxe.lang.Array<object>(new object[]{"set", "com.fennono.games.spaceblocks.grid.Grid", "Grid.hx"});
-						global::haxe.lang.Array<int> infoNumberFields = new global::haxe.lang.Array<int>(new int[]{1981972957});
-						global::haxe.lang.Array<double> infoNumbers = new global::haxe.lang.Array<double>(new double[]{((double) (150) )});
+						global::Array<int> infoFields = new global::Array<int>(new int[]{302979532, 1547539107, 1648581351});
+						global::Array<object> infoValues = new global::Array<object>(new object[]{"set", "com.fennono.games.spaceblocks.grid.Grid", "Grid.hx"});
+						global::Array<int> infoNumberFields = new global::Array<int>(new int[]{1981972957});
+						global::Array<double> infoNumbers = new global::Array<double>(new double[]{((double) (150) )});
 						traceFn.__hx_invoke2_o(firstNumber, secondNumber, message, new global::haxe.lang.DynamicObject(infoFields, infoValues, infoNumberFields, infoNumbers));
 					}
 					
@@ -346,10 +345,10 @@ namespace com.fennono.games.spaceblocks.grid{
 						double firstNumber = ((double) (0) );
 						double secondNumber = ((double) (0) );
 						string message = ((string) ((( (( "removing cell that does not exist at " + global::haxe.lang.Runtime.toString(x) )) + "," )) + global::haxe.lang.Runtime.toString(y)) );
-						global::haxe.lang.Array<int> infoFields = new global::haxe.lang.Array<int>(new int[]{302979532, 1547539107, 1648581351});
-						global::haxe.lang.Array<object> infoValues = new global::haxe.lang.Array<object>(new object[]{"set", "com.fennono.games.spaceblocks.grid.Grid", "Grid.hx"});
-						global::haxe.lang.Array<int> infoNumberFields = new global::haxe.lang.Array<int>(new int[]{1981972957});
-						global::haxe.lang.Array<double> infoNumbers = new global::haxe.lang.Array<double>(new double[]{((double) (172) )});
+						global::Array<int> infoFields = new global::Array<int>(new int[]{302979532, 1547539107, 1648581351});
+						global::Array<object> infoValues = new global::Array<object>(new object[]{"set", "com.fennono.games.spaceblocks.grid.Grid", "Grid.hx"});
+						global::Array<int> infoNumberFields = new global::Array<int>(new int[]{1981972957});
+						global::Array<double> infoNumbers = new global::Array<double>(new double[]{((double) (172) )});
 						traceFn.__hx_invoke2_o(firstNumber, secondNumber, message, new global::haxe.lang.DynamicObject(infoFields, infoValues, infoNumberFields, infoNumbers));
 					}
 					
@@ -388,7 +387,7 @@ namespace com.fennono.games.spaceblocks.grid{
 				this.minY = 10000;
 				{
 					int i = 0;
-					global::haxe.lang.Array<object> cells = this.cellsOrdered;
+					global::Array<object> cells = this.cellsOrdered;
 					while (( i < cells.length )) {
 						global::com.fennono.games.spaceblocks.grid.Cell cell = ((global::com.fennono.games.spaceblocks.grid.Cell) (cells[i]) );
 						 ++ i;
@@ -423,7 +422,7 @@ namespace com.fennono.games.spaceblocks.grid{
 		/// </summary>
 		public virtual global::com.fennono.games.spaceblocks.grid.Cell getRandomCell() {
 			unchecked {
-				return ((global::com.fennono.games.spaceblocks.grid.Cell) (this.cellsOrdered[((int) (System.Math.Floor(((double) (global::com.fennono.Math.rand.NextDouble()) ) * this.get_numCells()))) ]) );
+				return ((global::com.fennono.games.spaceblocks.grid.Cell) (this.cellsOrdered[((int) (System.Math.Floor(((double) (global::Math.rand.NextDouble()) ) * this.get_numCells()))) ]) );
 			}
 		}
 		
@@ -457,10 +456,10 @@ namespace com.fennono.games.spaceblocks.grid{
 		/// </summary>
 		public override object _serialize() {
 			unchecked {
-				global::haxe.lang.Array cells = global::com.fennono.Serializer.serializeList(this.cellsOrdered);
-				global::haxe.lang.Array<int> fields = new global::haxe.lang.Array<int>(new int[]{1136675985});
-				global::haxe.lang.Array<object> values = new global::haxe.lang.Array<object>(new object[]{((object) (cells) )});
-				return new global::haxe.lang.DynamicObject(fields, values, new global::haxe.lang.Array<int>(new int[]{1466239333, 1466239334}), new global::haxe.lang.Array<double>(new double[]{((double) (this.offsetX) ), ((double) (this.offsetY) )}));
+				global::Array cells = global::com.fennono.games.spaceblocks.Serializer.serializeList(this.cellsOrdered);
+				global::Array<int> fields = new global::Array<int>(new int[]{1136675985});
+				global::Array<object> values = new global::Array<object>(new object[]{((object) (cells) )});
+				return new global::haxe.lang.DynamicObject(fields, values, new global::Array<int>(new int[]{1466239333, 1466239334}), new global::Array<double>(new double[]{((double) (this.offsetX) ), ((double) (this.offsetY) )}));
 			}
 		}
 		
@@ -472,7 +471,7 @@ namespace com.fennono.games.spaceblocks.grid{
 		public override void deserialize(object data) {
 			unchecked {
 				this.clear();
-				global::com.fennono.Deserializer.deserializeList(this.cellsOrdered, ((global::haxe.lang.Array) (global::haxe.lang.Runtime.getField(data, "cells", 1136675985, true)) ));
+				global::com.fennono.games.spaceblocks.Deserializer.deserializeList(this.cellsOrdered, ((global::Array) (global::haxe.lang.Runtime.getField(data, "cells", 1136675985, true)) ));
 				this.offsetX = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "offsetX", 1466239333, true));
 				this.offsetY = global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "offsetY", 1466239334, true));
 				this.calcBounds();
@@ -627,7 +626,7 @@ namespace com.fennono.games.spaceblocks.grid{
 					// Replaces the cell list directly, without recalculating the bounds or centre.
 					case 1420691420:
 					{
-						this.cellsOrdered = ((global::haxe.lang.Array<object>) (global::haxe.lang.Array<object>.__hx_cast<object>(((global::haxe.lang.Array) (value) ))) );
+						this.cellsOrdered = ((global::Array<object>) (global::Array<object>.__hx_cast<object>(((global::Array) (value) ))) );
 						return value;
 					}
 					
@@ -934,7 +933,7 @@ namespace com.fennono.games.spaceblocks.grid{
 		/// <summary>
 		/// Runs a method by name hash; void methods return null.
 		/// </summary>
-		public override object __hx_invokeField(string field, int hash, global::haxe.lang.Array dynargs) {
+		public override object __hx_invokeField(string field, int hash, global::Array dynargs) {
 			unchecked {
 				switch (hash) {
 					case 691375679:
@@ -1059,7 +1058,7 @@ namespace com.fennono.games.spaceblocks.grid{
 		}
 		
 		
-		public override void __hx_getFields(global::haxe.lang.Array<object> baseArr) {
+		public override void __hx_getFields(global::Array<object> baseArr) {
 			unchecked {
 				baseArr.push("maxDistance");
 				baseArr.push("height");

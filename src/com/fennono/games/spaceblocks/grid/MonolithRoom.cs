@@ -32,7 +32,7 @@ namespace com.fennono.games.spaceblocks.grid
 				// lineNumber
 				new Array<int>(new int[] { 1981972957 }),
 				new Array<double>(new double[] { 28d }));
-			haxe.Log.trace.__hx_invoke2_o(0d, "got upgrade: " + Std.@string(this.upgrade), 0d, posInfos);
+			haxe.Log.trace.__hx_invoke2_o(0d, 0d, "got upgrade: " + Std.@string(this.upgrade), posInfos);
 			this.station.unlockUpgrade(this.upgrade, this);
 			SoundManager.play(Sfx.monolith_unlock, default(haxe.lang.Null<double>), default(haxe.lang.Null<double>));
 			// Shakes the screen for 250 units of time, in the unit Shaker uses.

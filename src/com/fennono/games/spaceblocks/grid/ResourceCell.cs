@@ -47,7 +47,7 @@ namespace com.fennono.games.spaceblocks.grid {
 		}
 
 
-		public virtual void getResource(global::com.fennono.games.spaceblocks.grid.Inventory targetInventory) {
+		public virtual void getResource(global::com.fennono.games.spaceblocks.Inventory targetInventory) {
 			// No amount is taken and nothing is added to the inventory once get_value reaches 0.
 			if ( get_hasResources() ) {
 				// The amount can be fractional. With a multiplier of 0.5, 21 becomes 20.5,
@@ -56,7 +56,7 @@ namespace com.fennono.games.spaceblocks.grid {
 				this.dropSubcells();
 				// The amount argument is left null, whatever the inventory does with that. It does
 				// not depend on the multiplier taken above.
-				targetInventory.add(global::com.fennono.games.spaceblocks.grid.Resource.material, default(global::haxe.lang.Null<int>));
+				targetInventory.add(global::com.fennono.games.spaceblocks.Resource.material, default(global::haxe.lang.Null<int>));
 			}
 		}
 
@@ -356,7 +356,7 @@ namespace com.fennono.games.spaceblocks.grid {
 					
 					case 949231492:
 					{
-						this.getResource(((global::com.fennono.games.spaceblocks.grid.Inventory) (dynargs[0]) ));
+						this.getResource(((global::com.fennono.games.spaceblocks.Inventory) (dynargs[0]) ));
 						break;
 					}
 					

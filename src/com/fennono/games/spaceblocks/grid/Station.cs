@@ -52,7 +52,7 @@ namespace com.fennono.games.spaceblocks.grid
 		}
 		
 		
-		public global::com.fennono.games.spaceblocks.managers.Pathfinder pathfinder;
+		public global::com.fennono.games.spaceblocks.Pathfinder pathfinder;
 		
 		public global::Array<object> rooms;
 		
@@ -60,7 +60,7 @@ namespace com.fennono.games.spaceblocks.grid
 		
 		public global::Array<object> enemies;
 		
-		public global::com.fennono.games.spaceblocks.actors.Core core;
+		public global::com.fennono.games.spaceblocks.grid.Core core;
 		
 		public bool validVisual;
 		
@@ -72,7 +72,7 @@ namespace com.fennono.games.spaceblocks.grid
 		
 		public global::Array<bool> upgrades;
 		
-		public global::com.fennono.games.spaceblocks.grid.Spawner spawner;
+		public global::com.fennono.games.spaceblocks.Spawner spawner;
 		
 		public int numMinions;
 		
@@ -133,7 +133,7 @@ namespace com.fennono.games.spaceblocks.grid
 				if ( ! (enemy.get_isAlive()) )
 				{
 					this.enemies.remove(((object) (enemy) ));
-					global::com.fennono.games.spaceblocks.managers.SoundManager.playPositional(global::Sfx.flyer_die, enemy);
+					global::com.fennono.games.spaceblocks.managers.SoundManager.playPositional(global::com.fennono.games.spaceblocks.Sfx.flyer_die, enemy);
 					global::com.fennono.utils.Shaker.shakeDuration(5);
 					global::com.fennono.games.spaceblocks.managers.ParticleManager.add(global::com.fennono.games.spaceblocks.managers.ParticleType.enemyExplosion, ((double) (enemy.x) ), ((double) (enemy.y) ), ((double) (enemy.z) ), ((double) (0) ), ((double) (0) ), ((double) (0) ), ((double) (0) ), 0.6);
 				}
@@ -148,7 +148,7 @@ namespace com.fennono.games.spaceblocks.grid
 		/// Places the core like any other room, entered at one of its own random cells. It has no
 		/// doorstep and no links.
 		/// </summary>
-		public virtual void setCore(global::com.fennono.games.spaceblocks.actors.Core core)
+		public virtual void setCore(global::com.fennono.games.spaceblocks.grid.Core core)
 		{
 			this.core = core;
 			global::com.fennono.games.spaceblocks.grid.Cell c = core.getRandomCell();
@@ -225,17 +225,17 @@ namespace com.fennono.games.spaceblocks.grid
 			this.numMinions = 0;
 			// The pathfinder is rebuilt against this grid rather than kept, so it holds no state
 			// from before the reset.
-			this.pathfinder = new global::com.fennono.games.spaceblocks.managers.Pathfinder(((global::com.fennono.games.spaceblocks.grid.Grid) (this) ));
+			this.pathfinder = new global::com.fennono.games.spaceblocks.Pathfinder(((global::com.fennono.games.spaceblocks.grid.Grid) (this) ));
 			this.rooms = new global::Array<object>(new object[]{});
 			this.minions = new global::Array<object>(new object[]{});
 			this.enemies = new global::Array<object>(new object[]{});
 			this.upgrades = new global::Array<bool>(new bool[]{});
 			{
 				int _g = 0;
-				global::Array<global::com.fennono.games.spaceblocks.grid.Upgrade> _g1 = global::Type.allEnums<global::com.fennono.games.spaceblocks.grid.Upgrade>(typeof(global::com.fennono.games.spaceblocks.grid.Upgrade));
+				global::Array<global::com.fennono.games.spaceblocks.Upgrade> _g1 = global::Type.allEnums<global::com.fennono.games.spaceblocks.Upgrade>(typeof(global::com.fennono.games.spaceblocks.Upgrade));
 				while (( _g < _g1.length ))
 				{
-					global::com.fennono.games.spaceblocks.grid.Upgrade u = _g1[_g];
+					global::com.fennono.games.spaceblocks.Upgrade u = _g1[_g];
 					_g++;
 					this.upgrades.push(false);
 				}
@@ -244,7 +244,7 @@ namespace com.fennono.games.spaceblocks.grid
 			
 			this.materialsExtracted = 0;
 			this.hasBuiltBarracks = false;
-			this.spawner = new global::com.fennono.games.spaceblocks.grid.Spawner(this);
+			this.spawner = new global::com.fennono.games.spaceblocks.Spawner(this);
 		}
 		
 		
@@ -382,7 +382,7 @@ namespace com.fennono.games.spaceblocks.grid
 				{
 					global::com.fennono.games.spaceblocks.grid.Cell cell1 = ((global::com.fennono.games.spaceblocks.grid.Cell) (_g3[_g2]) );
 					_g2++;
-					this.set(cell1.x, cell1.y, default(object), default(global::haxe.lang.Null<bool>));
+					this.set(cell1.x, cell1.y, default(global::com.fennono.games.spaceblocks.grid.Cell), default(global::haxe.lang.Null<bool>));
 				}
 				
 			}
@@ -425,16 +425,16 @@ namespace com.fennono.games.spaceblocks.grid
 					_g6++;
 					if (( ( minion1.task.sourceRoom == room ) || ( minion1.task.homeRoom == room ) ))
 					{
-						minion1.reset(default(global::com.fennono.games.spaceblocks.grid.Room));
+						minion1.reset(default(global::com.fennono.games.spaceblocks.grid.Cell));
 					}
 				}
 				
 			}
 			
 			// Raw food is thrown away rather than refunded. All other stock moves to the core.
-			if (( ((int) (room.inventory.resources[((int) (global::com.fennono.games.spaceblocks.grid.Resource.rawfood) )]) ) > 0 ))
+			if (( ((int) (room.inventory.resources[((int) (global::com.fennono.games.spaceblocks.Resource.rawfood) )]) ) > 0 ))
 			{
-				room.inventory.remove(global::com.fennono.games.spaceblocks.grid.Resource.rawfood, new global::haxe.lang.Null<int>(((int) (room.inventory.resources[((int) (global::com.fennono.games.spaceblocks.grid.Resource.rawfood) )]) ), true));
+				room.inventory.remove(global::com.fennono.games.spaceblocks.Resource.rawfood, new global::haxe.lang.Null<int>(((int) (room.inventory.resources[((int) (global::com.fennono.games.spaceblocks.Resource.rawfood) )]) ), true));
 			}
 			
 			room.inventory.transfer(this.core.inventory);
@@ -446,26 +446,26 @@ namespace com.fennono.games.spaceblocks.grid
 				int energyReturn = ( (int) (global::System.Math.Floor(( ((double) (((int) (global::haxe.lang.Runtime.getField_f(room.price, "energy", 2067310792, true)) )) ) * 0.75 ))) );
 				if (( energyReturn > 0 ))
 				{
-					this.core.inventory.add(global::com.fennono.games.spaceblocks.grid.Resource.energy, new global::haxe.lang.Null<int>(energyReturn, true));
+					this.core.inventory.add(global::com.fennono.games.spaceblocks.Resource.energy, new global::haxe.lang.Null<int>(energyReturn, true));
 				}
 				
 				int foodReturn = ( (int) (global::System.Math.Floor(( ((double) (((int) (global::haxe.lang.Runtime.getField_f(room.price, "food", 1136680606, true)) )) ) * 0.75 ))) );
 				if (( foodReturn > 0 ))
 				{
-					this.core.inventory.add(global::com.fennono.games.spaceblocks.grid.Resource.food, new global::haxe.lang.Null<int>(foodReturn, true));
+					this.core.inventory.add(global::com.fennono.games.spaceblocks.Resource.food, new global::haxe.lang.Null<int>(foodReturn, true));
 				}
 				
 				int materialReturn = ( (int) (global::System.Math.Floor(( ((double) (((int) (global::haxe.lang.Runtime.getField_f(room.price, "material", 1889885351, true)) )) ) * 0.75 ))) );
 				if (( materialReturn > 0 ))
 				{
-					this.core.inventory.add(global::com.fennono.games.spaceblocks.grid.Resource.material, new global::haxe.lang.Null<int>(materialReturn, true));
+					this.core.inventory.add(global::com.fennono.games.spaceblocks.Resource.material, new global::haxe.lang.Null<int>(materialReturn, true));
 				}
 				
-				global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::Sfx.room_sell, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+				global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.Sfx.room_sell, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 			}
 			else
 			{
-				global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::Sfx.room_build_cancel, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+				global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.Sfx.room_build_cancel, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 			}
 			
 			{
@@ -496,27 +496,27 @@ namespace com.fennono.games.spaceblocks.grid
 		/// Applies an upgrade by its enum index, mostly by overwriting static Settings that hold
 		/// for the whole game. The slot is always marked unlocked, even for indexes with no case.
 		/// </summary>
-		public virtual void unlockUpgrade(global::com.fennono.games.spaceblocks.grid.Upgrade upgrade, global::com.fennono.games.spaceblocks.grid.MonolithRoom monolith)
+		public virtual void unlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade upgrade, global::com.fennono.games.spaceblocks.grid.MonolithRoom monolith)
 		{
 			switch (global::haxe.lang.Runtime.toInt(upgrade))
 			{
 				case 0:
 				{
-					global::com.fennono.games.spaceblocks.grid.Settings.WEAPON_RANGE = 3.3;
+					global::com.fennono.games.spaceblocks.Settings.WEAPON_RANGE = 3.3;
 					break;
 				}
 				
 				
 				case 1:
 				{
-					global::com.fennono.games.spaceblocks.grid.Settings.MINION_MOVE_SPEED = 1.1;
+					global::com.fennono.games.spaceblocks.Settings.MINION_MOVE_SPEED = 1.1;
 					break;
 				}
 				
 				
 				case 2:
 				{
-					global::com.fennono.games.spaceblocks.grid.Settings.HARVESTER_CONSUME_MULTIPLIER = 0.8;
+					global::com.fennono.games.spaceblocks.Settings.HARVESTER_CONSUME_MULTIPLIER = 0.8;
 					break;
 				}
 				
@@ -525,22 +525,22 @@ namespace com.fennono.games.spaceblocks.grid
 				// speed.
 				case 6:
 				{
-					global::com.fennono.games.spaceblocks.grid.Settings.HARVESTER_CONSUME_MULTIPLIER = 0;
-					global::com.fennono.games.spaceblocks.grid.Settings.HARVESTER_SPEED = 0.02;
+					global::com.fennono.games.spaceblocks.Settings.HARVESTER_CONSUME_MULTIPLIER = 0;
+					global::com.fennono.games.spaceblocks.Settings.HARVESTER_SPEED = 0.02;
 					break;
 				}
 				
 				
 				case 3:
 				{
-					global::com.fennono.games.spaceblocks.grid.Settings.ENEMY_SPAWN_DELAY = 270;
+					global::com.fennono.games.spaceblocks.Settings.ENEMY_SPAWN_DELAY = 270;
 					break;
 				}
 				
 				
 				case 5:
 				{
-					global::com.fennono.games.spaceblocks.grid.Settings.MINION_BOOST_ENABLE = true;
+					global::com.fennono.games.spaceblocks.Settings.MINION_BOOST_ENABLE = true;
 					break;
 				}
 				
@@ -689,11 +689,11 @@ namespace com.fennono.games.spaceblocks.grid
 		{
 			object data = base._serialize();
 			object station = null;
-			object roomRefs = global::com.fennono.games.spaceblocks.grid.Serializer.serializeList(this.rooms);
-			object minionRefs = global::com.fennono.games.spaceblocks.grid.Serializer.serializeList(this.minions);
-			object enemyRefs = global::com.fennono.games.spaceblocks.grid.Serializer.serializeList(this.enemies);
+			object roomRefs = global::com.fennono.games.spaceblocks.Serializer.serializeList(this.rooms);
+			object minionRefs = global::com.fennono.games.spaceblocks.Serializer.serializeList(this.minions);
+			object enemyRefs = global::com.fennono.games.spaceblocks.Serializer.serializeList(this.enemies);
 			object coreRef = this.core.serialize();
-			object upgradesRef = global::com.fennono.games.spaceblocks.grid.Serializer.serializeBoolArray(this.upgrades);
+			object upgradesRef = global::com.fennono.games.spaceblocks.Serializer.serializeBoolArray(this.upgrades);
 			object spawnerRef = this.spawner.serialize();
 			station = ((object) (new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{519519080, 1103412575, 1273775165, 1393453222, 1683236717, 1749832791, 1835100664}), new global::Array<object>(new object[]{spawnerRef, coreRef, minionRefs, enemyRefs, this.hasBuiltBarracks, upgradesRef, roomRefs}), new global::Array<int>(new int[]{616737876, 922530403}), new global::Array<double>(new double[]{this.materialsExtracted, ( (double) (this.baseRoomCount) )}))) );
 			return this.serializeMerge(data, station);
@@ -707,17 +707,17 @@ namespace com.fennono.games.spaceblocks.grid
 		public override void deserialize(object data)
 		{
 			base.deserialize(data);
-			global::com.fennono.games.spaceblocks.grid.Deserializer.deserializeList(this.rooms, ((global::Array) (global::haxe.lang.Runtime.getField(data, "rooms", 1835100664, true)) ));
-			global::com.fennono.games.spaceblocks.grid.Deserializer.deserializeList(this.minions, ((global::Array) (global::haxe.lang.Runtime.getField(data, "minions", 1273775165, true)) ));
-			global::com.fennono.games.spaceblocks.grid.Deserializer.deserializeList(this.enemies, ((global::Array) (global::haxe.lang.Runtime.getField(data, "enemies", 1393453222, true)) ));
-			this.core = ((global::com.fennono.games.spaceblocks.actors.Core) (global::com.fennono.games.spaceblocks.grid.Deserializer.fetch(( (int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "core", 1103412575, true))) )) ));
+			global::com.fennono.games.spaceblocks.Deserializer.deserializeList(this.rooms, ((global::Array) (global::haxe.lang.Runtime.getField(data, "rooms", 1835100664, true)) ));
+			global::com.fennono.games.spaceblocks.Deserializer.deserializeList(this.minions, ((global::Array) (global::haxe.lang.Runtime.getField(data, "minions", 1273775165, true)) ));
+			global::com.fennono.games.spaceblocks.Deserializer.deserializeList(this.enemies, ((global::Array) (global::haxe.lang.Runtime.getField(data, "enemies", 1393453222, true)) ));
+			this.core = ((global::com.fennono.games.spaceblocks.grid.Core) (global::com.fennono.games.spaceblocks.Deserializer.fetch(( (int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "core", 1103412575, true))) )) ));
 			this.baseRoomCount = ((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "baseRoomCount", 922530403, true))) );
 			this.materialsExtracted = ((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "materialsExtracted", 616737876, true))) );
 			this.hasBuiltBarracks = ((bool) (global::haxe.lang.Runtime.getField(data, "hasBuiltBarracks", 1683236717, true)) );
 			// upgrades is rebuilt only from saved data. Its length follows the save, not the
 			// current Upgrade enum.
 			this.upgrades = new global::Array<bool>(new bool[]{});
-			global::com.fennono.games.spaceblocks.grid.Deserializer.deserializeBoolArray(this.upgrades, ((global::Array) (global::haxe.lang.Runtime.getField(data, "upgrades", 1749832791, true)) ));
+			global::com.fennono.games.spaceblocks.Deserializer.deserializeBoolArray(this.upgrades, ((global::Array) (global::haxe.lang.Runtime.getField(data, "upgrades", 1749832791, true)) ));
 			{
 				int _g = 0;
 				int _g1 = this.upgrades.length;
@@ -726,7 +726,7 @@ namespace com.fennono.games.spaceblocks.grid
 					int i = _g++;
 					if (this.upgrades[i])
 					{
-						this.unlockUpgrade(global::Type.createEnumIndex<global::com.fennono.games.spaceblocks.grid.Upgrade>(typeof(global::com.fennono.games.spaceblocks.grid.Upgrade), i, null), default(global::com.fennono.games.spaceblocks.grid.MonolithRoom));
+						this.unlockUpgrade(global::Type.createEnumIndex<global::com.fennono.games.spaceblocks.Upgrade>(typeof(global::com.fennono.games.spaceblocks.Upgrade), i, null), default(global::com.fennono.games.spaceblocks.grid.MonolithRoom));
 					}
 				}
 				
@@ -734,7 +734,7 @@ namespace com.fennono.games.spaceblocks.grid
 			
 			// The spawner is restored after the upgrades are replayed. This is safe only because
 			// the replay passes no monolith and so never touches the spawner.
-			this.spawner = ((global::com.fennono.games.spaceblocks.grid.Spawner) (global::com.fennono.games.spaceblocks.grid.Deserializer.fetch(( (int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "spawner", 519519080, true))) )) ));
+			this.spawner = ((global::com.fennono.games.spaceblocks.Spawner) (global::com.fennono.games.spaceblocks.Deserializer.fetch(( (int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "spawner", 519519080, true))) )) ));
 			// Both validity flags are cleared and weapon range is recomputed, so nothing drawn or
 			// pathed relies on state from before the load.
 			this.validVisual = false;
@@ -743,7 +743,7 @@ namespace com.fennono.games.spaceblocks.grid
 			// Placeholder count that keeps get_alive() true until the next update() recounts the
 			// real minions.
 			this.numMinions = 5;
-			this.pathfinder = new global::com.fennono.games.spaceblocks.managers.Pathfinder(((global::com.fennono.games.spaceblocks.grid.Grid) (this) ));
+			this.pathfinder = new global::com.fennono.games.spaceblocks.Pathfinder(((global::com.fennono.games.spaceblocks.grid.Grid) (this) ));
 		}
 		
 		
@@ -809,7 +809,7 @@ namespace com.fennono.games.spaceblocks.grid
 				
 				case 519519080:
 				{
-					this.spawner = ((global::com.fennono.games.spaceblocks.grid.Spawner) (value) );
+					this.spawner = ((global::com.fennono.games.spaceblocks.Spawner) (value) );
 					return value;
 				}
 				
@@ -851,7 +851,7 @@ namespace com.fennono.games.spaceblocks.grid
 				
 				case 1103412575:
 				{
-					this.core = ((global::com.fennono.games.spaceblocks.actors.Core) (value) );
+					this.core = ((global::com.fennono.games.spaceblocks.grid.Core) (value) );
 					return value;
 				}
 				
@@ -879,7 +879,7 @@ namespace com.fennono.games.spaceblocks.grid
 				
 				case 1679595595:
 				{
-					this.pathfinder = ((global::com.fennono.games.spaceblocks.managers.Pathfinder) (value) );
+					this.pathfinder = ((global::com.fennono.games.spaceblocks.Pathfinder) (value) );
 					return value;
 				}
 				
@@ -1214,7 +1214,7 @@ namespace com.fennono.games.spaceblocks.grid
 				
 				case 189651512:
 				{
-					this.unlockUpgrade(((global::com.fennono.games.spaceblocks.grid.Upgrade) (dynargs[0]) ), ((global::com.fennono.games.spaceblocks.grid.MonolithRoom) (dynargs[1]) ));
+					this.unlockUpgrade(((global::com.fennono.games.spaceblocks.Upgrade) (dynargs[0]) ), ((global::com.fennono.games.spaceblocks.grid.MonolithRoom) (dynargs[1]) ));
 					break;
 				}
 				
@@ -1269,7 +1269,7 @@ namespace com.fennono.games.spaceblocks.grid
 				
 				case 122224161:
 				{
-					this.setCore(((global::com.fennono.games.spaceblocks.actors.Core) (dynargs[0]) ));
+					this.setCore(((global::com.fennono.games.spaceblocks.grid.Core) (dynargs[0]) ));
 					break;
 				}
 				

@@ -37,7 +37,7 @@ namespace com.fennono.games.spaceblocks.gui{
 				// The fade bar and the logo sit inside _container so the tween in show moves them
 				// as one unit.
 				self.addChild(self._container = new global::psm.display.Sprite());
-				self._container.addChild(self._fadebar = new global::com.fennono.games.spaceblocks.gui.Renderable());
+				self._container.addChild(self._fadebar = new global::com.fennono.games.spaceblocks.Renderable());
 				self._container.addChild(self._logo = new global::com.fennono.games.spaceblocks.gui.elements.Logo());
 				global::com.fennono.games.spaceblocks.gui.MainMenu menuOwner = self;
 				// The item order is relied on elsewhere. Indices 0, 2 and 3 get click listeners by
@@ -151,7 +151,7 @@ namespace com.fennono.games.spaceblocks.gui{
 		
 		public  psm.display.Sprite _container;
 		
-		public  com.fennono.games.spaceblocks.gui.Renderable _fadebar;
+		public  com.fennono.games.spaceblocks.Renderable _fadebar;
 		
 		public  global::Array<object> elements;
 		
@@ -250,7 +250,7 @@ namespace com.fennono.games.spaceblocks.gui{
 			else {
 				// Plus and Zen unlock once getCompletedLevel returns 0 or more. Classic is never
 				// disabled here.
-				int completedLevel = this._missionManager.getCompletedLevel(default(global::haxe.lang.Null<int>));
+				int completedLevel = this._missionManager.getCompletedLevel(default(global::com.fennono.games.spaceblocks.Mission));
 				this.pickGameType.getIndex(1).set_enabled(( completedLevel >= 0 ));
 				this.pickGameType.getIndex(2).set_enabled(( completedLevel >= 0 ));
 				com.fennono.games.spaceblocks.managers.SoundManager.play(com.fennono.games.spaceblocks.Sfx.menu_select, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
@@ -468,7 +468,7 @@ namespace com.fennono.games.spaceblocks.gui{
 				
 				case 1795353432:
 				{
-					this._fadebar = ((com.fennono.games.spaceblocks.gui.Renderable) (value) );
+					this._fadebar = ((com.fennono.games.spaceblocks.Renderable) (value) );
 					return value;
 				}
 				

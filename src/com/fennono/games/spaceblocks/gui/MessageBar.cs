@@ -156,12 +156,12 @@ namespace com.fennono.games.spaceblocks.gui {
 				}
 				
 				// "pink" and "particle field" use the material colour.
-				text = global::com.fennono.games.spaceblocks.gui.MessageBar.colorize(text, "pink", ((int) (global::com.fennono.games.spaceblocks.Settings.getResourceColor(global::haxe.root.Resource.material)) ));
-				text = global::com.fennono.games.spaceblocks.gui.MessageBar.colorizePlural(text, "particle field", ((int) (global::com.fennono.games.spaceblocks.Settings.getResourceColor(global::haxe.root.Resource.material)) ));
-				text = global::com.fennono.games.spaceblocks.gui.MessageBar.colorize(text, "energy", ((int) (global::com.fennono.games.spaceblocks.Settings.getResourceColor(global::haxe.root.Resource.energy)) ));
-				text = global::com.fennono.games.spaceblocks.gui.MessageBar.colorize(text, "food", ((int) (global::com.fennono.games.spaceblocks.Settings.getResourceColor(global::haxe.root.Resource.food)) ));
-				text = global::com.fennono.games.spaceblocks.gui.MessageBar.colorizePlural(text, "material", ((int) (global::com.fennono.games.spaceblocks.Settings.getResourceColor(global::haxe.root.Resource.material)) ));
-				text = global::com.fennono.games.spaceblocks.gui.MessageBar.colorize(text, "sludge", ((int) (global::com.fennono.games.spaceblocks.Settings.getResourceColor(global::haxe.root.Resource.rawfood)) ));
+				text = global::com.fennono.games.spaceblocks.gui.MessageBar.colorize(text, "pink", ((int) (global::com.fennono.games.spaceblocks.Settings.getResourceColor(global::com.fennono.games.spaceblocks.Resource.material)) ));
+				text = global::com.fennono.games.spaceblocks.gui.MessageBar.colorizePlural(text, "particle field", ((int) (global::com.fennono.games.spaceblocks.Settings.getResourceColor(global::com.fennono.games.spaceblocks.Resource.material)) ));
+				text = global::com.fennono.games.spaceblocks.gui.MessageBar.colorize(text, "energy", ((int) (global::com.fennono.games.spaceblocks.Settings.getResourceColor(global::com.fennono.games.spaceblocks.Resource.energy)) ));
+				text = global::com.fennono.games.spaceblocks.gui.MessageBar.colorize(text, "food", ((int) (global::com.fennono.games.spaceblocks.Settings.getResourceColor(global::com.fennono.games.spaceblocks.Resource.food)) ));
+				text = global::com.fennono.games.spaceblocks.gui.MessageBar.colorizePlural(text, "material", ((int) (global::com.fennono.games.spaceblocks.Settings.getResourceColor(global::com.fennono.games.spaceblocks.Resource.material)) ));
+				text = global::com.fennono.games.spaceblocks.gui.MessageBar.colorize(text, "sludge", ((int) (global::com.fennono.games.spaceblocks.Settings.getResourceColor(global::com.fennono.games.spaceblocks.Resource.rawfood)) ));
 				// Old fields are removed before split adds new ones, otherwise the messages would
 				// stack.
 				while (( this._text.get_numChildren() > 0 )) {
@@ -219,7 +219,7 @@ namespace com.fennono.games.spaceblocks.gui {
 			unchecked {
 				// Font size is 22 on small screens and 27 otherwise; the stage width is passed as
 				// the third value.
-				psm.text.TextField result = global::com.fennono.games.spaceblocks.FontSettings.getDefaultTextField(new haxe.lang.Null<int>(((global::com.fennono.games.spaceblocks.Settings.SCREEN_SMALL) ? (22) : (27)), true), new haxe.lang.Null<int>(((int) (color) ), true), new haxe.lang.Null<double>(((double) (global::com.fennono.games.spaceblocks.Settings.STAGE_W) ), true));
+				psm.text.TextField result = global::com.fennono.games.spaceblocks.gui.FontSettings.getDefaultTextField(new haxe.lang.Null<int>(((global::com.fennono.games.spaceblocks.Settings.SCREEN_SMALL) ? (22) : (27)), true), new haxe.lang.Null<int>(((int) (color) ), true), new haxe.lang.Null<double>(((double) (global::com.fennono.games.spaceblocks.Settings.STAGE_W) ), true));
 				result.set_text(text);
 				return result;
 			}

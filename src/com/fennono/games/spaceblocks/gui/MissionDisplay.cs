@@ -14,7 +14,7 @@ namespace com.fennono.games.spaceblocks.gui {
 		public    psm.display.Sprite _container;
 		public    Array<object> _rows;
 		public    com.fennono.games.spaceblocks.managers.MissionManager _missions;
-		public    global::com.fennono.games.spaceblocks.gui.Renderable _fade;
+		public    global::com.fennono.games.spaceblocks.Renderable _fade;
 		public    haxe.lang.Function _onCompleteCallback;
 		public    bool _inMenuMode;
 		public MissionDisplay(haxe.lang.EmptyObject empty) : base(haxe.lang.EmptyObject.EMPTY) {
@@ -37,9 +37,9 @@ namespace com.fennono.games.spaceblocks.gui {
 				__temp_me97._missions = missions;
 				__temp_me97._inMenuMode = inMenuMode;
 				// The fade is added first so it draws beneath the list.
-				__temp_me97.addChild(__temp_me97._fade = new global::com.fennono.games.spaceblocks.gui.Renderable());
+				__temp_me97.addChild(__temp_me97._fade = new global::com.fennono.games.spaceblocks.Renderable());
 				__temp_me97.addChild(__temp_me97._container = new psm.display.Sprite());
-				label = com.fennono.games.spaceblocks.FontSettings.getDefaultTextField(new haxe.lang.Null<int>(((int) (22) ), true), new haxe.lang.Null<int>(((int) (13361919) ), true), new haxe.lang.Null<double>(((double) (400) ), true));
+				label = com.fennono.games.spaceblocks.gui.FontSettings.getDefaultTextField(new haxe.lang.Null<int>(((int) (22) ), true), new haxe.lang.Null<int>(((int) (13361919) ), true), new haxe.lang.Null<double>(((double) (400) ), true));
 				label.set_text("missions: ");
 				__temp_me97._container.addChild(label);
 				__temp_me97._rows = new Array<object>(new object[]{});
@@ -366,7 +366,7 @@ namespace com.fennono.games.spaceblocks.gui {
 					
 					case 1992741211:
 					{
-						this._fade = ((global::com.fennono.games.spaceblocks.gui.Renderable) (@value) );
+						this._fade = ((global::com.fennono.games.spaceblocks.Renderable) (@value) );
 						return @value;
 					}
 					

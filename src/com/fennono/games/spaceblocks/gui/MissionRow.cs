@@ -38,7 +38,7 @@ namespace com.fennono.games.spaceblocks.gui{
 			}
 		}
 		
-		public static void __hx_ctor_com_fennono_games_spaceblocks_gui_MissionRow(global::com.fennono.games.spaceblocks.gui.MissionRow __temp_me98, global::com.fennono.games.spaceblocks.gui.Mission mission){
+		public static void __hx_ctor_com_fennono_games_spaceblocks_gui_MissionRow(global::com.fennono.games.spaceblocks.gui.MissionRow __temp_me98, global::com.fennono.games.spaceblocks.Mission mission){
 			unchecked {
 				global::psm.display.Sprite.__hx_ctor_psm_display_Sprite(__temp_me98);
 				__temp_me98.mission = mission;
@@ -46,7 +46,7 @@ namespace com.fennono.games.spaceblocks.gui{
 				// row's left edge.
 				__temp_me98.textfield = FontSettings.getDefaultTextField(new Null<int>(22, true), new Null<int>(10597322, true), new Null<double>(400, true));
 				__temp_me98.textfield.set_x(30);
-				__temp_me98.checkmark = new global::com.fennono.games.spaceblocks.gui.Renderable();
+				__temp_me98.checkmark = new global::com.fennono.games.spaceblocks.Renderable();
 				__temp_me98.checkmark.renderer.drawTexturedRectFixedSize(((string) ("checkmark-white") ), 0, 0);
 				__temp_me98.checkmark.set_y(3);
 				// The checkmark starts invisible, so a row never shows as ticked until focus or
@@ -67,7 +67,7 @@ namespace com.fennono.games.spaceblocks.gui{
 		
 		public static new object __hx_create(global::Array arr){
 			unchecked {
-				return new global::com.fennono.games.spaceblocks.gui.MissionRow(((global::com.fennono.games.spaceblocks.gui.Mission) (arr[0]) ));
+				return new global::com.fennono.games.spaceblocks.gui.MissionRow(((global::com.fennono.games.spaceblocks.Mission) (arr[0]) ));
 			}
 		}
 		
@@ -111,7 +111,7 @@ namespace com.fennono.games.spaceblocks.gui{
 					global::Array<double> __temp_ofield12 = new global::Array<double>(new double[]{((double) (0.5) )});
 					global::motion.Actuate.tween(__temp_odecl7, __temp_odecl8, new global::haxe.lang.DynamicObject(__temp_ofield9, __temp_ofield10, __temp_ofield11, __temp_ofield12), default(object)).delay(3).@ease(global::motion.easing.Quad.get_easeInOut());
 				}
-				global::com.fennono.games.spaceblocks.gui.Renderable __temp_odecl13 = this.checkmark;
+				global::com.fennono.games.spaceblocks.Renderable __temp_odecl13 = this.checkmark;
 				double __temp_odecl14 = ((double) (2) );
 				global::Array<int> __temp_ofield15 = new global::Array<int>(new int[]{});
 				global::Array<object> __temp_ofield16 = new global::Array<object>(new object[]{});
@@ -148,7 +148,7 @@ namespace com.fennono.games.spaceblocks.gui{
 				switch (hash) {
 					case 864337996:
 					{
-						this.mission = ((global::com.fennono.games.spaceblocks.gui.Mission) (value) );
+						this.mission = ((global::com.fennono.games.spaceblocks.Mission) (value) );
 						return value;
 					}
 					
@@ -162,7 +162,7 @@ namespace com.fennono.games.spaceblocks.gui{
 					
 					case 828169429:
 					{
-						this.checkmark = ((global::com.fennono.games.spaceblocks.gui.Renderable) (value) );
+						this.checkmark = ((global::com.fennono.games.spaceblocks.Renderable) (value) );
 						return value;
 					}
 					

@@ -123,7 +123,7 @@ unchecked {
         /// </summary>
         public virtual void handleToggleAchievements(){
 unchecked {
-            global::haxe.Log.trace.__hx_invoke2_o(default(double), global::haxe.lang.Runtime.concat("toggle achievements: ", global::Std.@string(Settings.ACHIEVEMENTS_ENABLED)), default(double), new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"handleToggleAchievements", "com.fennono.games.spaceblocks.gui.OptionsDisplay", "OptionsDisplay.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{((double) (114) )})));
+            global::haxe.Log.trace.__hx_invoke2_o(default(double), default(double), global::haxe.lang.Runtime.concat("toggle achievements: ", global::Std.@string(Settings.ACHIEVEMENTS_ENABLED)), new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"handleToggleAchievements", "com.fennono.games.spaceblocks.gui.OptionsDisplay", "OptionsDisplay.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{((double) (114) )})));
             if (Settings.ACHIEVEMENTS_ENABLED) {
                 global::com.fennono.games.spaceblocks.managers.GameCenter.enable();
             }

@@ -49,7 +49,7 @@ namespace com.fennono.games.spaceblocks.gui {
                     ((TextField) (__temp_me112.valuelabel) ).set_x(( ( (double) (0) ) ));
                     // The label is filled before it is added, so it never shows empty.
                     __temp_me112.updateText();
-                    ( (DisplayObject) (__temp_me112) ).addChild(__temp_me112.valuelabel);
+                    ( (Sprite) (__temp_me112) ).addChild(__temp_me112.valuelabel);
                 }
                 else {
                     {
@@ -66,13 +66,13 @@ namespace com.fennono.games.spaceblocks.gui {
                 // getClickBounds.
                 Rectangle rect = ( (Rectangle) (__temp_me112.getClickBounds()) );
                 __temp_me112.setClickBox(( (double) (rect.x) ), ( (double) (rect.y) ), ( (double) (rect.width) ), ( (double) (rect.height) ));
-                ( (DisplayObject) (__temp_me112) ).set_y(( ( (double) ((((int) (global::System.Math.Floor(( (( (double) (index) )) / 2 )) )) * 42) ) )));
-                ( (DisplayObject) (__temp_me112) ).addEventListener(MouseEvent.MOUSE_DOWN, (new global::haxe.lang.Closure(( (object) (__temp_me112) ), global::haxe.lang.Runtime.toString("handleMouseDown"), 1026447455)));
+                ( (Sprite) (__temp_me112) ).set_y(( ( (double) ((((int) (global::System.Math.Floor(( (( (double) (index) )) / 2 )) )) * 42) ) )));
+                ( (Sprite) (__temp_me112) ).addEventListener(MouseEvent.MOUSE_DOWN, (new global::haxe.lang.Closure(( (object) (__temp_me112) ), global::haxe.lang.Runtime.toString("handleMouseDown"), 1026447455)));
                 // The release is heard on the stage, not on the row. A finger lifted outside the
                 // row still clears mouseDown and the highlight, which cancels a hold in progress.
                 // Every row adds its own stage listener, so each release reaches all rows.
                 psm.Lib.current.get_stage().addEventListener(MouseEvent.MOUSE_UP, (new global::haxe.lang.Closure(( (object) (__temp_me112) ), global::haxe.lang.Runtime.toString("handleMouseUp"), 1491590424)));
-                ( (DisplayObject) (__temp_me112) ).addEventListener(MouseEvent.CLICK, (new global::haxe.lang.Closure(( (object) (__temp_me112) ), global::haxe.lang.Runtime.toString("handleClick"), 2057840512)));
+                ( (Sprite) (__temp_me112) ).addEventListener(MouseEvent.CLICK, (new global::haxe.lang.Closure(( (object) (__temp_me112) ), global::haxe.lang.Runtime.toString("handleClick"), 2057840512)));
             }
         }
         

@@ -74,7 +74,7 @@ namespace com.fennono.games.spaceblocks.gui {
         /// </summary>
         public override void handleResize() {
             base.handleResize();
-            ((DisplayObject) (this) ).set_x(( ( (double) (Settings.STAGE_W) )));
+            ((Sprite) (this) ).set_x(( ( (double) (Settings.STAGE_W) )));
             // Old fields are removed first, so repeated resizes do not stack duplicate text.
             while ((this._fields != null && this._fields.length > 0)) {
                 this.removeChild(((TextField) ((this._fields).pop().@value)));

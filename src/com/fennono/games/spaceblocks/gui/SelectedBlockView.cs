@@ -62,8 +62,8 @@ namespace com.fennono.games.spaceblocks.gui {
 			me.addChild(me._priority);
 			// The width leaves 157 on the left, where alignDescription places the field, and 20 on
 			// the right; a stage width of 960 gives 783.
-			me._description = global::com.fennono.games.spaceblocks.managers.FontSettings.getDefaultTextField(new global::haxe.lang.Null<int>(20, true), new global::haxe.lang.Null<int>(0, true), new global::haxe.lang.Null<double>(((double) ((global::com.fennono.games.spaceblocks.managers.Settings.STAGE_W - 157) - 20) ), true));
-			global::com.fennono.games.spaceblocks.managers.FontSettings.setAlign(me._description, "right");
+			me._description = global::com.fennono.games.spaceblocks.gui.FontSettings.getDefaultTextField(new global::haxe.lang.Null<int>(20, true), new global::haxe.lang.Null<int>(0, true), new global::haxe.lang.Null<double>(((double) ((global::com.fennono.games.spaceblocks.Settings.STAGE_W - 157) - 20) ), true));
+			global::com.fennono.games.spaceblocks.gui.FontSettings.setAlign(me._description, "right");
 			// The text field ignores the mouse so it does not catch touches meant for the game
 			// area behind it.
 			me._description.mouseEnabled = false;
@@ -113,22 +113,22 @@ namespace com.fennono.games.spaceblocks.gui {
 		public override void handleResize() {
 			this._cancel.set_x(20);
 			this._cancel.set_y(154);
-			if (global::com.fennono.games.spaceblocks.managers.Settings.SCREEN_SMALL) {
+			if (global::com.fennono.games.spaceblocks.Settings.SCREEN_SMALL) {
 				global::com.fennono.games.spaceblocks.gui.elements.TextButton cancelButton = this._cancel;
 				// On small screens the cancel button is raised by 20, to y 134.
 				cancelButton.set_y(( cancelButton.y - 20 ));
 			}
 			// On small screens the right-hand buttons sit 15 lower; with a stage height of 544,
 			// confirm would go to y 371.
-			int o = ( global::com.fennono.games.spaceblocks.managers.Settings.SCREEN_SMALL ? 15 : 0 );
-			this._confirm.set_x(( global::com.fennono.games.spaceblocks.managers.Settings.STAGE_W - 122 ));
-			this._confirm.set_y(( ( global::com.fennono.games.spaceblocks.managers.Settings.STAGE_H - 188 ) + o ));
-			this._rotate.set_x(( global::com.fennono.games.spaceblocks.managers.Settings.STAGE_W - 129 ));
-			this._rotate.set_y(( ( global::com.fennono.games.spaceblocks.managers.Settings.STAGE_H - 148 ) + o ));
-			this._priority.set_x(( global::com.fennono.games.spaceblocks.managers.Settings.STAGE_W - 93 ));
-			this._priority.set_y(( ( global::com.fennono.games.spaceblocks.managers.Settings.STAGE_H - 148 ) + o ));
+			int o = ( global::com.fennono.games.spaceblocks.Settings.SCREEN_SMALL ? 15 : 0 );
+			this._confirm.set_x(( global::com.fennono.games.spaceblocks.Settings.STAGE_W - 122 ));
+			this._confirm.set_y(( ( global::com.fennono.games.spaceblocks.Settings.STAGE_H - 188 ) + o ));
+			this._rotate.set_x(( global::com.fennono.games.spaceblocks.Settings.STAGE_W - 129 ));
+			this._rotate.set_y(( ( global::com.fennono.games.spaceblocks.Settings.STAGE_H - 148 ) + o ));
+			this._priority.set_x(( global::com.fennono.games.spaceblocks.Settings.STAGE_W - 93 ));
+			this._priority.set_y(( ( global::com.fennono.games.spaceblocks.Settings.STAGE_H - 148 ) + o ));
 			// On small screens the description sits 25 higher, at y 85 instead of 110.
-			this._description.set_y(( 110 - ( global::com.fennono.games.spaceblocks.managers.Settings.SCREEN_SMALL ? 25 : 0 ) ));
+			this._description.set_y(( 110 - ( global::com.fennono.games.spaceblocks.Settings.SCREEN_SMALL ? 25 : 0 ) ));
 			// The home y is stored here so the bar tweens can return the description to it; it
 			// must be taken before setAvoidBar runs.
 			this._descriptionHomeY = ((double) (this._description.y) );
@@ -167,7 +167,7 @@ namespace com.fennono.games.spaceblocks.gui {
 				this._description.set_text("");
 			}
 			else {
-				int newColor = global::com.fennono.games.spaceblocks.managers.Settings.getCellColor(cellType);
+				int newColor = global::com.fennono.games.spaceblocks.Settings.getCellColor(cellType);
 				// One cell colour is swapped for a different colour before use, so that colour
 				// never reaches the description text; rooms of that type show in the replacement
 				// colour instead.
@@ -178,13 +178,13 @@ namespace com.fennono.games.spaceblocks.gui {
 				// starts at 0, so the first non-empty description always builds a format.
 				if ((this._lastDescriptionColor != newColor)) {
 					this._lastDescriptionColor = newColor;
-					global::psm.text.TextFormat tf = global::com.fennono.games.spaceblocks.managers.FontSettings.getDefaultTextFormat(20, this._lastDescriptionColor);
+					global::psm.text.TextFormat tf = global::com.fennono.games.spaceblocks.gui.FontSettings.getDefaultTextFormat(20, this._lastDescriptionColor);
 					this._description.set_defaultTextFormat(tf);
 					// Alignment is set again after the default format is replaced, since the new
 					// format is applied on top of the earlier right alignment.
-					global::com.fennono.games.spaceblocks.managers.FontSettings.setAlign(this._description, "right");
+					global::com.fennono.games.spaceblocks.gui.FontSettings.setAlign(this._description, "right");
 				}
-				string descriptionText = global::com.fennono.games.spaceblocks.managers.Settings.getRoomDescription(cellType);
+				string descriptionText = global::com.fennono.games.spaceblocks.Settings.getRoomDescription(cellType);
 				// Module info, when present, is added on a second line under the room description.
 				if (( ( room != null ) && ( room.module != null ) )) {
 					descriptionText = global::haxe.lang.Runtime.concat(descriptionText, global::haxe.lang.Runtime.concat("\n", room.module.get_info()));
@@ -209,7 +209,7 @@ namespace com.fennono.games.spaceblocks.gui {
 		/// larger screens the cancel button slides from y 154 to 219 instead.
 		/// </summary>
 		public virtual void setAvoidBar(bool value) {
-			if (global::com.fennono.games.spaceblocks.managers.Settings.SCREEN_SMALL) {
+			if (global::com.fennono.games.spaceblocks.Settings.SCREEN_SMALL) {
 				if (value) {
 					// Each tween targets y only and is passed true to overwrite an earlier tween
 					// on the same object, so a quick toggle does not leave two tweens running.

@@ -35,13 +35,13 @@ namespace com.fennono.games.spaceblocks.gui {
 				num++;
 				// The label text field must stay the option's first child, because handleChange
 				// reaches it through getChildAt(0).
-				global::com.fennono.games.spaceblocks.gui.Renderable option = new global::com.fennono.games.spaceblocks.gui.Renderable();
+				global::com.fennono.games.spaceblocks.Renderable option = new global::com.fennono.games.spaceblocks.Renderable();
 				((global::Array<object>) (__temp_me116._options) )[a] = ((object) (option) );
 				__temp_me116.addChild(((global::psm.display.Sprite) (option) ));
 				// x is not set here. Slots get their horizontal position only in handleResize, so
 				// until that runs they all sit at x = 0.
 				option.set_y(((double) (((int) (0) )) ));
-				global::psm.text.TextField textField = global::com.fennono.games.spaceblocks.FontSettings.getDefaultTextField(new global::haxe.lang.Null<int>(20, true), new global::haxe.lang.Null<int>(global::com.fennono.games.spaceblocks.Settings.getTaskColor(task), true), new global::haxe.lang.Null<double>(150.0, true));
+				global::psm.text.TextField textField = global::com.fennono.games.spaceblocks.gui.FontSettings.getDefaultTextField(new global::haxe.lang.Null<int>(20, true), new global::haxe.lang.Null<int>(global::com.fennono.games.spaceblocks.Settings.getTaskColor(task), true), new global::haxe.lang.Null<double>(150.0, true));
 				textField.set_y(((double) (((int) (45) )) ));
 				textField.set_text(global::haxe.lang.Runtime.concat(global::com.fennono.games.spaceblocks.Settings.getTaskName(task), " "));
 				option.addChild(((global::psm.display.Sprite) (textField) ));
@@ -55,7 +55,7 @@ namespace com.fennono.games.spaceblocks.gui {
 			// pointer.
 			__temp_me116._dragStart = ((int) (-1) );
 			__temp_me116._dragLast = ((int) (-1) );
-			__temp_me116._description = global::com.fennono.games.spaceblocks.FontSettings.getDefaultTextField(new global::haxe.lang.Null<int>(20, true), new global::haxe.lang.Null<int>(((int) (0) ), true), new global::haxe.lang.Null<double>(850.0, true));
+			__temp_me116._description = global::com.fennono.games.spaceblocks.gui.FontSettings.getDefaultTextField(new global::haxe.lang.Null<int>(20, true), new global::haxe.lang.Null<int>(((int) (0) ), true), new global::haxe.lang.Null<double>(850.0, true));
 			__temp_me116._description.set_text("");
 			__temp_me116._description.set_x(22.0);
 			__temp_me116._description.set_y(-20.0);
@@ -190,7 +190,7 @@ namespace com.fennono.games.spaceblocks.gui {
 			int num = this._options.length;
 			while (( i < num )) {
 				int _g = i++;
-				((global::com.fennono.games.spaceblocks.gui.Renderable) (this._options[_g]) ).set_x(((double) (( ((int) (35) ) + ( ( global::com.fennono.games.spaceblocks.gui.TaskPicker.ITEM_SIZE * _g ) ) )) ));
+				((global::com.fennono.games.spaceblocks.Renderable) (this._options[_g]) ).set_x(((double) (( ((int) (35) ) + ( ( global::com.fennono.games.spaceblocks.gui.TaskPicker.ITEM_SIZE * _g ) ) )) ));
 			}
 			this.setClickBox(((double) (0) ), ((double) (0) ), ((double) (global::com.fennono.games.spaceblocks.Settings.STAGE_W) ), ((double) (global::com.fennono.games.spaceblocks.Settings.GUI_BOTTOM_HEIGHT) ));
 			base.handleResize();
@@ -210,11 +210,11 @@ namespace com.fennono.games.spaceblocks.gui {
 			// _dragLast is an index into both taskTypes and get_tasks(), so the two arrays must
 			// stay aligned.
 			if (((bool) (((global::com.fennono.games.spaceblocks.managers._TaskManager.MinionTasks) (this._tasks.get_tasks()[this._dragLast]) ).available) )) {
-				this._description.set_defaultTextFormat(global::com.fennono.games.spaceblocks.FontSettings.getDefaultTextFormat(((int) (20) ), ((int) (global::com.fennono.games.spaceblocks.Settings.getTaskColor(task)) )));
+				this._description.set_defaultTextFormat(global::com.fennono.games.spaceblocks.gui.FontSettings.getDefaultTextFormat(((int) (20) ), ((int) (global::com.fennono.games.spaceblocks.Settings.getTaskColor(task)) )));
 				this._description.set_text(global::com.fennono.games.spaceblocks.Settings.getTaskDescription(task));
 			}
 			else {
-				this._description.set_defaultTextFormat(global::com.fennono.games.spaceblocks.FontSettings.getDefaultTextFormat(((int) (20) ), ((int) (13753053) )));
+				this._description.set_defaultTextFormat(global::com.fennono.games.spaceblocks.gui.FontSettings.getDefaultTextFormat(((int) (20) ), ((int) (13753053) )));
 				this._description.set_text("(task currently unavailable)");
 			}
 		}
@@ -236,7 +236,7 @@ namespace com.fennono.games.spaceblocks.gui {
 			// A slot with no minion that can be taken cancels the drag at once. -1 then makes the
 			// later up event do nothing.
 			if (( this.getMinion(this._dragStart) == null )) {
-				global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::Sfx.minion_task_cancel, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+				global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.Sfx.minion_task_cancel, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 				this._dragStart = ((int) (-1) );
 			}
 			this._dragLast = this._dragStart;
@@ -262,7 +262,7 @@ namespace com.fennono.games.spaceblocks.gui {
 			if (( task == this._dragLast )) {
 				return;
 			}
-			global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::Sfx.minion_task_toggle, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+			global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.Sfx.minion_task_toggle, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 			this._dragLast = task;
 			this.updateDescription();
 			this.render();
@@ -357,7 +357,7 @@ namespace com.fennono.games.spaceblocks.gui {
 		/// </summary>
 		public virtual void assignTask(int from, int to) {
 			if (( ( ( to == -1 ) || ( from == -1 ) ) || ( to == from ) )) {
-				global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::Sfx.minion_task_cancel, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+				global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.Sfx.minion_task_cancel, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 				return;
 			}
 			// _lastSource is recorded before any checks below, so even a refused move becomes the
@@ -368,7 +368,7 @@ namespace com.fennono.games.spaceblocks.gui {
 			// Dropping on the idle task only plays the cancel sound. No minion is moved there from
 			// this panel.
 			if (global::Type.enumEq<global::com.fennono.games.spaceblocks.tasks.TaskType>(task, global::com.fennono.games.spaceblocks.tasks.TaskType.idle)) {
-				global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::Sfx.minion_task_cancel, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+				global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.Sfx.minion_task_cancel, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 			}
 			else {
 				if (( ((bool) (((global::com.fennono.games.spaceblocks.managers._TaskManager.MinionTasks) (this._tasks.get_tasks()[to]) ).available) ) && ( minion != default(com.fennono.games.spaceblocks.actors.Minion) ) )) {
@@ -376,10 +376,10 @@ namespace com.fennono.games.spaceblocks.gui {
 					// The manager is updated straight after the reassignment, so its task lists
 					// reflect the move.
 					this._tasks.update();
-					global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::Sfx.minion_task_assign, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+					global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.Sfx.minion_task_assign, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 				}
 				else {
-					global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::Sfx.minion_task_cancel, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+					global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.Sfx.minion_task_cancel, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 				}
 			}
 		}
@@ -424,7 +424,7 @@ namespace com.fennono.games.spaceblocks.gui {
 				double y = ((double) (( task.available ? 45 : 115 )) );
 				// i indexes _options in parallel with get_tasks(), so there must be at least as
 				// many options as tasks.
-				global::com.fennono.games.spaceblocks.gui.Renderable option = ((global::com.fennono.games.spaceblocks.gui.Renderable) (this._options[i]) );
+				global::com.fennono.games.spaceblocks.Renderable option = ((global::com.fennono.games.spaceblocks.Renderable) (this._options[i]) );
 				global::psm.display.Sprite text = option.getChildAt(((int) (0) ));
 				// The tween only starts when the label is not already at its target, so repeated
 				// CHANGE events do not restart it.
@@ -458,7 +458,7 @@ namespace com.fennono.games.spaceblocks.gui {
 			global::Array<object> _g = this._tasks.get_tasks();
 			while (( i < _g.length )) {
 				global::com.fennono.games.spaceblocks.managers._TaskManager.MinionTasks task = ((global::com.fennono.games.spaceblocks.managers._TaskManager.MinionTasks) (_g[i++]) );
-				((global::com.fennono.games.spaceblocks.gui.Renderable) (this._options[id]) ).renderer.clearGraphics();
+				((global::com.fennono.games.spaceblocks.Renderable) (this._options[id]) ).renderer.clearGraphics();
 				// Starts at -1 because the count is incremented before each icon is placed, so the
 				// first icon is number 0.
 				int renderedCount = ((int) (-1) );
@@ -466,7 +466,7 @@ namespace com.fennono.games.spaceblocks.gui {
 					int color = ((int) (global::com.fennono.games.spaceblocks.Settings.getTaskColor(task.task)) );
 					// An unavailable task is still highlighted, but fainter.
 					double alpha = ((double) (( task.available ? 0.3 : 0.1 )) );
-					((global::com.fennono.games.spaceblocks.gui.Renderable) (this._options[id]) ).renderer.drawPolygon(((int) (color) ), ((double) (alpha) ), new global::Array<double>(new double[]{0.0, 37.0, global::com.fennono.games.spaceblocks.gui.TaskPicker.ITEM_SIZE, 37.0, -75.0, 112.0, global::com.fennono.games.spaceblocks.gui.TaskPicker.ITEM_SIZE - 75, 112.0}));
+					((global::com.fennono.games.spaceblocks.Renderable) (this._options[id]) ).renderer.drawPolygon(((int) (color) ), ((double) (alpha) ), new global::Array<double>(new double[]{0.0, 37.0, global::com.fennono.games.spaceblocks.gui.TaskPicker.ITEM_SIZE, 37.0, -75.0, 112.0, global::com.fennono.games.spaceblocks.gui.TaskPicker.ITEM_SIZE - 75, 112.0}));
 				}
 				int minionIndex = ((int) (0) );
 				global::Array<object> _g1 = task.inactive;
@@ -474,7 +474,7 @@ namespace com.fennono.games.spaceblocks.gui {
 				// in the grid.
 				while (( minionIndex < _g1.length )) {
 					global::com.fennono.games.spaceblocks.actors.Minion minion = ((global::com.fennono.games.spaceblocks.actors.Minion) (_g1[minionIndex++]) );
-					global::com.fennono.games.spaceblocks.gui.Renderable item = ((global::com.fennono.games.spaceblocks.gui.Renderable) (this._options[id]) );
+					global::com.fennono.games.spaceblocks.Renderable item = ((global::com.fennono.games.spaceblocks.Renderable) (this._options[id]) );
 					renderedCount++;
 					// Each row shifts left and down by MINION_SPACING_Y, giving a slanted grid.
 					// For example, icon 10 with 9 per row lands in row 1, column 1, at x = -5 + 10
@@ -486,7 +486,7 @@ namespace com.fennono.games.spaceblocks.gui {
 				global::Array<object> _g2 =  task.active ;
 				while (( minionIndex1 < _g2.length )) {
 					global::com.fennono.games.spaceblocks.actors.Minion minion = ((global::com.fennono.games.spaceblocks.actors.Minion) (_g2[minionIndex1++]) );
-					global::com.fennono.games.spaceblocks.gui.Renderable item1 = ((global::com.fennono.games.spaceblocks.gui.Renderable) (this._options[id]) );
+					global::com.fennono.games.spaceblocks.Renderable item1 = ((global::com.fennono.games.spaceblocks.Renderable) (this._options[id]) );
 					renderedCount++;
 					int row = ((int) (global::System.Math.Floor(((double) (renderedCount) ) / itemsPerRow)) );
 					global::com.fennono.games.spaceblocks.renderers.ItemRenderer.renderMinion(item1, minion, ( -5 ) + ( renderedCount % itemsPerRow ) * 10 - row * global::com.fennono.games.spaceblocks.gui.TaskPicker.MINION_SPACING_Y, 75 + row * global::com.fennono.games.spaceblocks.gui.TaskPicker.MINION_SPACING_Y, new global::haxe.lang.Null<bool>(false, true));

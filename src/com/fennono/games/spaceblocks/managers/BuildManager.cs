@@ -3,7 +3,6 @@ using com.fennono.games.spaceblocks.events;
 using com.fennono.games.spaceblocks.grid;
 using com.fennono.games.spaceblocks.tasks;
 using haxe.lang;
-using haxe.root;
 using psm.events;
 
 namespace com.fennono.games.spaceblocks.managers{
@@ -161,7 +160,7 @@ namespace com.fennono.games.spaceblocks.managers{
 			this.room.offsetX = offsetX;
 			this.room.offsetY = offsetY;
 			this.preview();
-			global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.managers.Sfx.room_move, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+			global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.Sfx.room_move, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 			this.dispatchEvent(new global::com.fennono.games.spaceblocks.events.BuildEvent(global::com.fennono.games.spaceblocks.events.BuildEvent.ROOM_MOVE));
 		}
 		
@@ -177,7 +176,7 @@ namespace com.fennono.games.spaceblocks.managers{
 			
 			this.room.rotate();
 			this.station.invalidate(false);
-			global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.managers.Sfx.room_rotate, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+			global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.Sfx.room_rotate, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 			this.dispatchEvent(new global::com.fennono.games.spaceblocks.events.BuildEvent(global::com.fennono.games.spaceblocks.events.BuildEvent.ROOM_MOVE));
 		}
 		
@@ -190,7 +189,7 @@ namespace com.fennono.games.spaceblocks.managers{
 			// Invalid placement only plays the reject sound. The held room and its preview stay as
 			// they are.
 			if (( !(this.get_canBuild()) )) {
-				global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.managers.Sfx.room_place_invalid, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+				global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.Sfx.room_place_invalid, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 				return;
 			}
 			
@@ -231,7 +230,7 @@ namespace com.fennono.games.spaceblocks.managers{
 			// room and previewLinks are cleared before the queue advances, so the next showRoom
 			// takes a fresh shape.
 			this.queue.next();
-			global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.managers.Sfx.room_place, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+			global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.Sfx.room_place, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 			this.dispatchEvent(new global::com.fennono.games.spaceblocks.events.BuildEvent(global::com.fennono.games.spaceblocks.events.BuildEvent.QUEUE_NEXT));
 			this.dispatchEvent(new global::com.fennono.games.spaceblocks.events.BuildEvent(global::com.fennono.games.spaceblocks.events.BuildEvent.ROOM_CHANGE));
 		}
@@ -324,14 +323,14 @@ namespace com.fennono.games.spaceblocks.managers{
 				
 			}
 			
-			global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.managers.Sfx.room_prioritize, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+			global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.Sfx.room_prioritize, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 			this.station.invalidate(false);
 		}
 		
 		
 		public virtual void cancelRoom() {
 			this.hideRoom();
-			global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.managers.Sfx.room_place_cancel, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+			global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.Sfx.room_place_cancel, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 		}
 		
 		
@@ -369,7 +368,7 @@ namespace com.fennono.games.spaceblocks.managers{
 			this._selected = value;
 			this.station.invalidate(false);
 			if (( this._selected != default(global::com.fennono.games.spaceblocks.grid.Room) )) {
-				global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.managers.Sfx.room_select, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+				global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.Sfx.room_select, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 			}
 			
 			this.dispatchEvent(new global::com.fennono.games.spaceblocks.events.BuildEvent(global::com.fennono.games.spaceblocks.events.BuildEvent.SELECTED_CHANGE));

@@ -1,12 +1,11 @@
 using System;
 using haxe.lang;
-using haxe.root;
 
 namespace com.fennono.games.spaceblocks.managers{
 	/// <summary>
 	/// Saveable state of the enemy wave timer.
 	/// </summary>
-	public class EnemyManagerState : global::com.fennono.games.spaceblocks.managers.Serializable {
+	public class EnemyManagerState : global::com.fennono.games.spaceblocks.Serializable {
 		public EnemyManagerState(global::haxe.lang.EmptyObject empty) : base(global::haxe.lang.EmptyObject.EMPTY) {
 		}
 		

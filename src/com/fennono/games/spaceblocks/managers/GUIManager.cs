@@ -21,7 +21,7 @@ namespace com.fennono.games.spaceblocks.managers {
 			// Children are added in this order, so later ones draw on top. The offscreen
 			// indicators sit lowest and the ending and home button sit highest, which keeps the
 			// home button clickable over the ending.
-			__temp_me139.offscreenIndicators = new global::com.fennono.games.spaceblocks.managers.Renderable();
+			__temp_me139.offscreenIndicators = new global::com.fennono.games.spaceblocks.Renderable();
 			__temp_me139.addChild(__temp_me139.offscreenIndicators);
 			__temp_me139.roomtype = new global::com.fennono.games.spaceblocks.gui.RoomTypePicker(build, input);
 			__temp_me139.addChild(__temp_me139.roomtype);
@@ -66,7 +66,7 @@ namespace com.fennono.games.spaceblocks.managers {
 		
 		public bool _initialized;
 		
-		public global::com.fennono.games.spaceblocks.managers.Renderable offscreenIndicators;
+		public global::com.fennono.games.spaceblocks.Renderable offscreenIndicators;
 		
 		public global::com.fennono.games.spaceblocks.gui.TaskPicker taskpicker;
 		
@@ -156,7 +156,7 @@ namespace com.fennono.games.spaceblocks.managers {
 		}
 		
 		
-		public virtual void completeMission(global::com.fennono.games.spaceblocks.managers.Mission mission, bool playEnding) {
+		public virtual void completeMission(global::com.fennono.games.spaceblocks.Mission mission, bool playEnding) {
 			// showEnding is passed as a callback only when playEnding is true. Otherwise the
 			// mission display gets a null callback and no ending follows the completion.
 			this._missions.completeMission(mission, playEnding ? new global::haxe.lang.Closure(((object) (this) ), global::haxe.lang.Runtime.toString("showEnding"), ((int) (1677543620) )) : default(global::haxe.lang.Function));
@@ -165,7 +165,7 @@ namespace com.fennono.games.spaceblocks.managers {
 		
 		public virtual void updateMissionList() {
 			// No completion callback is passed here, unlike completeMission.
-			this._missions.updateMissionList(default(global::haxe.lang.Function));
+			this._missions.updateMissionList(default(global::com.fennono.games.spaceblocks.Mission));
 		}
 		
 		
@@ -330,7 +330,7 @@ namespace com.fennono.games.spaceblocks.managers {
 				
 				case 1794821567:
 				{
-					this.offscreenIndicators = ((global::com.fennono.games.spaceblocks.managers.Renderable) (value) );
+					this.offscreenIndicators = ((global::com.fennono.games.spaceblocks.Renderable) (value) );
 					return value;
 				}
 				
@@ -578,7 +578,7 @@ namespace com.fennono.games.spaceblocks.managers {
 				
 				case 1602379923:
 				{
-					this.completeMission(((global::com.fennono.games.spaceblocks.managers.Mission) (dynargs[0]) ), ((bool) (dynargs[1]) ));
+					this.completeMission(((global::com.fennono.games.spaceblocks.Mission) (dynargs[0]) ), ((bool) (dynargs[1]) ));
 					break;
 				}
 				

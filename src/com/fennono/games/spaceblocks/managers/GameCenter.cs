@@ -248,7 +248,7 @@ namespace com.fennono.games.spaceblocks.managers
 
 		private static void logTrace(string message, string methodName, double lineNumber)
 		{
-			haxe.Log.trace.__hx_invoke2_o(0d, message, 0d, new haxe.lang.DynamicObject(
+			haxe.Log.trace.__hx_invoke2_o(0d, 0d, message, new haxe.lang.DynamicObject(
 				new Array<int>(new int[] { 302979532, 1547539107, 1648581351 }),
 				new Array<object>(new object[] { methodName, "com.fennono.games.spaceblocks.managers.GameCenter", "GameCenter.hx" }),
 				new Array<int>(new int[] { 1981972957 }),

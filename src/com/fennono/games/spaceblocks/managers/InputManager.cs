@@ -26,8 +26,8 @@ namespace com.fennono.games.spaceblocks.managers{
 			__temp_me156._build = build;
 			__temp_me156._render = render;
 			__temp_me156.tmp = new global::psm.geom.Point(default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
-			__temp_me156._touch0 = new global::Touch();
-			__temp_me156._touch1 = new global::Touch();
+			__temp_me156._touch0 = new global::com.fennono.games.spaceblocks.managers.Touch();
+			__temp_me156._touch1 = new global::com.fennono.games.spaceblocks.managers.Touch();
 			__temp_me156._roomDragOffset = new global::psm.geom.Point(default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 			__temp_me156._controllerMove = new global::psm.geom.Point(default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 			// Inertia starts at rest. reset does the same later, for example after the view is
@@ -82,9 +82,9 @@ namespace com.fennono.games.spaceblocks.managers{
 		
 		public  global::com.fennono.games.spaceblocks.managers.GUIManager _gui;
 		
-		public  global::Touch _touch0;
+		public  global::com.fennono.games.spaceblocks.managers.Touch _touch0;
 		
-		public  global::Touch _touch1;
+		public  global::com.fennono.games.spaceblocks.managers.Touch _touch1;
 		
 		public  double _zoomLastDist;
 		
@@ -202,7 +202,7 @@ namespace com.fennono.games.spaceblocks.managers{
 				if (this._touch0.current.y < Settings.GUI_TOP_END || this._touch0.current.y > Settings.STAGE_H - 75) {
 					if (this._build.room != default(global::com.fennono.games.spaceblocks.grid.Room)) {
 						this._build.hideRoom();
-						global::com.fennono.games.spaceblocks.managers.SoundManager.play(com.fennono.games.spaceblocks.managers.Sfx.room_place_cancel, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+						global::com.fennono.games.spaceblocks.managers.SoundManager.play(com.fennono.games.spaceblocks.Sfx.room_place_cancel, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 					}
 					
 					return;
@@ -650,14 +650,14 @@ namespace com.fennono.games.spaceblocks.managers{
 				
 				case 116965681:
 				{
-					this._touch1 = ((global::Touch) (value) );
+					this._touch1 = ((global::com.fennono.games.spaceblocks.managers.Touch) (value) );
 					return value;
 				}
 				
 				
 				case 116965680:
 				{
-					this._touch0 = ((global::Touch) (value) );
+					this._touch0 = ((global::com.fennono.games.spaceblocks.managers.Touch) (value) );
 					return value;
 				}
 				

@@ -1,5 +1,4 @@
 using System;
-using com.fennono.games.spaceblocks.gameobjects;
 using haxe.lang;
 namespace com.fennono.games.spaceblocks.managers{
 	/// <summary>
@@ -7,7 +6,7 @@ namespace com.fennono.games.spaceblocks.managers{
 	/// and scores to GameCenter, and saves which missions were ever completed. Only the set of
 	/// previously completed missions is persisted; per-round state is rebuilt by reset().
 	/// </summary>
-	public class MissionManager : global::com.fennono.games.spaceblocks.managers.Serializable{
+	public class MissionManager : global::com.fennono.games.spaceblocks.Serializable{
 		/// <summary>
 		/// Bare constructor used by the runtime to create an instance without running field setup.
 		/// The missions list stays null here, so the instance is unusable until deserialize or a
@@ -51,60 +50,60 @@ namespace com.fennono.games.spaceblocks.managers{
 			#line 49 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			// The last argument is the mission level; here it is left null, unlike every other
 			// mission, which passes 1 or 2.
-			_g.@add(new global::com.fennono.games.spaceblocks.managers.Mission(((global::com.fennono.games.spaceblocks.managers.MissionType) (_g1) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (2) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockAnyUpgrade(((bool) (false) ))})) ), ((global::haxe.lang.Null<int>) (default(global::haxe.lang.Null<int>)) )));
+			_g.@add(new global::com.fennono.games.spaceblocks.Mission(((global::com.fennono.games.spaceblocks.MissionType) (_g1) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (2) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockAnyUpgrade(((bool) (false) ))})) ), ((global::haxe.lang.Null<int>) (default(global::haxe.lang.Null<int>)) )));
 			#line 50 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			global::List<object> _g2 = __temp_me158.missions;
 			int _g3 = ((int) (1) );
 			#line 51 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			// Four specific upgrades must all be unlocked for this mission; every requirement in
 			// the array must hold together.
-			_g2.@add(new global::com.fennono.games.spaceblocks.managers.Mission(((global::com.fennono.games.spaceblocks.managers.MissionType) (_g3) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (2) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.gameobjects.Upgrade.betterHarvesters, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.gameobjects.Upgrade.delaySpawn, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.gameobjects.Upgrade.minionSpeed, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.gameobjects.Upgrade.weaponRange, ((bool) (false) ))})) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(((int) (1) ), true)) )));
+			_g2.@add(new global::com.fennono.games.spaceblocks.Mission(((global::com.fennono.games.spaceblocks.MissionType) (_g3) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (2) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.betterHarvesters, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.delaySpawn, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.minionSpeed, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.weaponRange, ((bool) (false) ))})) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(((int) (1) ), true)) )));
 			#line 58 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			global::List<object> _g4 = __temp_me158.missions;
 			int _g5 = ((int) (2) );
 			#line 59 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-			_g4.@add(new global::com.fennono.games.spaceblocks.managers.Mission(((global::com.fennono.games.spaceblocks.managers.MissionType) (_g5) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (0) ), ((global::haxe.lang.Null<bool>) (default(global::haxe.lang.Null<bool>)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.EnemyWave(((int) (27) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (false) ), true)) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) ))})) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(((int) (1) ), true)) )));
+			_g4.@add(new global::com.fennono.games.spaceblocks.Mission(((global::com.fennono.games.spaceblocks.MissionType) (_g5) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (0) ), ((global::haxe.lang.Null<bool>) (default(global::haxe.lang.Null<bool>)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.EnemyWave(((int) (27) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (false) ), true)) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) ))})) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(((int) (1) ), true)) )));
 			#line 65 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			global::List<object> _g6 = __temp_me158.missions;
 			int _g7 = ((int) (3) );
 			#line 66 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			// Same four upgrades as the mission before plus a StationAge of 2700, so this one can
 			// only complete at or after the other under the same conditions.
-			_g6.@add(new global::com.fennono.games.spaceblocks.managers.Mission(((global::com.fennono.games.spaceblocks.managers.MissionType) (_g7) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (2) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.gameobjects.Upgrade.betterHarvesters, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.gameobjects.Upgrade.delaySpawn, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.gameobjects.Upgrade.minionSpeed, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.gameobjects.Upgrade.weaponRange, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.StationAge(((double) (2700) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) ))})) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(((int) (1) ), true)) )));
+			_g6.@add(new global::com.fennono.games.spaceblocks.Mission(((global::com.fennono.games.spaceblocks.MissionType) (_g7) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (2) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.betterHarvesters, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.delaySpawn, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.minionSpeed, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.weaponRange, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.StationAge(((double) (2700) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) ))})) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(((int) (1) ), true)) )));
 			#line 74 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			global::List<object> _g8 = __temp_me158.missions;
 			int _g9 = ((int) (4) );
 			#line 75 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			// Level 2 missions start here; getCompletedLevel treats each level as complete only
 			// when every mission at that level has been completed previously.
-			_g8.@add(new global::com.fennono.games.spaceblocks.managers.Mission(((global::com.fennono.games.spaceblocks.managers.MissionType) (_g9) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (2) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.gameobjects.Upgrade.instabuilders, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.gameobjects.Upgrade.minionBoost, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.gameobjects.Upgrade.infiniteMaterials, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.gameobjects.Upgrade.instantCrew, ((bool) (false) ))})) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(((int) (2) ), true)) )));
+			_g8.@add(new global::com.fennono.games.spaceblocks.Mission(((global::com.fennono.games.spaceblocks.MissionType) (_g9) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (2) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.instabuilders, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.minionBoost, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.infiniteMaterials, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.instantCrew, ((bool) (false) ))})) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(((int) (2) ), true)) )));
 			#line 82 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			global::List<object> _g10 = __temp_me158.missions;
 			int _g11 = ((int) (5) );
 			#line 83 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-			_g10.@add(new global::com.fennono.games.spaceblocks.managers.Mission(((global::com.fennono.games.spaceblocks.managers.MissionType) (_g11) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (1) ), ((global::haxe.lang.Null<bool>) (default(global::haxe.lang.Null<bool>)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.EnemyWave(((int) (27) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (false) ), true)) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) ))})) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(((int) (2) ), true)) )));
+			_g10.@add(new global::com.fennono.games.spaceblocks.Mission(((global::com.fennono.games.spaceblocks.MissionType) (_g11) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (1) ), ((global::haxe.lang.Null<bool>) (default(global::haxe.lang.Null<bool>)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.EnemyWave(((int) (27) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (false) ), true)) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) ))})) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(((int) (2) ), true)) )));
 			#line 90 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			global::List<object> _g12 = __temp_me158.missions;
 			int _g13 = ((int) (6) );
 			#line 91 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			// Same upgrade set as the mission before with a StationAge of 1920, which is shorter
 			// than the 2700 used at level 1.
-			_g12.@add(new global::com.fennono.games.spaceblocks.managers.Mission(((global::com.fennono.games.spaceblocks.managers.MissionType) (_g13) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (2) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.gameobjects.Upgrade.instabuilders, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.gameobjects.Upgrade.minionBoost, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.gameobjects.Upgrade.infiniteMaterials, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.gameobjects.Upgrade.instantCrew, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.StationAge(((double) (1920) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) ))})) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(((int) (2) ), true)) )));
+			_g12.@add(new global::com.fennono.games.spaceblocks.Mission(((global::com.fennono.games.spaceblocks.MissionType) (_g13) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (2) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.instabuilders, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.minionBoost, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.infiniteMaterials, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.instantCrew, ((bool) (false) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.StationAge(((double) (1920) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) ))})) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(((int) (2) ), true)) )));
 			#line 100 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			global::List<object> _g14 = __temp_me158.missions;
 			int _g15 = ((int) (7) );
 			#line 101 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-			_g14.@add(new global::com.fennono.games.spaceblocks.managers.Mission(((global::com.fennono.games.spaceblocks.managers.MissionType) (_g15) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (2) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.NoUpgrades(), new global::com.fennono.games.spaceblocks.tutorial.requirements.EnemyWave(((int) (27) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (false) ), true)) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) ))})) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(((int) (2) ), true)) )));
+			_g14.@add(new global::com.fennono.games.spaceblocks.Mission(((global::com.fennono.games.spaceblocks.MissionType) (_g15) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (2) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.NoUpgrades(), new global::com.fennono.games.spaceblocks.tutorial.requirements.EnemyWave(((int) (27) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (false) ), true)) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) ))})) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(((int) (2) ), true)) )));
 			#line 108 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			global::List<object> _g16 = __temp_me158.missions;
 			int _g17 = ((int) (8) );
 			#line 109 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-			_g16.@add(new global::com.fennono.games.spaceblocks.managers.Mission(((global::com.fennono.games.spaceblocks.managers.MissionType) (_g17) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (2) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.MaterialsExtracted(((int) (140) ), ((bool) (false) ))})) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(((int) (2) ), true)) )));
+			_g16.@add(new global::com.fennono.games.spaceblocks.Mission(((global::com.fennono.games.spaceblocks.MissionType) (_g17) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (2) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.MaterialsExtracted(((int) (140) ), ((bool) (false) ))})) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(((int) (2) ), true)) )));
 			#line 115 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			global::List<object> _g18 = __temp_me158.missions;
 			int _g19 = ((int) (9) );
 			#line 116 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-			_g18.@add(new global::com.fennono.games.spaceblocks.managers.Mission(((global::com.fennono.games.spaceblocks.managers.MissionType) (_g19) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (2) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.NoBarracks(), new global::com.fennono.games.spaceblocks.tutorial.requirements.EnemyWave(((int) (9) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (false) ), true)) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) ))})) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(((int) (2) ), true)) )));
+			_g18.@add(new global::com.fennono.games.spaceblocks.Mission(((global::com.fennono.games.spaceblocks.MissionType) (_g19) ), ((global::Array<object>) (new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.GameMode(((int) (2) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) )), new global::com.fennono.games.spaceblocks.tutorial.requirements.NoBarracks(), new global::com.fennono.games.spaceblocks.tutorial.requirements.EnemyWave(((int) (9) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (false) ), true)) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(((bool) (true) ), true)) ))})) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(((int) (2) ), true)) )));
 			#line 125 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			// reset() runs last so the cooldown, first-check flag and requirement init happen
 			// after every mission exists; moving it earlier would leave later missions
@@ -202,7 +201,7 @@ namespace com.fennono.games.spaceblocks.managers{
 			#line 168 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			while (((bool) (global::haxe.lang.Runtime.callField(__temp_iterator161, "hasNext", 407283053, default(global::Array))) )) {
 				#line 168 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-				global::com.fennono.games.spaceblocks.managers.Mission m = ((global::com.fennono.games.spaceblocks.managers.Mission) (global::haxe.lang.Runtime.callField(__temp_iterator161, "next", 1224901875, default(global::Array))) );
+				global::com.fennono.games.spaceblocks.Mission m = ((global::com.fennono.games.spaceblocks.Mission) (global::haxe.lang.Runtime.callField(__temp_iterator161, "next", 1224901875, default(global::Array))) );
 				#line 170 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 				// Missions already done this round are skipped, so each mission is reported at
 				// most once per round.
@@ -210,7 +209,7 @@ namespace com.fennono.games.spaceblocks.managers{
 					#line 170 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 					if ( m.checkCompleted() ) {
 						#line 171 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-						global::haxe.Log.trace.__hx_invoke2_o(default(double), "completed " + global::com.fennono.games.spaceblocks.tutorial.Settings.getMissionDescription(m.type) + " - previously completed: " + global::Std.@string(m.completedPreviously) + " first check: " + global::Std.@string(this._firstCheck), default(double), new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"check", "com.fennono.games.spaceblocks.managers.MissionManager", "MissionManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{132})));
+						global::haxe.Log.trace.__hx_invoke2_o(default(double), default(double), "completed " + global::com.fennono.games.spaceblocks.Settings.getMissionDescription(m.type) + " - previously completed: " + global::Std.@string(m.completedPreviously) + " first check: " + global::Std.@string(this._firstCheck), new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"check", "com.fennono.games.spaceblocks.managers.MissionManager", "MissionManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{132})));
 						#line 183 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 						// On the first check of a round, a mission already completed in an earlier
 						// session is only marked for this round. It is not announced or reported
@@ -225,7 +224,7 @@ namespace com.fennono.games.spaceblocks.managers{
 							// counting m. The second call ignores m, which counts it as completed.
 							// If m is the last open mission of its level, levelAfter becomes
 							// levelBefore + 1.
-							int levelBefore = this.getCompletedLevel(default(global::com.fennono.games.spaceblocks.managers.Mission));
+							int levelBefore = this.getCompletedLevel(default(global::com.fennono.games.spaceblocks.Mission));
 							#line 190 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 							int levelAfter = this.getCompletedLevel(m);
 							#line 191 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
@@ -248,7 +247,7 @@ namespace com.fennono.games.spaceblocks.managers{
 							// MissionType value changes the id sent.
 							global::com.fennono.games.spaceblocks.managers.GameCenter.reportAchievement(global::Std.@string(m.type));
 							#line 201 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-							if (( global::Type.enumEq<global::com.fennono.games.spaceblocks.managers.MissionType>(m.type, MissionType.researchAllMonoliths) || global::Type.enumEq<global::com.fennono.games.spaceblocks.managers.MissionType>(m.type, MissionType.researchAllMonolithsPlus) )) {
+							if (( global::Type.enumEq<global::com.fennono.games.spaceblocks.MissionType>(m.type, MissionType.researchAllMonoliths) || global::Type.enumEq<global::com.fennono.games.spaceblocks.MissionType>(m.type, MissionType.researchAllMonolithsPlus) )) {
 								#line 202 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 								// For these two missions the score is the station core age rounded
 								// to a whole number. For example, an age of 1920.6 reports 1921.
@@ -309,9 +308,9 @@ namespace com.fennono.games.spaceblocks.managers{
 		/// </summary>
 		public virtual void handleDeath(){
 			#line 178 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-			global::haxe.Log.trace.__hx_invoke2_o(default(double), "handleDeath", default(double), new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"handleDeath", "com.fennono.games.spaceblocks.managers.MissionManager", "MissionManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{181})));
+			global::haxe.Log.trace.__hx_invoke2_o(default(double), default(double), "handleDeath", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"handleDeath", "com.fennono.games.spaceblocks.managers.MissionManager", "MissionManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{181})));
 			#line 186 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-			switch (global::com.fennono.games.spaceblocks.tutorial.Settings.GAME_MODE) {
+			switch (global::com.fennono.games.spaceblocks.Settings.GAME_MODE) {
 				case 0:
 				{
 					#line 187 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
@@ -342,7 +341,7 @@ namespace com.fennono.games.spaceblocks.managers{
 			#line 232 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			while (((bool) (global::haxe.lang.Runtime.callField(__temp_iterator162, "hasNext", 407283053, default(global::Array))) )) {
 				#line 232 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-				global::com.fennono.games.spaceblocks.managers.Mission m = ((global::com.fennono.games.spaceblocks.managers.Mission) (global::haxe.lang.Runtime.callField(__temp_iterator162, "next", 1224901875, default(global::Array))) );
+				global::com.fennono.games.spaceblocks.Mission m = ((global::com.fennono.games.spaceblocks.Mission) (global::haxe.lang.Runtime.callField(__temp_iterator162, "next", 1224901875, default(global::Array))) );
 				#line 234 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 				if (( ( m.level == level ) && ! (m.completedThisRound) )) {
 					#line 235 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
@@ -357,12 +356,12 @@ namespace com.fennono.games.spaceblocks.managers{
 		/// <summary>
 		/// Returns the first mission with a matching type, or null if none does.
 		/// </summary>
-		public virtual global::com.fennono.games.spaceblocks.managers.Mission getMission(global::com.fennono.games.spaceblocks.managers.MissionType type){
+		public virtual global::com.fennono.games.spaceblocks.Mission getMission(global::com.fennono.games.spaceblocks.MissionType type){
 			object __temp_iterator163 = this.missions.iterator();
 			#line 243 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			while (((bool) (global::haxe.lang.Runtime.callField(__temp_iterator163, "hasNext", 407283053, default(global::Array))) )) {
 				#line 243 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-				global::com.fennono.games.spaceblocks.managers.Mission m = ((global::com.fennono.games.spaceblocks.managers.Mission) (global::haxe.lang.Runtime.callField(__temp_iterator163, "next", 1224901875, default(global::Array))) );
+				global::com.fennono.games.spaceblocks.Mission m = ((global::com.fennono.games.spaceblocks.Mission) (global::haxe.lang.Runtime.callField(__temp_iterator163, "next", 1224901875, default(global::Array))) );
 				#line 245 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 				if (( m.type == type )) {
 					#line 246 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
@@ -370,7 +369,7 @@ namespace com.fennono.games.spaceblocks.managers{
 				}
 			}
 			#line 250 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-			return default(global::com.fennono.games.spaceblocks.managers.Mission);
+			return default(global::com.fennono.games.spaceblocks.Mission);
 		}
 		
 		
@@ -391,7 +390,7 @@ namespace com.fennono.games.spaceblocks.managers{
 			#line 261 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			while (((bool) (global::haxe.lang.Runtime.callField(__temp_iterator165, "hasNext", 407283053, default(global::Array))) )) {
 				#line 261 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-				global::com.fennono.games.spaceblocks.managers.Mission m1 = ((global::com.fennono.games.spaceblocks.managers.Mission) (global::haxe.lang.Runtime.callField(__temp_iterator165, "next", 1224901875, default(global::Array))) );
+				global::com.fennono.games.spaceblocks.Mission m1 = ((global::com.fennono.games.spaceblocks.Mission) (global::haxe.lang.Runtime.callField(__temp_iterator165, "next", 1224901875, default(global::Array))) );
 				#line 262 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 				m1.reset();
 				#line 264 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
@@ -436,7 +435,7 @@ namespace com.fennono.games.spaceblocks.managers{
 			#line 280 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			while (((bool) (global::haxe.lang.Runtime.callField(__temp_iterator166, "hasNext", 407283053, default(global::Array))) )) {
 				#line 280 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-				global::com.fennono.games.spaceblocks.managers.Mission m = ((global::com.fennono.games.spaceblocks.managers.Mission) (global::haxe.lang.Runtime.callField(__temp_iterator166, "next", 1224901875, default(global::Array))) );
+				global::com.fennono.games.spaceblocks.Mission m = ((global::com.fennono.games.spaceblocks.Mission) (global::haxe.lang.Runtime.callField(__temp_iterator166, "next", 1224901875, default(global::Array))) );
 				#line 281 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 				if (m.completedPreviously) {
 					#line 282 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
@@ -464,7 +463,7 @@ namespace com.fennono.games.spaceblocks.managers{
 			#line 296 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			while (((bool) (global::haxe.lang.Runtime.callField(__temp_iterator167, "hasNext", 407283053, default(global::Array))) )) {
 				#line 296 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-				global::com.fennono.games.spaceblocks.managers.Mission m = ((global::com.fennono.games.spaceblocks.managers.Mission) (global::haxe.lang.Runtime.callField(__temp_iterator167, "next", 1224901875, default(global::Array))) );
+				global::com.fennono.games.spaceblocks.Mission m = ((global::com.fennono.games.spaceblocks.Mission) (global::haxe.lang.Runtime.callField(__temp_iterator167, "next", 1224901875, default(global::Array))) );
 				#line 297 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 				if (global::Reflect.hasField(missionData, global::Std.@string(m.type))) {
 					#line 298 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
@@ -488,7 +487,7 @@ namespace com.fennono.games.spaceblocks.managers{
 			#line 309 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			while (((bool) (global::haxe.lang.Runtime.callField(__temp_iterator168, "hasNext", 407283053, default(global::Array))) )) {
 				#line 309 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-				global::com.fennono.games.spaceblocks.managers.Mission m = ((global::com.fennono.games.spaceblocks.managers.Mission) (global::haxe.lang.Runtime.callField(__temp_iterator168, "next", 1224901875, default(global::Array))) );
+				global::com.fennono.games.spaceblocks.Mission m = ((global::com.fennono.games.spaceblocks.Mission) (global::haxe.lang.Runtime.callField(__temp_iterator168, "next", 1224901875, default(global::Array))) );
 				#line 311 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 				m.setUncompleted();
 			}
@@ -507,7 +506,7 @@ namespace com.fennono.games.spaceblocks.managers{
 		/// mission has a null level, so what this returns depends on how Mission treats a null
 		/// level.
 		/// </summary>
-		public virtual int getCompletedLevel(global::com.fennono.games.spaceblocks.managers.Mission ignore){
+		public virtual int getCompletedLevel(global::com.fennono.games.spaceblocks.Mission ignore){
 			#line 320 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			int level = 0;
 			#line 322 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
@@ -522,7 +521,7 @@ namespace com.fennono.games.spaceblocks.managers{
 				#line 328 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 				while (((bool) (global::haxe.lang.Runtime.callField(__temp_iterator169, "hasNext", 407283053, default(global::Array))) )) {
 					#line 328 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-					global::com.fennono.games.spaceblocks.managers.Mission m = ((global::com.fennono.games.spaceblocks.managers.Mission) (global::haxe.lang.Runtime.callField(__temp_iterator169, "next", 1224901875, default(global::Array))) );
+					global::com.fennono.games.spaceblocks.Mission m = ((global::com.fennono.games.spaceblocks.Mission) (global::haxe.lang.Runtime.callField(__temp_iterator169, "next", 1224901875, default(global::Array))) );
 					#line 330 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 					if (( m.level == level )) {
 						#line 332 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
@@ -560,12 +559,12 @@ namespace com.fennono.games.spaceblocks.managers{
 		/// Returns the first mission, in list order, that has never been completed and is not the
 		/// one passed as ignore; returns null when there is none.
 		/// </summary>
-		public virtual global::com.fennono.games.spaceblocks.managers.Mission getFirstIncomplete(global::com.fennono.games.spaceblocks.managers.Mission ignore){
+		public virtual global::com.fennono.games.spaceblocks.Mission getFirstIncomplete(global::com.fennono.games.spaceblocks.Mission ignore){
 			object __temp_iterator170 = this.missions.iterator();
 			#line 353 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 			while (((bool) (global::haxe.lang.Runtime.callField(__temp_iterator170, "hasNext", 407283053, default(global::Array))) )) {
 				#line 353 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-				global::com.fennono.games.spaceblocks.managers.Mission m = ((global::com.fennono.games.spaceblocks.managers.Mission) (global::haxe.lang.Runtime.callField(__temp_iterator170, "next", 1224901875, default(global::Array))) );
+				global::com.fennono.games.spaceblocks.Mission m = ((global::com.fennono.games.spaceblocks.Mission) (global::haxe.lang.Runtime.callField(__temp_iterator170, "next", 1224901875, default(global::Array))) );
 				#line 355 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
 				if (( ! (object.ReferenceEquals(m, ignore)) && ! (m.completedPreviously) )) {
 					#line 356 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
@@ -573,7 +572,7 @@ namespace com.fennono.games.spaceblocks.managers{
 				}
 			}
 			#line 360 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-			return default(global::com.fennono.games.spaceblocks.managers.Mission);
+			return default(global::com.fennono.games.spaceblocks.Mission);
 		}
 		
 		
@@ -903,14 +902,14 @@ namespace com.fennono.games.spaceblocks.managers{
 				case 1583120888:
 				{
 					#line 11 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-					return this.getFirstIncomplete(((global::com.fennono.games.spaceblocks.managers.Mission) (dynargs[0]) ));
+					return this.getFirstIncomplete(((global::com.fennono.games.spaceblocks.Mission) (dynargs[0]) ));
 				}
 				
 				
 				case 108993327:
 				{
 					#line 11 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-					return this.getCompletedLevel(((global::com.fennono.games.spaceblocks.managers.Mission) (dynargs[0]) ));
+					return this.getCompletedLevel(((global::com.fennono.games.spaceblocks.Mission) (dynargs[0]) ));
 				}
 				
 				
@@ -954,7 +953,7 @@ namespace com.fennono.games.spaceblocks.managers{
 				case 48645718:
 				{
 					#line 11 "src/com/fennono/games/spaceblocks/managers/MissionManager.hx"
-					return this.getMission(((global::com.fennono.games.spaceblocks.managers.MissionType) (dynargs[0]) ));
+					return this.getMission(((global::com.fennono.games.spaceblocks.MissionType) (dynargs[0]) ));
 				}
 				
 				

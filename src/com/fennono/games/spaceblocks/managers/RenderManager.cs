@@ -20,7 +20,7 @@ namespace com.fennono.games.spaceblocks.managers{
 		}
 		
 		
-		public RenderManager(global::com.fennono.games.spaceblocks.managers.Renderable root, global::com.fennono.games.spaceblocks.managers.BuildManager build, global::com.fennono.games.spaceblocks.managers.EnemyManager enemies){
+		public RenderManager(global::com.fennono.games.spaceblocks.Renderable root, global::com.fennono.games.spaceblocks.managers.BuildManager build, global::com.fennono.games.spaceblocks.managers.EnemyManager enemies){
 			unchecked {
 				global::com.fennono.games.spaceblocks.managers.RenderManager.__hx_ctor_com_fennono_games_spaceblocks_managers_RenderManager(this, root, build, enemies);
 			}
@@ -32,33 +32,33 @@ namespace com.fennono.games.spaceblocks.managers{
 		/// front layers are children of the back layer, so they share its rotation and pan. The
 		/// item layer sits on root, above the wrapper, and is never squashed.
 		/// </summary>
-		public static void __hx_ctor_com_fennono_games_spaceblocks_managers_RenderManager(global::com.fennono.games.spaceblocks.managers.RenderManager self, global::com.fennono.games.spaceblocks.managers.Renderable root, global::com.fennono.games.spaceblocks.managers.BuildManager build, global::com.fennono.games.spaceblocks.managers.EnemyManager enemies){
+		public static void __hx_ctor_com_fennono_games_spaceblocks_managers_RenderManager(global::com.fennono.games.spaceblocks.managers.RenderManager self, global::com.fennono.games.spaceblocks.Renderable root, global::com.fennono.games.spaceblocks.managers.BuildManager build, global::com.fennono.games.spaceblocks.managers.EnemyManager enemies){
 			unchecked {
 				self._root = root;
 				self._build = build;
 				self._enemies = enemies;
 				self.perspectiveWrapper = new global::psm.display.Sprite();
-				((global::psm.display.DisplayObjectContainer) (root) ).addChild(((global::psm.display.DisplayObject) (self.perspectiveWrapper) ));
+				((global::psm.display.Sprite) (root) ).addChild(((global::psm.display.Sprite) (self.perspectiveWrapper) ));
 				self.starfield = new global::com.fennono.games.spaceblocks.renderers.StarfieldRenderer();
-				((global::psm.display.DisplayObjectContainer) (self.perspectiveWrapper) ).addChild(((global::psm.display.DisplayObject) (self.starfield) ));
-				self.perspectiveLayerBack = new global::com.fennono.games.spaceblocks.managers.Renderable();
+				((global::psm.display.Sprite) (self.perspectiveWrapper) ).addChild(((global::psm.display.Sprite) (self.starfield) ));
+				self.perspectiveLayerBack = new global::com.fennono.games.spaceblocks.Renderable();
 				self.perspectiveLayerBack.renderer = new global::psm.display.RendererResourceFields(((global::psm.display.Sprite) (self.perspectiveLayerBack) ));
-				((global::psm.display.DisplayObjectContainer) (self.perspectiveWrapper) ).addChild(((global::psm.display.DisplayObject) (self.perspectiveLayerBack) ));
-				self.gridLayer = new global::com.fennono.games.spaceblocks.managers.Renderable();
-				((global::psm.display.DisplayObjectContainer) (self.perspectiveLayerBack) ).addChild(((global::psm.display.DisplayObject) (self.gridLayer) ));
-				self.perspectiveLayerFront = new global::com.fennono.games.spaceblocks.managers.Renderable();
-				((global::psm.display.DisplayObjectContainer) (self.perspectiveLayerBack) ).addChild(((global::psm.display.DisplayObject) (self.perspectiveLayerFront) ));
-				self.itemLayer = new global::com.fennono.games.spaceblocks.managers.Renderable();
-				((global::psm.display.DisplayObjectContainer) (root) ).addChild(((global::psm.display.DisplayObject) (self.itemLayer) ));
-				((global::psm.display.DisplayObject) (self.perspectiveWrapper) ).set_scaleY(0.5);
+				((global::psm.display.Sprite) (self.perspectiveWrapper) ).addChild(((global::psm.display.Sprite) (self.perspectiveLayerBack) ));
+				self.gridLayer = new global::com.fennono.games.spaceblocks.Renderable();
+				((global::psm.display.Sprite) (self.perspectiveLayerBack) ).addChild(((global::psm.display.Sprite) (self.gridLayer) ));
+				self.perspectiveLayerFront = new global::com.fennono.games.spaceblocks.Renderable();
+				((global::psm.display.Sprite) (self.perspectiveLayerBack) ).addChild(((global::psm.display.Sprite) (self.perspectiveLayerFront) ));
+				self.itemLayer = new global::com.fennono.games.spaceblocks.Renderable();
+				((global::psm.display.Sprite) (root) ).addChild(((global::psm.display.Sprite) (self.itemLayer) ));
+				((global::psm.display.Sprite) (self.perspectiveWrapper) ).set_scaleY(0.5);
 				self._time = 0;
 				self._needsColorWarningClear = false;
-				((global::psm.display.DisplayObject) (self.starfield) ).set_alpha(0);
-				((global::psm.display.DisplayObject) (self.perspectiveLayerBack) ).set_alpha(0);
-				((global::psm.display.DisplayObject) (self.gridLayer) ).set_alpha(0);
-				((global::psm.display.DisplayObject) (self.perspectiveLayerBack) ).set_alpha(0);
-				((global::psm.display.DisplayObject) (self.itemLayer) ).set_alpha(0);
-				((global::psm.display.DisplayObject) (global::psm.Lib.current.get_stage()) ).addEventListener(global::psm.events.Event.RESIZE, new global::haxe.lang.Closure(self, global::haxe.lang.Runtime.toString("handleStageResize"), 427999370));
+				((global::psm.display.Sprite) (self.starfield) ).set_alpha(0);
+				((global::psm.display.Sprite) (self.perspectiveLayerBack) ).set_alpha(0);
+				((global::psm.display.Sprite) (self.gridLayer) ).set_alpha(0);
+				((global::psm.display.Sprite) (self.perspectiveLayerBack) ).set_alpha(0);
+				((global::psm.display.Sprite) (self.itemLayer) ).set_alpha(0);
+				((global::psm.display.Sprite) (global::psm.Lib.current.get_stage()) ).addEventListener(global::psm.events.Event.RESIZE, new global::haxe.lang.Closure(self, global::haxe.lang.Runtime.toString("handleStageResize"), 427999370));
 			}
 		}
 		
@@ -99,7 +99,7 @@ namespace com.fennono.games.spaceblocks.managers{
 		
 		public static object __hx_create(global::Array arr){
 			unchecked {
-				return new global::com.fennono.games.spaceblocks.managers.RenderManager(((global::com.fennono.games.spaceblocks.managers.Renderable) (arr[0]) ), ((global::com.fennono.games.spaceblocks.managers.BuildManager) (arr[1]) ), ((global::com.fennono.games.spaceblocks.managers.EnemyManager) (arr[2]) ));
+				return new global::com.fennono.games.spaceblocks.managers.RenderManager(((global::com.fennono.games.spaceblocks.Renderable) (arr[0]) ), ((global::com.fennono.games.spaceblocks.managers.BuildManager) (arr[1]) ), ((global::com.fennono.games.spaceblocks.managers.EnemyManager) (arr[2]) ));
 			}
 		}
 		
@@ -118,15 +118,15 @@ namespace com.fennono.games.spaceblocks.managers{
 		
 		public global::psm.display.Sprite perspectiveWrapper;
 		
-		public global::com.fennono.games.spaceblocks.managers.Renderable perspectiveLayerBack;
+		public global::com.fennono.games.spaceblocks.Renderable perspectiveLayerBack;
 		
-		public global::com.fennono.games.spaceblocks.managers.Renderable gridLayer;
+		public global::com.fennono.games.spaceblocks.Renderable gridLayer;
 		
-		public global::com.fennono.games.spaceblocks.managers.Renderable perspectiveLayerFront;
+		public global::com.fennono.games.spaceblocks.Renderable perspectiveLayerFront;
 		
-		public global::com.fennono.games.spaceblocks.managers.Renderable itemLayer;
+		public global::com.fennono.games.spaceblocks.Renderable itemLayer;
 		
-		public global::com.fennono.games.spaceblocks.managers.Renderable _root;
+		public global::com.fennono.games.spaceblocks.Renderable _root;
 		
 		public global::com.fennono.games.spaceblocks.managers.GUIManager _gui;
 		
@@ -170,7 +170,7 @@ namespace com.fennono.games.spaceblocks.managers{
 		/// </summary>
 		public virtual void fadeIn(global::psm.display.Sprite target){
 			unchecked {
-				((global::psm.display.DisplayObject) (target) ).set_alpha(0);
+				((global::psm.display.Sprite) (target) ).set_alpha(0);
 				global::psm.display.Sprite sprite = ((global::psm.display.Sprite) (target) );
 				double duration = ((double) (0.5) );
 				global::Array<int> intHashes = new global::Array<int>(new int[]{});
@@ -193,7 +193,7 @@ namespace com.fennono.games.spaceblocks.managers{
 				// the next frame only if one was drawn, so the tint disappears the first frame
 				// intensity returns to 0.
 				if (this._needsColorWarningClear) {
-					((global::com.fennono.games.spaceblocks.managers.Renderable) (this._root) ).renderer.clearGraphics();
+					((global::com.fennono.games.spaceblocks.Renderable) (this._root) ).renderer.clearGraphics();
 					this._needsColorWarningClear = false;
 				}
 				
@@ -203,36 +203,36 @@ namespace com.fennono.games.spaceblocks.managers{
 					// it gives red 39 (19.5 is truncated), green 19, blue 24. Red passes 255 once
 					// intensity is above about 5.9, and the excess spills past the red byte.
 					int color = ( ( ((int) (( 20 + ((double) (( ((double) (39) ) * ((double) (this._enemies.colorWarningIntensity) ) )) ) )) ) << 16 ) | ( ((int) (( 21 - ((double) (( ((double) (4) ) * ((double) (this._enemies.colorWarningIntensity) ) )) ) )) ) << 8 ) | 24 );
-					((global::com.fennono.games.spaceblocks.managers.Renderable) (this._root) ).renderer.drawFilledRect(color, ((double) (1) ), ((double) (0) ), ((double) (0) ), ((int) (global::com.fennono.games.spaceblocks.Settings.STAGE_W) ), ((int) (global::com.fennono.games.spaceblocks.Settings.STAGE_H) ));
+					((global::com.fennono.games.spaceblocks.Renderable) (this._root) ).renderer.drawFilledRect(color, ((double) (1) ), ((double) (0) ), ((double) (0) ), ((int) (global::com.fennono.games.spaceblocks.Settings.STAGE_W) ), ((int) (global::com.fennono.games.spaceblocks.Settings.STAGE_H) ));
 					this._needsColorWarningClear = true;
 				}
 				
-				((global::psm.display.DisplayObject) (this.perspectiveLayerBack) ).set_rotation(((double) (this.rotation) ));
+				((global::psm.display.Sprite) (this.perspectiveLayerBack) ).set_rotation(((double) (this.rotation) ));
 				// Converts degrees to radians and negates them, so the pan is counter-rotated with
 				// the layer and panning stays aligned with the screen axes. At rotation 0 the
 				// layer sits at x = -panY and y = -panX / 0.5.
 				double angle = ((double) (( -( ((double) (this.rotation) ) ) / ((double) (180) ) )) * global::System.Math.PI);
-				((global::psm.display.DisplayObject) (this.perspectiveLayerBack) ).set_x(((double) (( ( ( -( global::System.Math.Sin(((double) (angle) )) ) ) * ((double) (this.panX) ) ) - ( global::System.Math.Cos(((double) (angle) )) * ((double) (this.panY) ) ) )) ));
-				((global::psm.display.DisplayObject) (this.perspectiveLayerBack) ).set_y(((double) (( ( -( global::System.Math.Cos(((double) (angle) )) ) * ((double) (this.panX) ) ) + ( global::System.Math.Sin(((double) (angle) )) * ((double) (this.panY) ) ) )) / ((double) (0.5) )) );
-				((global::psm.display.DisplayObject) (this.starfield) ).set_scaleX(((double) (((global::psm.display.DisplayObject) (this.starfield) ).set_scaleY(((double) (( ((double) (1) ) / ((double) (this.get_zoom()) ) )) + ( ((double) (this.get_zoom()) ) / ((double) (5) ) )) )) ));
-				((global::psm.display.DisplayObject) (this.starfield) ).set_x(((double) (((double) (( ((double) (( ((double) (this.perspectiveLayerBack.x) ) * ((double) (0.15) ) )) ) * ((double) (((global::psm.display.DisplayObject) (this.starfield) ).scaleX) ) )) )) ));
-				((global::psm.display.DisplayObject) (this.starfield) ).set_y(((double) (((double) (( ((double) (( ((double) (( ((double) (this.perspectiveLayerBack.y) ) * ((double) (0.15) ) )) ) * ((double) (0.5) ) )) ) * ((double) (((global::psm.display.DisplayObject) (this.starfield) ).scaleY) ) )) ) + ((double) (-100) ) )) );
+				((global::psm.display.Sprite) (this.perspectiveLayerBack) ).set_x(((double) (( ( ( -( global::System.Math.Sin(((double) (angle) )) ) ) * ((double) (this.panX) ) ) - ( global::System.Math.Cos(((double) (angle) )) * ((double) (this.panY) ) ) )) ));
+				((global::psm.display.Sprite) (this.perspectiveLayerBack) ).set_y(((double) (( ( -( global::System.Math.Cos(((double) (angle) )) ) * ((double) (this.panX) ) ) + ( global::System.Math.Sin(((double) (angle) )) * ((double) (this.panY) ) ) )) / ((double) (0.5) )) );
+				((global::psm.display.Sprite) (this.starfield) ).set_scaleX(((double) (((global::psm.display.Sprite) (this.starfield) ).set_scaleY(((double) (( ((double) (1) ) / ((double) (this.get_zoom()) ) )) + ( ((double) (this.get_zoom()) ) / ((double) (5) ) )) )) ));
+				((global::psm.display.Sprite) (this.starfield) ).set_x(((double) (((double) (( ((double) (( ((double) (this.perspectiveLayerBack.x) ) * ((double) (0.15) ) )) ) * ((double) (((global::psm.display.Sprite) (this.starfield) ).scaleX) ) )) )) ));
+				((global::psm.display.Sprite) (this.starfield) ).set_y(((double) (((double) (( ((double) (( ((double) (( ((double) (this.perspectiveLayerBack.y) ) * ((double) (0.15) ) )) ) * ((double) (0.5) ) )) ) * ((double) (((global::psm.display.Sprite) (this.starfield) ).scaleY) ) )) ) + ((double) (-100) ) )) );
 				this.perspectiveLayerBack.renderer.clearGraphics();
 				// Resource cells are redrawn into the back layer after the clear above. Everything
 				// drawn later in this frame on that layer stacks on top of them.
-				global::com.fennono.games.spaceblocks.renderers.GridRenderer.renderResourceCells(((global::com.fennono.games.spaceblocks.managers.Renderable) (this.perspectiveLayerBack) ), ((global::com.fennono.games.spaceblocks.grid.station.Station) (this._build.station) ), ((double) (this._time) ), ((double) (this.get_zoom()) ));
-				((global::psm.display.DisplayObject) (this.itemLayer) ).set_scaleX(((double) (((global::psm.display.DisplayObject) (this.itemLayer) ).set_scaleY(((double) (( ((double) (this.get_zoom()) ) )) )) )) );
+				global::com.fennono.games.spaceblocks.renderers.GridRenderer.renderResourceCells(((global::com.fennono.games.spaceblocks.Renderable) (this.perspectiveLayerBack) ), ((global::com.fennono.games.spaceblocks.grid.Station) (this._build.station) ), ((double) (this._time) ), ((double) (this.get_zoom()) ));
+				((global::psm.display.Sprite) (this.itemLayer) ).set_scaleX(((double) (((global::psm.display.Sprite) (this.itemLayer) ).set_scaleY(((double) (( ((double) (this.get_zoom()) ) )) )) )) );
 				this.itemLayer.renderer.clearGraphics();
 				// ItemRenderer receives the layer offset and rotation each frame, before any item
 				// drawing that may depend on them.
 				global::com.fennono.games.spaceblocks.renderers.ItemRenderer.update(((double) (this.perspectiveLayerBack.x) ), ((double) (this.perspectiveLayerBack.y) ), ((double) (this.rotation) ));
-				global::com.fennono.games.spaceblocks.renderers.ItemRenderer.renderRoomItems(((global::com.fennono.games.spaceblocks.managers.Renderable) (this.itemLayer) ), ((global::com.fennono.games.spaceblocks.grid.station.Station) (this._build.station) ), ((double) (this._build.station.core.age) ));
-				global::com.fennono.games.spaceblocks.renderers.ItemRenderer.renderMinions(((global::com.fennono.games.spaceblocks.managers.Renderable) (this.itemLayer) ), ((global::com.fennono.games.spaceblocks.grid.station.Station) (this._build.station) ));
-				global::com.fennono.games.spaceblocks.renderers.ItemRenderer.renderParticles(((global::com.fennono.games.spaceblocks.managers.Renderable) (this.itemLayer) ));
-				((global::com.fennono.games.spaceblocks.managers.Renderable) (this._gui.offscreenIndicators) ).renderer.clearGraphics();
-				global::com.fennono.games.spaceblocks.renderers.ItemRenderer.renderEnemies(((global::com.fennono.games.spaceblocks.managers.Renderable) (this.itemLayer) ), ((global::com.fennono.games.spaceblocks.managers.Renderable) (this._gui.offscreenIndicators) ), ((global::Array) (this._build.station.enemies) ), ((bool) (true) ));
+				global::com.fennono.games.spaceblocks.renderers.ItemRenderer.renderRoomItems(((global::com.fennono.games.spaceblocks.Renderable) (this.itemLayer) ), ((global::com.fennono.games.spaceblocks.grid.Station) (this._build.station) ), ((double) (this._build.station.core.age) ));
+				global::com.fennono.games.spaceblocks.renderers.ItemRenderer.renderMinions(((global::com.fennono.games.spaceblocks.Renderable) (this.itemLayer) ), ((global::com.fennono.games.spaceblocks.grid.Station) (this._build.station) ));
+				global::com.fennono.games.spaceblocks.renderers.ItemRenderer.renderParticles(((global::com.fennono.games.spaceblocks.Renderable) (this.itemLayer) ));
+				((global::com.fennono.games.spaceblocks.Renderable) (this._gui.offscreenIndicators) ).renderer.clearGraphics();
+				global::com.fennono.games.spaceblocks.renderers.ItemRenderer.renderEnemies(((global::com.fennono.games.spaceblocks.Renderable) (this.itemLayer) ), ((global::com.fennono.games.spaceblocks.Renderable) (this._gui.offscreenIndicators) ), this._build.station.enemies, ((bool) (true) ));
 				this.perspectiveLayerFront.renderer.clearGraphics();
-				global::com.fennono.games.spaceblocks.renderers.MeterRenderer.renderMeters(((global::com.fennono.games.spaceblocks.managers.Renderable) (this.perspectiveLayerFront) ), ((global::com.fennono.games.spaceblocks.grid.station.Station) (this._build.station) ), ((global::com.fennono.games.spaceblocks.grid.Room) (this._build.get_selected()) ));
+				global::com.fennono.games.spaceblocks.renderers.MeterRenderer.renderMeters(((global::com.fennono.games.spaceblocks.Renderable) (this.perspectiveLayerFront) ), ((global::com.fennono.games.spaceblocks.grid.Station) (this._build.station) ), ((global::com.fennono.games.spaceblocks.grid.Room) (this._build.get_selected()) ));
 				// The tutorial outline fades in over one second of delta time and snaps back to 0
 				// as soon as no room is highlighted.
 				if (( this._tutorial.highlightRoom != default(global::com.fennono.games.spaceblocks.grid.Room) )) {
@@ -251,7 +251,7 @@ namespace com.fennono.games.spaceblocks.managers{
 							// The line width is round(3 * fade), stepping 0, 1, 2, 3 as the fade
 							// grows. The last argument pulses between -5 and 5 at twice the clock
 							// rate.
-							global::com.fennono.games.spaceblocks.renderers.GridRenderer.outlineCell(((global::com.fennono.games.spaceblocks.managers.Renderable) (this.perspectiveLayerBack) ), ((global::com.fennono.games.spaceblocks.grid.Room) (this._tutorial.highlightRoom) ), ((global::com.fennono.games.spaceblocks.grid.Cell) (highlightCell) ), ((global::com.fennono.games.spaceblocks.grid.CellColor) (global::com.fennono.games.spaceblocks.Settings.getCellColor(((global::com.fennono.games.spaceblocks.grid.CellType) (highlightCell.type) ))) ), ((int) (36) ), ((int) (global::Math.round(((double) (( ((double) (3) ) * ((double) (this._highlightRoomFadein) ) )) ))) ), ((double) (( global::System.Math.Sin(((double) (( ((double) (this._time) ) * ((double) (2) ) )) )) * ((double) (5) ) )) ));
+							global::com.fennono.games.spaceblocks.renderers.GridRenderer.outlineCell(((global::com.fennono.games.spaceblocks.Renderable) (this.perspectiveLayerBack) ), ((global::com.fennono.games.spaceblocks.grid.Room) (this._tutorial.highlightRoom) ), ((global::com.fennono.games.spaceblocks.grid.Cell) (highlightCell) ), ((int) (global::com.fennono.games.spaceblocks.Settings.getCellColor(((global::com.fennono.games.spaceblocks.grid.CellType) (highlightCell.type) ))) ), ((int) (36) ), ((int) (global::Math.round(((double) (( ((double) (3) ) * ((double) (this._highlightRoomFadein) ) )) ))) ), ((double) (( global::System.Math.Sin(((double) (( ((double) (this._time) ) * ((double) (2) ) )) )) * ((double) (5) ) )) ));
 						}
 						
 					}
@@ -276,7 +276,7 @@ namespace com.fennono.games.spaceblocks.managers{
 								while (( cellIndex < cells.length )) {
 									global::com.fennono.games.spaceblocks.grid.Cell cell = ((global::com.fennono.games.spaceblocks.grid.Cell) (((global::com.fennono.games.spaceblocks.grid.Cell) (cells[cellIndex]) )) );
 									++ cellIndex;
-									global::com.fennono.games.spaceblocks.renderers.GridRenderer.outlineCell(((global::com.fennono.games.spaceblocks.managers.Renderable) (this.perspectiveLayerBack) ), ((global::com.fennono.games.spaceblocks.grid.station.Station) (this._build.station) ), ((global::com.fennono.games.spaceblocks.grid.Cell) (cell) ), ((global::com.fennono.games.spaceblocks.grid.CellColor) (global::com.fennono.games.spaceblocks.Settings.getCellColor(((global::com.fennono.games.spaceblocks.grid.CellType) (cell.type) ))) ), ((int) (36) ), ((int) (3) ), ((double) (( -5 + ((double) (( easeInQuad(((double) (( ((double) (roomToRender.age) ) / ((double) (0.3) )) )) ) * ((double) (10) ) )) ) )) ));
+									global::com.fennono.games.spaceblocks.renderers.GridRenderer.outlineCell(((global::com.fennono.games.spaceblocks.Renderable) (this.perspectiveLayerBack) ), ((global::com.fennono.games.spaceblocks.grid.Station) (this._build.station) ), ((global::com.fennono.games.spaceblocks.grid.Cell) (cell) ), ((int) (global::com.fennono.games.spaceblocks.Settings.getCellColor(((global::com.fennono.games.spaceblocks.grid.CellType) (cell.type) ))) ), ((int) (36) ), ((int) (3) ), ((double) (( -5 + ((double) (( easeInQuad(((double) (( ((double) (roomToRender.age) ) / ((double) (0.3) )) )) ) * ((double) (10) ) )) ) )) ));
 								}
 								
 							}
@@ -297,7 +297,7 @@ namespace com.fennono.games.spaceblocks.managers{
 											// The scale eases out while both offsets ease in from
 											// 50 to 0. At spawnProgress 0.5 the scale is 0.75 and
 											// each offset is 50 * 0.25 = 12.5.
-											global::com.fennono.games.spaceblocks.renderers.GridRenderer.renderCellWithLinks(((global::com.fennono.games.spaceblocks.managers.Renderable) (this.perspectiveLayerBack) ), ((global::com.fennono.games.spaceblocks.grid.station.Station) (this._build.station) ), ((global::com.fennono.games.spaceblocks.grid.Cell) (spawnCell) ), ((global::com.fennono.games.spaceblocks.grid.CellColor) (global::com.fennono.games.spaceblocks.Settings.getCellColor(((global::com.fennono.games.spaceblocks.grid.CellType) (spawnCell.type) ))) ), ((double) (easeOutQuad(((double) (spawnCell.spawnProgress) ))) ), ((double) (( easeInQuad(((double) (( 1 - ((double) (spawnCell.spawnProgress) ) )) )) * ((double) (50) ) )) ), ((double) (( easeInQuad(((double) (( 1 - ((double) (spawnCell.spawnProgress) ) )) )) * ((double) (50) ) )) ));
+											global::com.fennono.games.spaceblocks.renderers.GridRenderer.renderCellWithLinks(((global::com.fennono.games.spaceblocks.Renderable) (this.perspectiveLayerBack) ), ((global::com.fennono.games.spaceblocks.grid.Station) (this._build.station) ), ((global::com.fennono.games.spaceblocks.grid.Cell) (spawnCell) ), ((int) (global::com.fennono.games.spaceblocks.Settings.getCellColor(((global::com.fennono.games.spaceblocks.grid.CellType) (spawnCell.type) ))) ), ((double) (easeOutQuad(((double) (spawnCell.spawnProgress) ))) ), ((double) (( easeInQuad(((double) (( 1 - ((double) (spawnCell.spawnProgress) ) )) )) * ((double) (50) ) )) ), ((double) (( easeInQuad(((double) (( 1 - ((double) (spawnCell.spawnProgress) ) )) )) * ((double) (50) ) )) ));
 										}
 										
 									}
@@ -315,15 +315,15 @@ namespace com.fennono.games.spaceblocks.managers{
 				if (( this._build.get_selected() != default(global::com.fennono.games.spaceblocks.grid.Room) )) {
 					// The selected room and the room being built both draw on the front layer,
 					// over the meters. The build room is tinted when get_canBuild is false.
-					global::com.fennono.games.spaceblocks.renderers.GridRenderer.render(((global::com.fennono.games.spaceblocks.managers.Renderable) (this.perspectiveLayerFront) ), ((global::com.fennono.games.spaceblocks.grid.Room) (this._build.get_selected()) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(true, true)) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(false, true)) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(-1, true)) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(false, true)) ));
+					global::com.fennono.games.spaceblocks.renderers.GridRenderer.render(((global::com.fennono.games.spaceblocks.Renderable) (this.perspectiveLayerFront) ), ((global::com.fennono.games.spaceblocks.grid.Room) (this._build.get_selected()) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(true, true)) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(false, true)) ), ((global::haxe.lang.Null<int>) (new global::haxe.lang.Null<int>(-1, true)) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(false, true)) ));
 				}
 				
 				if (( this._build.room != default(global::com.fennono.games.spaceblocks.grid.Room) )) {
-					global::com.fennono.games.spaceblocks.renderers.GridRenderer.render(((global::com.fennono.games.spaceblocks.managers.Renderable) (this.perspectiveLayerFront) ), ((global::com.fennono.games.spaceblocks.grid.Room) (this._build.room) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(true, true)) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(( ! (this._build.get_canBuild()) ), true)) ), ((global::haxe.lang.Null<int>) (default(global::haxe.lang.Null<int>)) ), ((global::haxe.lang.Null<bool>) (default(global::haxe.lang.Null<bool>)) ));
+					global::com.fennono.games.spaceblocks.renderers.GridRenderer.render(((global::com.fennono.games.spaceblocks.Renderable) (this.perspectiveLayerFront) ), ((global::com.fennono.games.spaceblocks.grid.Room) (this._build.room) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(true, true)) ), ((global::haxe.lang.Null<bool>) (new global::haxe.lang.Null<bool>(( ! (this._build.get_canBuild()) ), true)) ), ((global::haxe.lang.Null<int>) (default(global::haxe.lang.Null<int>)) ), ((global::haxe.lang.Null<bool>) (default(global::haxe.lang.Null<bool>)) ));
 				}
 				
 				if (( this._build.previewLinks != null )) {
-					global::com.fennono.games.spaceblocks.renderers.GridRenderer.renderPreview(((global::com.fennono.games.spaceblocks.managers.Renderable) (this.perspectiveLayerFront) ), ((global::com.fennono.games.spaceblocks.grid.station.Station) (this._build.station) ), this._build.previewLinks);
+					global::com.fennono.games.spaceblocks.renderers.GridRenderer.renderPreview(((global::com.fennono.games.spaceblocks.Renderable) (this.perspectiveLayerFront) ), ((global::com.fennono.games.spaceblocks.grid.Station) (this._build.station) ), this._build.previewLinks);
 				}
 				
 				// A zero-delta call redraws the playfield but leaves the GUI untouched.
@@ -333,7 +333,7 @@ namespace com.fennono.games.spaceblocks.managers{
 				
 				{
 					global::com.fennono.games.spaceblocks.renderers.StarfieldRenderer stars = ((global::com.fennono.games.spaceblocks.renderers.StarfieldRenderer) (this.starfield) );
-					((global::psm.display.DisplayObject) (stars) ).set_rotation(((double) (( ((double) (stars.rotation) ) + ((double) (( 2 * delta )) ) )) ));
+					((global::psm.display.Sprite) (stars) ).set_rotation(((double) (( ((double) (stars.rotation) ) + ((double) (( 2 * delta )) ) )) ));
 				}
 				
 			}
@@ -347,7 +347,7 @@ namespace com.fennono.games.spaceblocks.managers{
 		public virtual void renderStation(){
 			unchecked {
 				this.gridLayer.renderer.clearGraphics();
-				global::com.fennono.games.spaceblocks.renderers.GridRenderer.render(((global::com.fennono.games.spaceblocks.managers.Renderable) (this.gridLayer) ), ((global::com.fennono.games.spaceblocks.grid.station.Station) (this._build.station) ), ((global::haxe.lang.Null<bool>) (default(global::haxe.lang.Null<bool>)) ), ((global::haxe.lang.Null<bool>) (default(global::haxe.lang.Null<bool>)) ), ((global::haxe.lang.Null<int>) (default(global::haxe.lang.Null<int>)) ), ((global::haxe.lang.Null<bool>) (default(global::haxe.lang.Null<bool>)) ));
+				global::com.fennono.games.spaceblocks.renderers.GridRenderer.render(((global::com.fennono.games.spaceblocks.Renderable) (this.gridLayer) ), ((global::com.fennono.games.spaceblocks.grid.Station) (this._build.station) ), ((global::haxe.lang.Null<bool>) (default(global::haxe.lang.Null<bool>)) ), ((global::haxe.lang.Null<bool>) (default(global::haxe.lang.Null<bool>)) ), ((global::haxe.lang.Null<int>) (default(global::haxe.lang.Null<int>)) ), ((global::haxe.lang.Null<bool>) (default(global::haxe.lang.Null<bool>)) ));
 				// The room type is read from the entrance cell, or from the first ordered cell
 				// when there is no entrance. A room with neither would fail on the index.
 				bool hasSelected = ( this._build.get_selected() != default(global::com.fennono.games.spaceblocks.grid.Room) );
@@ -396,7 +396,7 @@ namespace com.fennono.games.spaceblocks.managers{
 				if (showWeaponRange) {
 					// Weapon range cells are drawn over the grid in the same layer, after the
 					// clear above.
-					global::com.fennono.games.spaceblocks.renderers.GridRenderer.renderWeaponCells(((global::com.fennono.games.spaceblocks.managers.Renderable) (this.gridLayer) ), ((global::com.fennono.games.spaceblocks.grid.station.Station) (this._build.station) ), ((global::Array) (this._build.station.weaponRangeCells) ));
+					global::com.fennono.games.spaceblocks.renderers.GridRenderer.renderWeaponCells(((global::com.fennono.games.spaceblocks.Renderable) (this.gridLayer) ), ((global::com.fennono.games.spaceblocks.grid.Station) (this._build.station) ), this._build.station.weaponRangeCells);
 				}
 				
 			}
@@ -482,7 +482,7 @@ namespace com.fennono.games.spaceblocks.managers{
 		/// </summary>
 		public virtual double get_zoom(){
 			unchecked {
-				return ((double) (((global::psm.display.DisplayObject) (this.perspectiveWrapper) ).scaleX) );
+				return ((double) (((global::psm.display.Sprite) (this.perspectiveWrapper) ).scaleX) );
 			}
 		}
 		
@@ -501,8 +501,8 @@ namespace com.fennono.games.spaceblocks.managers{
 					value = ((double) (4) );
 				}
 				
-				((global::psm.display.DisplayObject) (this.perspectiveWrapper) ).set_scaleX(((double) (value) ));
-				((global::psm.display.DisplayObject) (this.perspectiveWrapper) ).set_scaleY(((double) (( ((double) (value) ) * ((double) (0.5) ) )) ));
+				((global::psm.display.Sprite) (this.perspectiveWrapper) ).set_scaleX(((double) (value) ));
+				((global::psm.display.Sprite) (this.perspectiveWrapper) ).set_scaleY(((double) (( ((double) (value) ) * ((double) (0.5) ) )) ));
 				return ((double) (value) );
 			}
 		}
@@ -522,10 +522,10 @@ namespace com.fennono.games.spaceblocks.managers{
 		/// </summary>
 		public virtual void handleStageResize(global::psm.events.Event e){
 			unchecked {
-				((global::psm.display.DisplayObject) (this.perspectiveWrapper) ).set_x(((double) (this.get_centerX()) ));
-				((global::psm.display.DisplayObject) (this.perspectiveWrapper) ).set_y(((double) (this.get_centerY()) ));
-				((global::psm.display.DisplayObject) (this.itemLayer) ).set_x(((double) (this.get_centerX()) ));
-				((global::psm.display.DisplayObject) (this.itemLayer) ).set_y(((double) (this.get_centerY()) ));
+				((global::psm.display.Sprite) (this.perspectiveWrapper) ).set_x(((double) (this.get_centerX()) ));
+				((global::psm.display.Sprite) (this.perspectiveWrapper) ).set_y(((double) (this.get_centerY()) ));
+				((global::psm.display.Sprite) (this.itemLayer) ).set_x(((double) (this.get_centerX()) ));
+				((global::psm.display.Sprite) (this.itemLayer) ).set_y(((double) (this.get_centerY()) ));
 				global::com.fennono.games.spaceblocks.renderers.ItemRenderer.setOffscreenLimits(global::com.fennono.games.spaceblocks.Settings.GUI_TOP_END + 30 + ( global::com.fennono.games.spaceblocks.Settings.SCREEN_SMALL ? 20 : 0 ), ((double) (( global::com.fennono.games.spaceblocks.Settings.STAGE_W - 30 )) ), ((double) (( ( global::com.fennono.games.spaceblocks.Settings.STAGE_H - global::com.fennono.games.spaceblocks.Settings.GUI_BOTTOM_HEIGHT ) - 30 + ((double) (( ( global::com.fennono.games.spaceblocks.Settings.SCREEN_SMALL ? 20 : 0 ) )) ) )) ), ((double) (30) ));
 			}
 		}
@@ -592,7 +592,7 @@ namespace com.fennono.games.spaceblocks.managers{
 				switch (hash) {
 					case 2135732092:
 					{
-						this.perspectiveLayerBack = ((global::com.fennono.games.spaceblocks.managers.Renderable) (value) );
+						this.perspectiveLayerBack = ((global::com.fennono.games.spaceblocks.Renderable) (value) );
 						return value;
 					}
 					
@@ -648,7 +648,7 @@ namespace com.fennono.games.spaceblocks.managers{
 					
 					case 2126514689:
 					{
-						this._root = ((global::com.fennono.games.spaceblocks.managers.Renderable) (value) );
+						this._root = ((global::com.fennono.games.spaceblocks.Renderable) (value) );
 						return value;
 					}
 					
@@ -683,14 +683,14 @@ namespace com.fennono.games.spaceblocks.managers{
 					
 					case 1017966004:
 					{
-						this.perspectiveLayerFront = ((global::com.fennono.games.spaceblocks.managers.Renderable) (value) );
+						this.perspectiveLayerFront = ((global::com.fennono.games.spaceblocks.Renderable) (value) );
 						return value;
 					}
 					
 					
 					case 1686359339:
 					{
-						this.gridLayer = ((global::com.fennono.games.spaceblocks.managers.Renderable) (value) );
+						this.gridLayer = ((global::com.fennono.games.spaceblocks.Renderable) (value) );
 						return value;
 					}
 					
@@ -704,7 +704,7 @@ namespace com.fennono.games.spaceblocks.managers{
 					
 					case 1873536958:
 					{
-						this.itemLayer = ((global::com.fennono.games.spaceblocks.managers.Renderable) (value) );
+						this.itemLayer = ((global::com.fennono.games.spaceblocks.Renderable) (value) );
 						return value;
 					}
 					

@@ -89,7 +89,7 @@ namespace com.fennono.games.spaceblocks.managers {
 		/// food, 4 food. Any other value returns -1, so callers must not treat the result as a
 		/// count without checking.
 		/// </summary>
-		public virtual int getNumResources(global::com.fennono.games.spaceblocks.managers.Resource type) {
+		public virtual int getNumResources(global::com.fennono.games.spaceblocks.Resource type) {
 			switch (((int) (global::haxe.lang.Runtime.toInt(((object) (type) ))) )) {
 				case 1:
 				{
@@ -131,7 +131,7 @@ namespace com.fennono.games.spaceblocks.managers {
 		/// energy with 5 held is affordable. Nothing is deducted here.
 		/// </summary>
 		public virtual bool canAfford(global::com.fennono.games.spaceblocks.grid.CellType roomType) {
-			object roomPrice = global::com.fennono.games.spaceblocks.managers.Settings.getRoomPrice(roomType);
+			object roomPrice = global::com.fennono.games.spaceblocks.Settings.getRoomPrice(roomType);
 			// The field hashes must match the ones in __hx_getField_f. A wrong hash makes the
 			// dynamic lookup miss the field.
 			if (global::haxe.lang.Runtime.compare(this.energy, ((int) (global::haxe.lang.Runtime.getField_f(((object) (roomPrice) ), "energy", 2067310792, true)) )) < 0) {
@@ -346,7 +346,7 @@ namespace com.fennono.games.spaceblocks.managers {
 				
 				case 67843701:
 				{
-					return this.getNumResources(((global::com.fennono.games.spaceblocks.managers.Resource) (dynargs[0]) ));
+					return this.getNumResources(((global::com.fennono.games.spaceblocks.Resource) (dynargs[0]) ));
 				}
 				
 				

@@ -145,8 +145,8 @@ namespace com.fennono.games.spaceblocks.managers {
 			
 			// Doors and links must be computed after every cell is placed, and the centre last,
 			// because it depends on the final cell set.
-			global::com.fennono.games.spaceblocks.grid.GridManager.mergeAndMarkDoors(room);
-			global::com.fennono.games.spaceblocks.grid.GridManager.makeLinks(room, room, new global::haxe.lang.Null<bool>(false, true));
+			global::com.fennono.games.spaceblocks.managers.GridManager.mergeAndMarkDoors(room);
+			global::com.fennono.games.spaceblocks.managers.GridManager.makeLinks(room, room, new global::haxe.lang.Null<bool>(false, true));
 			room.calcCenter();
 			return room;
 		}

@@ -2,7 +2,6 @@ using com.fennono.games.spaceblocks.grid;
 using com.fennono.utils;
 using haxe.ds;
 using haxe.lang;
-using haxe.root;
 using psm.events;
 using System;
 using System.Threading;
@@ -96,7 +95,7 @@ namespace com.fennono.games.spaceblocks.managers{
 		public static bool hasSave(){
 			bool a = true;
 			try {
-				if (!global::haxe.lang.Runtime.eq(global::haxe.root.Std.parseInt(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("version", default(global::haxe.lang.Null<bool>))).toDynamic(), ((object) (11) ))) {
+				if (!global::haxe.lang.Runtime.eq(global::Std.parseInt(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("version", default(global::haxe.lang.Null<bool>))).toDynamic(), ((object) (11) ))) {
 					a = false;
 				}
 				else if (string.Equals(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("station", default(global::haxe.lang.Null<bool>)), "NULL")) {
@@ -125,16 +124,16 @@ namespace com.fennono.games.spaceblocks.managers{
 			double time = ((double) (DateTime.Now.Ticks) / 10000 );
 			// Without the managers there is nothing to serialize, so the call only logs.
 			if (global::com.fennono.games.spaceblocks.managers.SaveManager.build == null) {
-				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "No data to save, run setObjects() first!", new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"save", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{91.0})));
+				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "No data to save, run setObjects() first!", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"save", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{91.0})));
 			}
 			else if (global::com.fennono.games.spaceblocks.managers.SaveManager.saveInProgress) {
 				// No second write starts while one is running. The request is remembered instead
 				// and replayed once the running write completes.
-				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "New save requested while saving in progress, queuing save", new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"save", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{96.0})));
+				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "New save requested while saving in progress, queuing save", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"save", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{96.0})));
 				global::com.fennono.games.spaceblocks.managers.SaveManager.saveIsQueued = true;
 			}
-			else if (( global::com.fennono.games.spaceblocks.managers.SaveManager.hasSave() && (( time - global::haxe.root.Std.parseInt(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("timestamp", default(global::haxe.lang.Null<bool>))).value) < 500) )) {
-				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "already saved less than 500ms seconds ago, bailing", new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"save", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{103.0})));
+			else if (( global::com.fennono.games.spaceblocks.managers.SaveManager.hasSave() && (( time - global::Std.parseInt(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("timestamp", default(global::haxe.lang.Null<bool>))).value) < 500) )) {
+				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "already saved less than 500ms seconds ago, bailing", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"save", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{103.0})));
 			}
 			else {
 				// Set before any data is built, so a save requested from inside the serializers or
@@ -142,31 +141,31 @@ namespace com.fennono.games.spaceblocks.managers{
 				global::com.fennono.games.spaceblocks.managers.SaveManager.saveInProgress = true;
 				// Clears the serializer's object table, so the station serialized next starts from
 				// an empty set of references.
-				global::com.fennono.games.spaceblocks.managers.Serializer.reset();
+				global::com.fennono.games.spaceblocks.Serializer.reset();
 				// The station is serialized first. serializeObjects() further down returns what
 				// this call has collected, so it must stay after this line and after the other
 				// serialize calls.
 				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("station", global::haxe.lang.Runtime.toString(((global::com.fennono.games.spaceblocks.grid.Station) (global::com.fennono.games.spaceblocks.managers.SaveManager.build.station) ).serialize()), default(global::haxe.lang.Null<bool>));
-				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("timestamp", global::haxe.root.Std.@string(((object) (time) )), default(global::haxe.lang.Null<bool>));
+				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("timestamp", global::Std.@string(((object) (time) )), default(global::haxe.lang.Null<bool>));
 				// Must match the 11 that hasSave() requires. It is also what loadMissions()
 				// compares against to choose the old mission format.
 				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("version", "11", default(global::haxe.lang.Null<bool>));
 				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("enemies", global::haxe.Json.stringify(((object) (((global::com.fennono.games.spaceblocks.managers.EnemyManager) (global::com.fennono.games.spaceblocks.managers.SaveManager.enemies) ).serialize()) ), null), default(global::haxe.lang.Null<bool>));
 				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("missions", global::haxe.Json.stringify(((object) (((global::com.fennono.games.spaceblocks.managers.MissionManager) (global::com.fennono.games.spaceblocks.managers.SaveManager.missions) ).serialize()) ), null), default(global::haxe.lang.Null<bool>));
-				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("tutorial_time", global::haxe.root.Std.@string(((object) (((global::com.fennono.games.spaceblocks.managers.TutorialManager) (global::com.fennono.games.spaceblocks.managers.SaveManager.tutorial) ).time) )), default(global::haxe.lang.Null<bool>));
-				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("tutorial_rotations", global::haxe.root.Std.@string(((object) (((global::com.fennono.games.spaceblocks.managers.TutorialManager) (global::com.fennono.games.spaceblocks.managers.SaveManager.tutorial) ).rotationCount) )), default(global::haxe.lang.Null<bool>));
+				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("tutorial_time", global::Std.@string(((object) (((global::com.fennono.games.spaceblocks.managers.TutorialManager) (global::com.fennono.games.spaceblocks.managers.SaveManager.tutorial) ).time) )), default(global::haxe.lang.Null<bool>));
+				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("tutorial_rotations", global::Std.@string(((object) (((global::com.fennono.games.spaceblocks.managers.TutorialManager) (global::com.fennono.games.spaceblocks.managers.SaveManager.tutorial) ).rotationCount) )), default(global::haxe.lang.Null<bool>));
 				// Settings are written through Std.string, so booleans become "true" or "false".
 				// loadSettings() restores a flag only when the text is exactly "true".
-				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("tutorial_enabled", global::haxe.root.Std.@string(((object) (global::com.fennono.games.spaceblocks.Settings.TUTORIAL_ENABLED) )), default(global::haxe.lang.Null<bool>));
-				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("music_enabled", global::haxe.root.Std.@string(((object) (global::com.fennono.games.spaceblocks.Settings.MUSIC_ENABLED) )), default(global::haxe.lang.Null<bool>));
-				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("colorblind_enabled", global::haxe.root.Std.@string(((object) (global::com.fennono.games.spaceblocks.Settings.COLORBLIND_ENABLED) )), default(global::haxe.lang.Null<bool>));
-				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("achievements_enabled", global::haxe.root.Std.@string(((object) (global::com.fennono.games.spaceblocks.Settings.ACHIEVEMENTS_ENABLED) )), default(global::haxe.lang.Null<bool>));
-				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("fullscreen_enabled", global::haxe.root.Std.@string(((object) (global::com.fennono.games.spaceblocks.Settings.FULLSCREEN_ENABLED) )), default(global::haxe.lang.Null<bool>));
-				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("force_screen_scaling", global::haxe.root.Std.@string(((object) (global::com.fennono.games.spaceblocks.Settings.FORCE_SCREEN_SCALING) )), default(global::haxe.lang.Null<bool>));
-				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("game_mode", global::haxe.root.Std.@string(((object) (global::com.fennono.games.spaceblocks.Settings.GAME_MODE) )), default(global::haxe.lang.Null<bool>));
+				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("tutorial_enabled", global::Std.@string(((object) (global::com.fennono.games.spaceblocks.Settings.TUTORIAL_ENABLED) )), default(global::haxe.lang.Null<bool>));
+				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("music_enabled", global::Std.@string(((object) (global::com.fennono.games.spaceblocks.Settings.MUSIC_ENABLED) )), default(global::haxe.lang.Null<bool>));
+				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("colorblind_enabled", global::Std.@string(((object) (global::com.fennono.games.spaceblocks.Settings.COLORBLIND_ENABLED) )), default(global::haxe.lang.Null<bool>));
+				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("achievements_enabled", global::Std.@string(((object) (global::com.fennono.games.spaceblocks.Settings.ACHIEVEMENTS_ENABLED) )), default(global::haxe.lang.Null<bool>));
+				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("fullscreen_enabled", global::Std.@string(((object) (global::com.fennono.games.spaceblocks.Settings.FULLSCREEN_ENABLED) )), default(global::haxe.lang.Null<bool>));
+				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("force_screen_scaling", global::Std.@string(((object) (global::com.fennono.games.spaceblocks.Settings.FORCE_SCREEN_SCALING) )), default(global::haxe.lang.Null<bool>));
+				global::com.fennono.games.spaceblocks.managers.SaveManager.data.set("game_mode", global::Std.@string(((object) (global::com.fennono.games.spaceblocks.Settings.GAME_MODE) )), default(global::haxe.lang.Null<bool>));
 				// Taken on this thread, after every serialize call above, so the array is complete
 				// before it is handed to the worker.
-				global::haxe.root.Array objects = global::com.fennono.games.spaceblocks.managers.Serializer.serializeObjects();
+				global::Array objects = global::com.fennono.games.spaceblocks.Serializer.serializeObjects();
 				// The worker encodes the objects, writes the store and then calls
 				// handleSaveCompleted(). saveInProgress therefore stays true until the write has
 				// finished.
@@ -191,16 +190,16 @@ namespace com.fennono.games.spaceblocks.managers{
 		public static void handleSaveCompleted(){
 			global::com.fennono.games.spaceblocks.managers.SaveManager.saveInProgress = false;
 			if (global::com.fennono.games.spaceblocks.managers.SaveManager.saveIsQueued) {
-				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "Save completed with save queued.", new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"handleSaveCompleted", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{167.0})));
+				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "Save completed with save queued.", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"handleSaveCompleted", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{167.0})));
 				global::com.fennono.games.spaceblocks.managers.SaveManager.saveIsQueued = false;
 				global::com.fennono.games.spaceblocks.managers.SaveManager.save();
 			}
 			else {
-				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "Save completed, no further save queued", new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"handleSaveCompleted", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{171.0})));
+				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "Save completed, no further save queued", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"handleSaveCompleted", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{171.0})));
 			}
 			// Clears the serializer again after a possible replayed save, so no object table is
 			// left between saves.
-			global::com.fennono.games.spaceblocks.managers.Serializer.reset();
+			global::com.fennono.games.spaceblocks.Serializer.reset();
 		}
 
 
@@ -209,13 +208,13 @@ namespace com.fennono.games.spaceblocks.managers{
 		/// loadMissions().
 		/// </summary>
 		public static void loadSettings(){
-			global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "Loading settings...", new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"loadSettings", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{178.0})));
+			global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "Loading settings...", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"loadSettings", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{178.0})));
 			try {
 				// "force_screen_scaling" is the marker for whether settings exist. If it is
 				// missing or unparsable, parseFloat gives NaN and every setting keeps its current
 				// value.
-				if (global::haxe.root.Math.isNaN(global::haxe.root.Std.parseFloat(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("force_screen_scaling", default(global::haxe.lang.Null<bool>))))) {
-					global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "No settings to load!", new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"loadSettings", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{181.0})));
+				if (global::Math.isNaN(global::Std.parseFloat(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("force_screen_scaling", default(global::haxe.lang.Null<bool>))))) {
+					global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "No settings to load!", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"loadSettings", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{181.0})));
 				}
 				else {
 					// A stored value that is not exactly "true", including a missing key, turns
@@ -225,7 +224,7 @@ namespace com.fennono.games.spaceblocks.managers{
 					global::com.fennono.games.spaceblocks.Settings.COLORBLIND_ENABLED = string.Equals(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("colorblind_enabled", default(global::haxe.lang.Null<bool>)), "true");
 					global::com.fennono.games.spaceblocks.Settings.ACHIEVEMENTS_ENABLED = string.Equals(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("achievements_enabled", default(global::haxe.lang.Null<bool>)), "true");
 					global::com.fennono.games.spaceblocks.Settings.FULLSCREEN_ENABLED = string.Equals(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("fullscreen_enabled", default(global::haxe.lang.Null<bool>)), "true");
-					global::com.fennono.games.spaceblocks.Settings.FORCE_SCREEN_SCALING = global::haxe.root.Std.parseFloat(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("force_screen_scaling", default(global::haxe.lang.Null<bool>)));
+					global::com.fennono.games.spaceblocks.Settings.FORCE_SCREEN_SCALING = global::Std.parseFloat(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("force_screen_scaling", default(global::haxe.lang.Null<bool>)));
 				}
 			}
 			catch (global::System.Exception __temp_catchallException29) {
@@ -234,7 +233,7 @@ namespace com.fennono.games.spaceblocks.managers{
 					__temp_catchall30 = ((global::haxe.lang.HaxeException) (__temp_catchallException29) ).obj;
 				}
 				object e = __temp_catchall30;
-				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "Failed to load settings", new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"loadSettings", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{191.0})));
+				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "Failed to load settings", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"loadSettings", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{191.0})));
 			}
 		}
 
@@ -244,8 +243,8 @@ namespace com.fennono.games.spaceblocks.managers{
 		/// converted before MissionManager.deserialize sees them.
 		/// </summary>
 		public static void loadMissions(){
-			global::haxe.lang.Null<int> versionNumber = global::haxe.root.Std.parseInt(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("version", default(global::haxe.lang.Null<bool>)));
-			global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("loadMissions, saved version: ", global::haxe.lang.Runtime.toString(((object) (versionNumber.value) ))), " game version: "), global::haxe.lang.Runtime.toString(((object) (11) ))), new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"loadMissions", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{198.0})));
+			global::haxe.lang.Null<int> versionNumber = global::Std.parseInt(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("version", default(global::haxe.lang.Null<bool>)));
+			global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("loadMissions, saved version: ", global::haxe.lang.Runtime.toString(((object) (versionNumber.value) ))), " game version: "), global::haxe.lang.Runtime.toString(((object) (11) ))), new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"loadMissions", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{198.0})));
 			try {
 				object saveData = global::haxe.Json.parse(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("missions", default(global::haxe.lang.Null<bool>)));
 				// The old layout keeps "missions" as an array whose entries are the text "1" when
@@ -253,16 +252,16 @@ namespace com.fennono.games.spaceblocks.managers{
 				// started is true when any of the three is "1". For example, ["0","1","0"] gives
 				// references_visited and started true and the rest false.
 				if (versionNumber.value <= 10) {
-					bool started = (string.Equals(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(saveData, "missions", 1621328551, true), "__get", 1915412854, ((global::haxe.root.Array) (new global::haxe.root.Array<object>(new object[]{0})) ))), "1") || (string.Equals(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(saveData, "missions", 1621328551, true), "__get", 1915412854, ((global::haxe.root.Array) (new global::haxe.root.Array<object>(new object[]{1})) ))), "1") || string.Equals(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(saveData, "missions", 1621328551, true), "__get", 1915412854, ((global::haxe.root.Array) (new global::haxe.root.Array<object>(new object[]{2})) ))), "1")));
+					bool started = (string.Equals(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(saveData, "missions", 1621328551, true), "__get", 1915412854, ((global::Array) (new global::Array<object>(new object[]{0})) ))), "1") || (string.Equals(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(saveData, "missions", 1621328551, true), "__get", 1915412854, ((global::Array) (new global::Array<object>(new object[]{1})) ))), "1") || string.Equals(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(saveData, "missions", 1621328551, true), "__get", 1915412854, ((global::Array) (new global::Array<object>(new object[]{2})) ))), "1")));
 					object newMissions = null;
-					bool job_visited = string.Equals(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(saveData, "missions", 1621328551, true), "__get", 1915412854, ((global::haxe.root.Array) (new global::haxe.root.Array<object>(new object[]{0})) ))), "1");
-					bool references_visited = string.Equals(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(saveData, "missions", 1621328551, true), "__get", 1915412854, ((global::haxe.root.Array) (new global::haxe.root.Array<object>(new object[]{1})) ))), "1");
-					bool job_complete = string.Equals(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(saveData, "missions", 1621328551, true), "__get", 1915412854, ((global::haxe.root.Array) (new global::haxe.root.Array<object>(new object[]{2})) ))), "1");
-					newMissions = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{316377669, 399155641, 864087621, 2078236917}), new global::haxe.root.Array<object>(new object[]{references_visited, job_visited, started, job_complete}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
+					bool job_visited = string.Equals(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(saveData, "missions", 1621328551, true), "__get", 1915412854, ((global::Array) (new global::Array<object>(new object[]{0})) ))), "1");
+					bool references_visited = string.Equals(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(saveData, "missions", 1621328551, true), "__get", 1915412854, ((global::Array) (new global::Array<object>(new object[]{1})) ))), "1");
+					bool job_complete = string.Equals(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.callField(global::haxe.lang.Runtime.getField(saveData, "missions", 1621328551, true), "__get", 1915412854, ((global::Array) (new global::Array<object>(new object[]{2})) ))), "1");
+					newMissions = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{316377669, 399155641, 864087621, 2078236917}), new global::Array<object>(new object[]{references_visited, job_visited, started, job_complete}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
 					// Wraps the converted flags under a "missions" field, the same shape the
 					// current format passes to deserialize.
-					saveData = new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{1621328551}), new global::haxe.root.Array<object>(new object[]{newMissions}), new global::haxe.root.Array<int>(new int[]{}), new global::haxe.root.Array<double>(new double[]{}));
-					global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "Converted missions from 2.x.x save", new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"loadMissions", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{213.0})));
+					saveData = new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{1621328551}), new global::Array<object>(new object[]{newMissions}), new global::Array<int>(new int[]{}), new global::Array<double>(new double[]{}));
+					global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "Converted missions from 2.x.x save", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"loadMissions", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{213.0})));
 				}
 				global::com.fennono.games.spaceblocks.managers.SaveManager.missions.deserialize(saveData);
 			}
@@ -272,7 +271,7 @@ namespace com.fennono.games.spaceblocks.managers{
 					__temp_catchall32 = ((global::haxe.lang.HaxeException) (__temp_catchallException31) ).obj;
 				}
 				object e = __temp_catchall32;
-				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "Failed to load missions", new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"loadMissions", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{218.0})));
+				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "Failed to load missions", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"loadMissions", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{218.0})));
 			}
 		}
 
@@ -283,9 +282,9 @@ namespace com.fennono.games.spaceblocks.managers{
 		/// continues.
 		/// </summary>
 		public static bool load(){
-			global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "Loading...", new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"load", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{223.0})));
+			global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "Loading...", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"load", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{223.0})));
 			try {
-				global::com.fennono.games.spaceblocks.Settings.GAME_MODE = global::haxe.root.Std.parseInt(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("game_mode", default(global::haxe.lang.Null<bool>))).value;
+				global::com.fennono.games.spaceblocks.Settings.GAME_MODE = global::Std.parseInt(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("game_mode", default(global::haxe.lang.Null<bool>))).value;
 			}
 			catch (global::System.Exception __temp_catchallException33) {
 				object __temp_catchall34 = __temp_catchallException33;
@@ -294,19 +293,19 @@ namespace com.fennono.games.spaceblocks.managers{
 				}
 				object e = __temp_catchall34;
 				global::com.fennono.games.spaceblocks.Settings.GAME_MODE = 0;
-				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "Failed to load game type", new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"load", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{229.0})));
+				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "Failed to load game type", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"load", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{229.0})));
 			}
 			try {
 				// All stored objects must be rebuilt before the station is looked up, because
 				// "station" holds an id that Deserializer.fetch resolves against them.
-				global::com.fennono.games.spaceblocks.managers.Deserializer.deserializeObjects(((global::haxe.root.Array) (global::haxe.Json.parse(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("objects", default(global::haxe.lang.Null<bool>)))) ));
-				global::com.fennono.games.spaceblocks.grid.Station station = ((global::com.fennono.games.spaceblocks.grid.Station) (global::com.fennono.games.spaceblocks.managers.Deserializer.fetch(global::haxe.root.Std.parseInt(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("station", default(global::haxe.lang.Null<bool>))).value)) );
+				global::com.fennono.games.spaceblocks.Deserializer.deserializeObjects(((global::Array) (global::haxe.Json.parse(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("objects", default(global::haxe.lang.Null<bool>)))) ));
+				global::com.fennono.games.spaceblocks.grid.Station station = ((global::com.fennono.games.spaceblocks.grid.Station) (global::com.fennono.games.spaceblocks.Deserializer.fetch(global::Std.parseInt(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("station", default(global::haxe.lang.Null<bool>))).value)) );
 				// The managers are reset in this order: station first, then enemies, then
 				// tutorial. An exception at any step skips the later resets and returns false.
 				// Managers reset before the failure keep their new state.
 				global::com.fennono.games.spaceblocks.managers.SaveManager.build.reset(station);
 				global::com.fennono.games.spaceblocks.managers.SaveManager.enemies.reset(global::haxe.Json.parse(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("enemies", default(global::haxe.lang.Null<bool>))));
-				global::com.fennono.games.spaceblocks.managers.SaveManager.tutorial.reset(new global::haxe.lang.Null<double>(global::haxe.root.Std.parseFloat(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("tutorial_time", default(global::haxe.lang.Null<bool>))), true), global::haxe.root.Std.parseInt(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("tutorial_rotations", default(global::haxe.lang.Null<bool>))));
+				global::com.fennono.games.spaceblocks.managers.SaveManager.tutorial.reset(new global::haxe.lang.Null<double>(global::Std.parseFloat(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("tutorial_time", default(global::haxe.lang.Null<bool>))), true), global::Std.parseInt(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("tutorial_rotations", default(global::haxe.lang.Null<bool>))));
 			}
 			catch (global::System.Exception __temp_catchallException35) {
 				object __temp_catchall36 = __temp_catchallException35;
@@ -314,7 +313,7 @@ namespace com.fennono.games.spaceblocks.managers{
 					__temp_catchall36 = ((global::haxe.lang.HaxeException) (__temp_catchallException35) ).obj;
 				}
 				object e = __temp_catchall36;
-				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "Failed to load station", new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::haxe.root.Array<object>(new object[]{"load", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::haxe.root.Array<int>(new int[]{1981972957}), new global::haxe.root.Array<double>(new double[]{240.0})));
+				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "Failed to load station", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"load", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{240.0})));
 				return false;
 			}
 			return true;
@@ -326,7 +325,7 @@ namespace com.fennono.games.spaceblocks.managers{
 		}
 
 
-		public static object __hx_create(global::haxe.root.Array arr){
+		public static object __hx_create(global::Array arr){
 			return new global::com.fennono.games.spaceblocks.managers.SaveManager();
 		}
 
@@ -336,7 +335,7 @@ namespace com.fennono.games.spaceblocks.managers{
 		/// again on the caller's thread after they are queued.
 		/// </summary>
 		private sealed class SaveJob {
-			public SaveJob( global::haxe.root.Array objects ){
+			public SaveJob( global::Array objects ){
 				this.objects = objects;
 			}
 			
@@ -353,7 +352,7 @@ namespace com.fennono.games.spaceblocks.managers{
 			}
 			
 			
-			public global::haxe.root.Array objects;
+			public global::Array objects;
 			
 		}
 
@@ -403,7 +402,7 @@ namespace com.fennono.games.spaceblocks.managers{
 			global::com.fennono.games.spaceblocks.managers.SoundManager.volumes = new global::com.fennono.utils.SoundSettingsLoader();
 			global::com.fennono.games.spaceblocks.managers.SoundManager.effects = new global::haxe.ds.StringMap<object>();
 			global::com.fennono.games.spaceblocks.managers.SoundManager.reload();
-			global::com.fennono.games.spaceblocks.managers.SoundManager.enemyAmbienceBaseLevel = ((double) (global::com.fennono.games.spaceblocks.managers.SoundManager.volumes.getValue(global::haxe.root.Std.@string(((object) (global::com.fennono.games.spaceblocks.managers.Sfx.flyer_ambience) )))) );
+			global::com.fennono.games.spaceblocks.managers.SoundManager.enemyAmbienceBaseLevel = ((double) (global::com.fennono.games.spaceblocks.managers.SoundManager.volumes.getValue(global::Std.@string(((object) (global::com.fennono.games.spaceblocks.Sfx.flyer_ambience) )))) );
 		}
 
 
@@ -463,7 +462,7 @@ namespace com.fennono.games.spaceblocks.managers{
 		}
 
 
-		public static void playPositional( global::com.fennono.games.spaceblocks.managers.Sfx sfx, global::com.fennono.games.spaceblocks.actors.Actor actor ){
+		public static void playPositional( global::com.fennono.games.spaceblocks.Sfx sfx, global::com.fennono.games.spaceblocks.actors.Actor actor ){
 			global::com.fennono.games.spaceblocks.managers.SoundManager.playAtGridPos(sfx, actor.x, actor.y);
 		}
 
@@ -472,7 +471,7 @@ namespace com.fennono.games.spaceblocks.managers{
 		/// Grid coordinates are turned into a volume and pan, so a sound's loudness and side follow
 		/// its place on screen.
 		/// </summary>
-		public static void playAtGridPos( global::com.fennono.games.spaceblocks.managers.Sfx sfx, double x, double y ){
+		public static void playAtGridPos( global::com.fennono.games.spaceblocks.Sfx sfx, double x, double y ){
 			global::com.fennono.utils.SoundPosition pos = global::com.fennono.utils.PositionalSound.getPosition(x, y);
 			global::com.fennono.games.spaceblocks.managers.SoundManager.play(sfx, new global::haxe.lang.Null<double>(pos.volume, true), new global::haxe.lang.Null<double>(pos.pan, true));
 		}
@@ -485,15 +484,15 @@ namespace com.fennono.games.spaceblocks.managers{
 		public static void reload(){
 			global::com.fennono.games.spaceblocks.managers.SoundManager.volumes.reload();
 			int _g = 0;
-			global::haxe.root.Array<object> __temp_array_index0 = global::haxe.root.Type.getEnumConstructs(typeof(global::com.fennono.games.spaceblocks.managers.Sfx));
-			while (( _g < ((global::haxe.root.Array<object>) (__temp_array_index0) ).length )) {
-				string sfx = global::haxe.lang.Runtime.toString(((global::haxe.root.Array<object>) (__temp_array_index0) )[_g]);
+			global::Array<object> __temp_array_index0 = global::Type.getEnumConstructs(typeof(global::com.fennono.games.spaceblocks.Sfx));
+			while (( _g < ((global::Array<object>) (__temp_array_index0) ).length )) {
+				string sfx = global::haxe.lang.Runtime.toString(((global::Array<object>) (__temp_array_index0) )[_g]);
 				++_g;
-				global::haxe.root.Array<object> multiSoundEntries = new global::haxe.root.Array<object>(new object[]{});
+				global::Array<object> multiSoundEntries = new global::Array<object>(new object[]{});
 				// "multisound_<name>" gives the number of variants. With a count above 1 the names
 				// are numbered from 1, so a count of 3 for "x" gives "x1", "x2" and "x3". A count
 				// of 0, 1 or a missing value gives the plain name alone.
-				int multiSound = ((int) (global::com.fennono.games.spaceblocks.managers.SoundManager.volumes.getValue(global::haxe.root.Std.@string(global::haxe.lang.Runtime.concat("multisound_", sfx.ToString())))) );
+				int multiSound = ((int) (global::com.fennono.games.spaceblocks.managers.SoundManager.volumes.getValue(global::Std.@string(global::haxe.lang.Runtime.concat("multisound_", sfx.ToString())))) );
 				if ((multiSound > 1)) {
 					int _g1 = 0;
 					while (( _g1 < multiSound )) {
@@ -503,7 +502,7 @@ namespace com.fennono.games.spaceblocks.managers{
 					
 				}
 				else {
-					multiSoundEntries.push(global::haxe.root.Std.@string(((object) (sfx) )));
+					multiSoundEntries.push(global::Std.@string(((object) (sfx) )));
 				}
 				{
 					int _g11 = 0;
@@ -517,11 +516,11 @@ namespace com.fennono.games.spaceblocks.managers{
 					
 				}
 				// The order is shuffled once, so the first variant played differs from run to run.
-				global::com.fennono.utils.ArrayTools.shuffle<object>(((global::haxe.root.Array<object>) (multiSoundEntries) ));
-				double vol = global::com.fennono.games.spaceblocks.managers.SoundManager.volumes.getValue(global::haxe.root.Std.@string(((object) (sfx) )));
+				global::com.fennono.utils.ArrayTools.shuffle<object>(((global::Array<object>) (multiSoundEntries) ));
+				double vol = global::com.fennono.games.spaceblocks.managers.SoundManager.volumes.getValue(global::Std.@string(((object) (sfx) )));
 				// Each entry holds the variant list under "sounds" and the configured volume under
 				// "volume". play() and stop() read these two fields.
-				global::com.fennono.games.spaceblocks.managers.SoundManager.effects.set(global::haxe.root.Std.@string(((object) (sfx) )), new global::haxe.lang.DynamicObject(new global::haxe.root.Array<int>(new int[]{841918660}), new global::haxe.root.Array<object>(new object[]{multiSoundEntries}), new global::haxe.root.Array<int>(new int[]{1599285722}), new global::haxe.root.Array<double>(new double[]{vol})));
+				global::com.fennono.games.spaceblocks.managers.SoundManager.effects.set(global::Std.@string(((object) (sfx) )), new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{841918660}), new global::Array<object>(new object[]{multiSoundEntries}), new global::Array<int>(new int[]{1599285722}), new global::Array<double>(new double[]{vol})));
 			}
 		}
 
@@ -531,12 +530,12 @@ namespace com.fennono.games.spaceblocks.managers{
 		/// is multiplied by the effect's configured volume. An effect with no entry, for example
 		/// before init(), is skipped without error.
 		/// </summary>
-		public static void play( global::com.fennono.games.spaceblocks.managers.Sfx sfx, global::haxe.lang.Null<double> volume, global::haxe.lang.Null<double> pan ){
+		public static void play( global::com.fennono.games.spaceblocks.Sfx sfx, global::haxe.lang.Null<double> volume, global::haxe.lang.Null<double> pan ){
 			double panf;
 			panf = ( (( global::haxe.lang.Runtime.eq(pan.toDynamic(), default(global::haxe.lang.Null<double>).toDynamic()) )) ? (((double) (0) )) : (((double) (pan.value) )) );
 			double volumef;
 			volumef = ( (( global::haxe.lang.Runtime.eq(volume.toDynamic(), default(global::haxe.lang.Null<double>).toDynamic()) )) ? (((double) (1) )) : (((double) (volume.value) )) );
-			object effect = global::com.fennono.games.spaceblocks.managers.SoundManager.effects.get(global::haxe.root.Std.@string(((object) (sfx) ))).toDynamic();
+			object effect = global::com.fennono.games.spaceblocks.managers.SoundManager.effects.get(global::Std.@string(((object) (sfx) ))).toDynamic();
 			if (( global::haxe.lang.Runtime.refEq(((object) (effect) ), ((object) (null) )) )) {
 				return;
 			}
@@ -545,8 +544,8 @@ namespace com.fennono.games.spaceblocks.managers{
 			// front, so with two or more variants the same sound is never heard twice in a row.
 			// With 3 variants the played one goes to index 1 or 2. With one variant the same sound
 			// always plays.
-			global::com.fennono.games.spaceblocks.managers.SoundPlayer.play(global::haxe.lang.Runtime.toString(((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (global::haxe.lang.Runtime.getField(effect, "sounds", 841918660, true)) ))) )[0]), ( ((double) (volumef) * global::haxe.lang.Runtime.getField_f(effect, "volume", 1599285722, true) ) ), panf);
-			((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (global::haxe.lang.Runtime.getField(effect, "sounds", 841918660, true)) ))) ).insert(( 1 + ((int) (global::System.Math.Floor(( global::haxe.root.Math.rand.NextDouble() * ( ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (global::haxe.lang.Runtime.getField(effect, "sounds", 841918660, true)) ))) ).length - 1 ) ))) ) ), global::haxe.lang.Runtime.toString(((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (global::haxe.lang.Runtime.getField(effect, "sounds", 841918660, true)) ))) ).shift().value));
+			global::com.fennono.games.spaceblocks.managers.SoundPlayer.play(global::haxe.lang.Runtime.toString(((global::Array<object>) (global::Array<object>.__hx_cast<object>(((global::Array) (global::haxe.lang.Runtime.getField(effect, "sounds", 841918660, true)) ))) )[0]), ( ((double) (volumef) * global::haxe.lang.Runtime.getField_f(effect, "volume", 1599285722, true) ) ), panf);
+			((global::Array<object>) (global::Array<object>.__hx_cast<object>(((global::Array) (global::haxe.lang.Runtime.getField(effect, "sounds", 841918660, true)) ))) ).insert(( 1 + ((int) (global::System.Math.Floor(( global::Math.rand.NextDouble() * ( ((global::Array<object>) (global::Array<object>.__hx_cast<object>(((global::Array) (global::haxe.lang.Runtime.getField(effect, "sounds", 841918660, true)) ))) ).length - 1 ) ))) ) ), global::haxe.lang.Runtime.toString(((global::Array<object>) (global::Array<object>.__hx_cast<object>(((global::Array) (global::haxe.lang.Runtime.getField(effect, "sounds", 841918660, true)) ))) ).shift().value));
 		}
 
 
@@ -554,12 +553,12 @@ namespace com.fennono.games.spaceblocks.managers{
 		/// Stops the front variant of the effect. This is the one play() would use next, which is
 		/// not always the one heard last.
 		/// </summary>
-		public static void stop( global::com.fennono.games.spaceblocks.managers.Sfx sfx ){
-			object effect = global::com.fennono.games.spaceblocks.managers.SoundManager.effects.get(global::haxe.root.Std.@string(((object) (sfx) ))).toDynamic();
+		public static void stop( global::com.fennono.games.spaceblocks.Sfx sfx ){
+			object effect = global::com.fennono.games.spaceblocks.managers.SoundManager.effects.get(global::Std.@string(((object) (sfx) ))).toDynamic();
 			if (( global::haxe.lang.Runtime.refEq(((object) (effect) ), ((object) (null) )) )) {
 				return;
 			}
-			global::com.fennono.games.spaceblocks.managers.SoundPlayer.stop(global::haxe.lang.Runtime.toString(((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (global::haxe.lang.Runtime.getField(effect, "sounds", 841918660, true)) ))) )[0]));
+			global::com.fennono.games.spaceblocks.managers.SoundPlayer.stop(global::haxe.lang.Runtime.toString(((global::Array<object>) (global::Array<object>.__hx_cast<object>(((global::Array) (global::haxe.lang.Runtime.getField(effect, "sounds", 841918660, true)) ))) )[0]));
 		}
 
 
@@ -568,7 +567,7 @@ namespace com.fennono.games.spaceblocks.managers{
 		}
 
 
-		public static object __hx_create(global::haxe.root.Array arr){
+		public static object __hx_create(global::Array arr){
 			return new global::com.fennono.games.spaceblocks.managers.SoundManager();
 		}
 
@@ -598,16 +597,16 @@ namespace com.fennono.games.spaceblocks.managers._TaskManager{
 		public static void __hx_ctor_com_fennono_games_spaceblocks_managers__TaskManager_MinionTasks(global::com.fennono.games.spaceblocks.managers._TaskManager.MinionTasks __temp_me170, global::com.fennono.games.spaceblocks.tasks.TaskType task, bool available){
 			__temp_me170.task = task;
 			__temp_me170.available = available;
-			__temp_me170.inactive = new global::haxe.root.Array<object>(new object[]{});
-			__temp_me170.active = new global::haxe.root.Array<object>(new object[]{});
+			__temp_me170.inactive = new global::Array<object>(new object[]{});
+			__temp_me170.active = new global::Array<object>(new object[]{});
 		}
 
 
 		public global::com.fennono.games.spaceblocks.tasks.TaskType task;
 
-		public global::haxe.root.Array<object> inactive;
+		public global::Array<object> inactive;
 
-		public global::haxe.root.Array<object> active;
+		public global::Array<object> active;
 
 		public bool available;
 
@@ -616,7 +615,7 @@ namespace com.fennono.games.spaceblocks.managers._TaskManager{
 		}
 
 
-		public static object __hx_create(global::haxe.root.Array arr){
+		public static object __hx_create(global::Array arr){
 			return new global::com.fennono.games.spaceblocks.managers._TaskManager.MinionTasks(((global::com.fennono.games.spaceblocks.tasks.TaskType) (arr[0]) ), ((bool) (arr[1]) ));
 		}
 
@@ -635,13 +634,13 @@ namespace com.fennono.games.spaceblocks.managers._TaskManager{
 				
 				
 				case 373703110:{
-					this.active = ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (value) ))) );
+					this.active = ((global::Array<object>) (global::Array<object>.__hx_cast<object>(((global::Array) (value) ))) );
 					return value;
 				}
 				
 				
 				case 1781536619:{
-					this.inactive = ((global::haxe.root.Array<object>) (global::haxe.root.Array<object>.__hx_cast<object>(((global::haxe.root.Array) (value) ))) );
+					this.inactive = ((global::Array<object>) (global::Array<object>.__hx_cast<object>(((global::Array) (value) ))) );
 					return value;
 				}
 				
@@ -694,7 +693,7 @@ namespace com.fennono.games.spaceblocks.managers._TaskManager{
 		/// Lists the same four fields the hash switches handle, so reflection sees every stored
 		/// field.
 		/// </summary>
-		public override void __hx_getFields( global::haxe.root.Array<object> baseArr ){
+		public override void __hx_getFields( global::Array<object> baseArr ){
 			baseArr.push("available");
 			baseArr.push("active");
 			baseArr.push("inactive");

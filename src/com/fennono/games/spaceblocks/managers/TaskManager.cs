@@ -11,7 +11,6 @@ using com.fennono.games.spaceblocks.actors;
 using psm.events;
 using psm.display;
 using psm.geom;
-using psm.display.transitions;
 
 namespace com.fennono.games.spaceblocks.managers
 {
@@ -25,12 +24,12 @@ public class TaskManager : psm.events.EventDispatcher
     /// Order matters: each entry's enum index is also its slot in _tasks, so slot 0 must stay idle
     /// for update() and isAvailable to find the idle group.
     /// </summary>
-    public static global::haxe.root.Array<global::com.fennono.games.spaceblocks.tasks.TaskType> taskTypes;
+    public static global::Array<global::com.fennono.games.spaceblocks.tasks.TaskType> taskTypes;
     /// <summary>
     /// Static, so every TaskManager shares and overwrites the same grouping; it stays null until
     /// the first update() has finished.
     /// </summary>
-    public static global::haxe.root.Array<object> _tasks;
+    public static global::Array<object> _tasks;
     public global::com.fennono.games.spaceblocks.managers.BuildManager _build;
 
 
@@ -67,7 +66,7 @@ public class TaskManager : psm.events.EventDispatcher
       static TaskManager()
     {
         global::com.fennono.games.spaceblocks.tasks.TaskType[] types = new global::com.fennono.games.spaceblocks.tasks.TaskType[]{global::com.fennono.games.spaceblocks.tasks.TaskType.idle, global::com.fennono.games.spaceblocks.tasks.TaskType.reactor, global::com.fennono.games.spaceblocks.tasks.TaskType.supply, global::com.fennono.games.spaceblocks.tasks.TaskType.construction, global::com.fennono.games.spaceblocks.tasks.TaskType.weapons, global::com.fennono.games.spaceblocks.tasks.TaskType.research};
-        global::com.fennono.games.spaceblocks.managers.TaskManager.taskTypes = new global::haxe.root.Array<global::com.fennono.games.spaceblocks.tasks.TaskType>(types);
+        global::com.fennono.games.spaceblocks.managers.TaskManager.taskTypes = new global::Array<global::com.fennono.games.spaceblocks.tasks.TaskType>(types);
     }
 
 
@@ -132,7 +131,7 @@ public class TaskManager : psm.events.EventDispatcher
     /// Haxe runtime hook that creates an instance from an argument array; arr[0] must be a
     /// BuildManager.
     /// </summary>
-    public static new object __hx_create(global::haxe.root.Array arr)
+    public static new object __hx_create(global::Array arr)
     {
         return new global::com.fennono.games.spaceblocks.managers.TaskManager(((global::com.fennono.games.spaceblocks.managers.BuildManager) (arr[0]) ));
     }
@@ -150,7 +149,7 @@ public class TaskManager : psm.events.EventDispatcher
         _tasks = this.getMinionTasks();
         {
             int i = 0;
-            global::haxe.root.Array<object> tasks = _tasks;
+            global::Array<object> tasks = _tasks;
             
             while (i < tasks.length)
             {
@@ -172,7 +171,7 @@ public class TaskManager : psm.events.EventDispatcher
                 
                 {
                     int j = 0;
-                    global::haxe.root.Array<object> inactive = group.inactive;
+                    global::Array<object> inactive = group.inactive;
                     
                     while (j < inactive.length)
                     {
@@ -189,7 +188,7 @@ public class TaskManager : psm.events.EventDispatcher
                 // group.
                 if (( group.inactive.length > 0 ))
                 {
-                    group.inactive = new global::haxe.root.Array<object>(new object[]{});
+                    group.inactive = new global::Array<object>(new object[]{});
                 }
                 
             }
@@ -206,12 +205,12 @@ public class TaskManager : psm.events.EventDispatcher
     /// Non-controllable minions are skipped, and the rest are split into active or inactive by
     /// their task's get_active().
     /// </summary>
-    public virtual global::haxe.root.Array<object> getMinionTasks()
+    public virtual global::Array<object> getMinionTasks()
     {
-        global::haxe.root.Array<object> result = new global::haxe.root.Array<object>(new object[]{});
+        global::Array<object> result = new global::Array<object>(new object[]{});
         {
             int i = 0;
-            global::haxe.root.Array<global::com.fennono.games.spaceblocks.tasks.TaskType> types = global::com.fennono.games.spaceblocks.managers.TaskManager.taskTypes;
+            global::Array<global::com.fennono.games.spaceblocks.tasks.TaskType> types = global::com.fennono.games.spaceblocks.managers.TaskManager.taskTypes;
             
             while (i < types.length)
             {
@@ -227,7 +226,7 @@ public class TaskManager : psm.events.EventDispatcher
         
         {
             int j = 0;
-            global::haxe.root.Array<object> minions = this._build.station.minions;
+            global::Array<object> minions = this._build.station.minions;
             
             while (j < minions.length)
             {
@@ -269,7 +268,7 @@ public class TaskManager : psm.events.EventDispatcher
         {
             case 0:
             {
-                return _tasks == default(global::haxe.root.Array<object>) || ( ((global::com.fennono.games.spaceblocks.managers._TaskManager.MinionTasks) (_tasks[0]) ).active.length > 0 );
+                return _tasks == default(global::Array<object>) || ( ((global::com.fennono.games.spaceblocks.managers._TaskManager.MinionTasks) (_tasks[0]) ).active.length > 0 );
             }
             
             case 3:
@@ -315,7 +314,7 @@ public class TaskManager : psm.events.EventDispatcher
     {
         {
             int i = 0;
-            global::haxe.root.Array<object> rooms = this._build.station.rooms;
+            global::Array<object> rooms = this._build.station.rooms;
             
             while (i < rooms.length)
             {
@@ -369,7 +368,7 @@ public class TaskManager : psm.events.EventDispatcher
     }
 
 
-    public virtual global::haxe.root.Array<object> get_tasks()
+    public virtual global::Array<object> get_tasks()
     {
         return _tasks;
     }
@@ -468,7 +467,7 @@ public class TaskManager : psm.events.EventDispatcher
     /// <summary>
     /// Dynamic calls by field hash. update returns null because it has no return value.
     /// </summary>
-    public override object __hx_invokeField(string @field, int hash, global::haxe.root.Array dynargs)
+    public override object __hx_invokeField(string @field, int hash, global::Array dynargs)
     {
         {
             int num = hash;
@@ -528,7 +527,7 @@ public class TaskManager : psm.events.EventDispatcher
     /// <summary>
     /// Lists the reflectable fields and lets the base class add its own.
     /// </summary>
-    public override void __hx_getFields(global::haxe.root.Array<object> baseArr)
+    public override void __hx_getFields(global::Array<object> baseArr)
     {
         baseArr.push("tasks");
         baseArr.push("_build");

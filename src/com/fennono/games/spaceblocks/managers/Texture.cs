@@ -98,7 +98,7 @@ public class Texture : global::haxe.lang.HxObject
     }
 
 
-    public static new object __hx_create(global::haxe.root.Array arr)
+    public static new object __hx_create(global::Array arr)
     {
         return new global::com.fennono.games.spaceblocks.managers.Texture();
     }

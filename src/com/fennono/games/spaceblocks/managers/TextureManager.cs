@@ -36,9 +36,9 @@ public class TextureManager : global::haxe.lang.HxObject
     /// </summary>
     public static void init()
     {
-        string json = global::Resources.rymdkapsel;
+        string json = global::com.fennono.games.spaceblocks.Resources.rymdkapsel;
         object o = global::haxe.Json.parse(json);
-        global::haxe.root.Array<object> frames = ((global::haxe.root.Array<object>) (global::haxe.lang.Runtime.getField(o, "frames", 746958758, true)) );
+        global::Array<object> frames = ((global::Array<object>) (global::haxe.lang.Runtime.getField(o, "frames", 746958758, true)) );
         {
             int i = 0;
             
@@ -344,7 +344,7 @@ public class TextureManager : global::haxe.lang.HxObject
     }
 
 
-    public static new object __hx_create(global::haxe.root.Array arr)
+    public static new object __hx_create(global::Array arr)
     {
         return new global::com.fennono.games.spaceblocks.managers.TextureManager();
     }

@@ -78,9 +78,9 @@ namespace com.fennono.games.spaceblocks.managers{
 				#line 28 "src/com/fennono/games/spaceblocks/managers/Touch.hx"
 				this.downAtTime = global::psm.Lib.getTimer();
 				#line 31 "src/com/fennono/games/spaceblocks/managers/Touch.hx"
-				x = x / global::com.fennono.games.spaceblocks.tutorial.Settings.SCREEN_SCALING;
+				x = x / global::com.fennono.games.spaceblocks.Settings.SCREEN_SCALING;
 				#line 32 "src/com/fennono/games/spaceblocks/managers/Touch.hx"
-				y = y / global::com.fennono.games.spaceblocks.tutorial.Settings.SCREEN_SCALING;
+				y = y / global::com.fennono.games.spaceblocks.Settings.SCREEN_SCALING;
 				#line 34 "src/com/fennono/games/spaceblocks/managers/Touch.hx"
 				this._update(x, y, true, false);
 			}
@@ -93,9 +93,9 @@ namespace com.fennono.games.spaceblocks.managers{
 		public virtual void update(double x, double y){
 			unchecked{
 				#line 38 "src/com/fennono/games/spaceblocks/managers/Touch.hx"
-				x = x / global::com.fennono.games.spaceblocks.tutorial.Settings.SCREEN_SCALING;
+				x = x / global::com.fennono.games.spaceblocks.Settings.SCREEN_SCALING;
 				#line 39 "src/com/fennono/games/spaceblocks/managers/Touch.hx"
-				y = y / global::com.fennono.games.spaceblocks.tutorial.Settings.SCREEN_SCALING;
+				y = y / global::com.fennono.games.spaceblocks.Settings.SCREEN_SCALING;
 				#line 40 "src/com/fennono/games/spaceblocks/managers/Touch.hx"
 				this._update(x, y, false, false);
 			}
@@ -109,9 +109,9 @@ namespace com.fennono.games.spaceblocks.managers{
 		public virtual void updatePartial(double x, double y){
 			unchecked{
 				#line 44 "src/com/fennono/games/spaceblocks/managers/Touch.hx"
-				x = x / global::com.fennono.games.spaceblocks.tutorial.Settings.SCREEN_SCALING;
+				x = x / global::com.fennono.games.spaceblocks.Settings.SCREEN_SCALING;
 				#line 45 "src/com/fennono/games/spaceblocks/managers/Touch.hx"
-				y = y / global::com.fennono.games.spaceblocks.tutorial.Settings.SCREEN_SCALING;
+				y = y / global::com.fennono.games.spaceblocks.Settings.SCREEN_SCALING;
 				#line 46 "src/com/fennono/games/spaceblocks/managers/Touch.hx"
 				this._update(x, y, false, true);
 			}

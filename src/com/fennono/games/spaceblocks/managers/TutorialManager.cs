@@ -118,15 +118,15 @@ namespace com.fennono.games.spaceblocks.managers{
 			// New game+ (mode 1) never gets the tutorial, even when TUTORIAL_ENABLED is set. Mode
 			// 2 gets only the zen notice, because the first branch takes it before tutorial is
 			// checked.
-			bool tutorial = global::com.fennono.games.spaceblocks.managers.Settings.TUTORIAL_ENABLED && ! ((global::com.fennono.games.spaceblocks.managers.Settings.GAME_MODE == 1) );
-			if ((global::com.fennono.games.spaceblocks.managers.Settings.GAME_MODE == 2)) {
+			bool tutorial = global::com.fennono.games.spaceblocks.Settings.TUTORIAL_ENABLED && ! ((global::com.fennono.games.spaceblocks.Settings.GAME_MODE == 1) );
+			if ((global::com.fennono.games.spaceblocks.Settings.GAME_MODE == 2)) {
 				this.steps.add("you are playing in zen mode.", default(global::Array), default(global::Array));
 				this.steps.add("there will be no enemies to bother you.", default(global::Array), default(global::Array));
 				this.steps.add("however, achievements are not available in this mode.", default(global::Array), default(global::Array));
 			}
-			else if ((global::com.fennono.games.spaceblocks.managers.Settings.GAME_MODE == 1)) {
+			else if ((global::com.fennono.games.spaceblocks.Settings.GAME_MODE == 1)) {
 				this.steps.add("you are playing new game+.", default(global::Array), default(global::Array));
-				if (global::com.fennono.games.spaceblocks.managers.Settings.TUTORIAL_ENABLED) {
+				if (global::com.fennono.games.spaceblocks.Settings.TUTORIAL_ENABLED) {
 					this.steps.add("the tutorial is not available in this game mode", default(global::Array), default(global::Array));
 				}
 			}
@@ -147,10 +147,10 @@ namespace com.fennono.games.spaceblocks.managers{
 			this.steps.@substeps.add(new global::com.fennono.games.spaceblocks.tutorial.EndGameStep());
 			// The four upgrade notices are added in every mode. Each has only a hide requirement
 			// on its UnlockUpgrade.
-			this.steps.add("the monolith trembles. your weapons reach further.", default(global::Array), new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::Upgrade.weaponRange, true)}));
-			this.steps.add("the monolith trembles. minions move faster.", default(global::Array), new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::Upgrade.minionSpeed, true)}));
-			this.steps.add("the monolith trembles. extractors are more efficient.", default(global::Array), new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::Upgrade.betterHarvesters, true)}));
-			this.steps.add("the monolith trembles. the enemy is delayed.", default(global::Array), new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::Upgrade.delaySpawn, true)}));
+			this.steps.add("the monolith trembles. your weapons reach further.", default(global::Array), new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.weaponRange, true)}));
+			this.steps.add("the monolith trembles. minions move faster.", default(global::Array), new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.minionSpeed, true)}));
+			this.steps.add("the monolith trembles. extractors are more efficient.", default(global::Array), new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.betterHarvesters, true)}));
+			this.steps.add("the monolith trembles. the enemy is delayed.", default(global::Array), new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.UnlockUpgrade(global::com.fennono.games.spaceblocks.Upgrade.delaySpawn, true)}));
 			// Everything up to the matching brace exists only when tutorial is true, meaning the
 			// tutorial is enabled and the mode is not new game+.
 			if (tutorial) {
@@ -187,27 +187,27 @@ namespace com.fennono.games.spaceblocks.managers{
 				// The material, energy and food warnings each pair a 30-second Delay with a zero
 				// resource count and a missing or present room. This lets each one name the
 				// specific cause of the shortage.
-				this5.add(message4, requirements4, new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.Delay(30, new global::haxe.lang.Null<bool>(true, true)), new global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCount(global::com.fennono.games.spaceblocks.managers.Resource.material, 0, default(global::haxe.lang.Null<bool>)), new global::com.fennono.games.spaceblocks.tutorial.requirements.MissingRoom(global::com.fennono.games.spaceblocks.grid.CellType.harvester)}));
+				this5.add(message4, requirements4, new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.Delay(30, new global::haxe.lang.Null<bool>(true, true)), new global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCount(global::com.fennono.games.spaceblocks.Resource.material, 0, default(global::haxe.lang.Null<bool>)), new global::com.fennono.games.spaceblocks.tutorial.requirements.MissingRoom(global::com.fennono.games.spaceblocks.grid.CellType.harvester)}));
 				this.steps.get_last().add("you have run out of material.", default(global::Array), default(global::Array));
 				this.steps.get_last().add("make sure you build an extractor early on.", default(global::Array), default(global::Array));
 				this.steps.get_last().add("you can regain resources by tapping a room and selecting disassemble/cancel in the upper left.", default(global::Array), default(global::Array));
 				global::com.fennono.games.spaceblocks.tutorial.TutorialStep this6 = this.steps;
 				string message5 = "";
 				global::Array<object> requirements5 = new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.WaitForSubsteps()});
-				this6.add(message5, requirements5, new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.Delay(30, new global::haxe.lang.Null<bool>(true, true)), new global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCount(global::com.fennono.games.spaceblocks.managers.Resource.energy, 0, default(global::haxe.lang.Null<bool>)), new global::com.fennono.games.spaceblocks.tutorial.requirements.MissingRoom(global::com.fennono.games.spaceblocks.grid.CellType.reactor)}));
+				this6.add(message5, requirements5, new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.Delay(30, new global::haxe.lang.Null<bool>(true, true)), new global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCount(global::com.fennono.games.spaceblocks.Resource.energy, 0, default(global::haxe.lang.Null<bool>)), new global::com.fennono.games.spaceblocks.tutorial.requirements.MissingRoom(global::com.fennono.games.spaceblocks.grid.CellType.reactor)}));
 				this.steps.get_last().add("you have run out of energy.", default(global::Array), default(global::Array));
 				this.steps.get_last().add("make sure you build a reactor early on.", default(global::Array), default(global::Array));
 				this.steps.get_last().add("you can regain resources by tapping a room and selecting disassemble/cancel in the upper left.", default(global::Array), default(global::Array));
 				global::com.fennono.games.spaceblocks.tutorial.TutorialStep this7 = this.steps;
 				string message6 = "";
 				global::Array<object> requirements6 = new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.WaitForSubsteps()});
-				this7.add(message6, requirements6, new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.Delay(30, new global::haxe.lang.Null<bool>(true, true)), new global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCount(global::com.fennono.games.spaceblocks.managers.Resource.food, 0, default(global::haxe.lang.Null<bool>)), new global::com.fennono.games.spaceblocks.tutorial.requirements.MissingRoom(global::com.fennono.games.spaceblocks.grid.CellType.garden)}));
+				this7.add(message6, requirements6, new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.Delay(30, new global::haxe.lang.Null<bool>(true, true)), new global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCount(global::com.fennono.games.spaceblocks.Resource.food, 0, default(global::haxe.lang.Null<bool>)), new global::com.fennono.games.spaceblocks.tutorial.requirements.MissingRoom(global::com.fennono.games.spaceblocks.grid.CellType.garden)}));
 				this.steps.get_last().add("you have run out of food.", default(global::Array), default(global::Array));
 				this.steps.get_last().add("you need gardens to grow sludge that can be processed into food.", default(global::Array), default(global::Array));
 				global::com.fennono.games.spaceblocks.tutorial.TutorialStep this8 = this.steps;
 				string message7 = "";
 				global::Array<object> requirements7 = new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.WaitForSubsteps()});
-				this8.add(message7, requirements7, new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.Delay(30, new global::haxe.lang.Null<bool>(true, true)), new global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCount(global::com.fennono.games.spaceblocks.managers.Resource.food, 0, default(global::haxe.lang.Null<bool>)), new global::com.fennono.games.spaceblocks.tutorial.requirements.MissingRoom(global::com.fennono.games.spaceblocks.grid.CellType.kitchen)}));
+				this8.add(message7, requirements7, new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.Delay(30, new global::haxe.lang.Null<bool>(true, true)), new global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCount(global::com.fennono.games.spaceblocks.Resource.food, 0, default(global::haxe.lang.Null<bool>)), new global::com.fennono.games.spaceblocks.tutorial.requirements.MissingRoom(global::com.fennono.games.spaceblocks.grid.CellType.kitchen)}));
 				this.steps.get_last().add("you have run out of food.", default(global::Array), default(global::Array));
 				this.steps.get_last().add("you need a kitchen to process sludge into food", default(global::Array), default(global::Array));
 				global::com.fennono.games.spaceblocks.tutorial.TutorialStep this9 = this.steps;
@@ -215,7 +215,7 @@ namespace com.fennono.games.spaceblocks.managers{
 				global::Array<object> requirements8 = new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.WaitForSubsteps()});
 				// The third food warning applies when both food rooms exist but the supply task
 				// count is zero. It therefore points at staffing instead of building.
-				this9.add(message8, requirements8, new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.Delay(30, new global::haxe.lang.Null<bool>(true, true)), new global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCount(global::com.fennono.games.spaceblocks.managers.Resource.food, 0, default(global::haxe.lang.Null<bool>)), new global::com.fennono.games.spaceblocks.tutorial.requirements.HasRoom(global::com.fennono.games.spaceblocks.grid.CellType.garden, true), new global::com.fennono.games.spaceblocks.tutorial.requirements.HasRoom(global::com.fennono.games.spaceblocks.grid.CellType.kitchen, true), new global::com.fennono.games.spaceblocks.tutorial.requirements.TaskCount(global::com.fennono.games.spaceblocks.tasks.TaskType.supply, 0, default(global::haxe.lang.Null<bool>))}));
+				this9.add(message8, requirements8, new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.Delay(30, new global::haxe.lang.Null<bool>(true, true)), new global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCount(global::com.fennono.games.spaceblocks.Resource.food, 0, default(global::haxe.lang.Null<bool>)), new global::com.fennono.games.spaceblocks.tutorial.requirements.HasRoom(global::com.fennono.games.spaceblocks.grid.CellType.garden, true), new global::com.fennono.games.spaceblocks.tutorial.requirements.HasRoom(global::com.fennono.games.spaceblocks.grid.CellType.kitchen, true), new global::com.fennono.games.spaceblocks.tutorial.requirements.TaskCount(global::com.fennono.games.spaceblocks.tasks.TaskType.supply, 0, default(global::haxe.lang.Null<bool>))}));
 				this.steps.get_last().add("you have run out of food.", default(global::Array), default(global::Array));
 				this.steps.get_last().add("assign minions to food service to have sludge processed into food.", default(global::Array), default(global::Array));
 				global::com.fennono.games.spaceblocks.tutorial.TutorialStep this10 = this.steps;
@@ -297,11 +297,11 @@ namespace com.fennono.games.spaceblocks.managers{
 				this.steps.get_last().add("then bringing the sludge to the kitchen where it is turned into food.", default(global::Array), default(global::Array));
 				global::com.fennono.games.spaceblocks.tutorial.TutorialStep this12 = this.steps;
 				string message11 = "";
-				global::Array<object> requirements11 = new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCountInRoom(global::com.fennono.games.spaceblocks.managers.Resource.food, global::com.fennono.games.spaceblocks.grid.CellType.kitchen, 1, new global::haxe.lang.Null<bool>(true, true))});
+				global::Array<object> requirements11 = new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCountInRoom(global::com.fennono.games.spaceblocks.Resource.food, global::com.fennono.games.spaceblocks.grid.CellType.kitchen, 1, new global::haxe.lang.Null<bool>(true, true))});
 				// Food-service lesson. Its hide list covers enemies, wave, both food rooms, an
 				// empty supply task and at least one raw food, so it applies only when sludge is
 				// waiting and nobody is carrying it.
-				global::Array<object> hideRequirements3 = new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.EnemyCount(0, new global::haxe.lang.Null<bool>(true, true)), new global::com.fennono.games.spaceblocks.tutorial.requirements.EnemyWave(1, new global::haxe.lang.Null<bool>(true, true), default(global::haxe.lang.Null<bool>)), new global::com.fennono.games.spaceblocks.tutorial.requirements.HasRoom(global::com.fennono.games.spaceblocks.grid.CellType.garden, true), new global::com.fennono.games.spaceblocks.tutorial.requirements.HasRoom(global::com.fennono.games.spaceblocks.grid.CellType.kitchen, true), new global::com.fennono.games.spaceblocks.tutorial.requirements.TaskCount(global::com.fennono.games.spaceblocks.tasks.TaskType.supply, 0, default(global::haxe.lang.Null<bool>)), new global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCount(global::com.fennono.games.spaceblocks.managers.Resource.rawfood, 1, new global::haxe.lang.Null<bool>(true, true))});
+				global::Array<object> hideRequirements3 = new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.EnemyCount(0, new global::haxe.lang.Null<bool>(true, true)), new global::com.fennono.games.spaceblocks.tutorial.requirements.EnemyWave(1, new global::haxe.lang.Null<bool>(true, true), default(global::haxe.lang.Null<bool>)), new global::com.fennono.games.spaceblocks.tutorial.requirements.HasRoom(global::com.fennono.games.spaceblocks.grid.CellType.garden, true), new global::com.fennono.games.spaceblocks.tutorial.requirements.HasRoom(global::com.fennono.games.spaceblocks.grid.CellType.kitchen, true), new global::com.fennono.games.spaceblocks.tutorial.requirements.TaskCount(global::com.fennono.games.spaceblocks.tasks.TaskType.supply, 0, default(global::haxe.lang.Null<bool>)), new global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCount(global::com.fennono.games.spaceblocks.Resource.rawfood, 1, new global::haxe.lang.Null<bool>(true, true))});
 				this12.add(message11, requirements11, hideRequirements3);
 				this.steps.get_last().add("", new global::Array<object>(new object[]{new global::com.fennono.games.spaceblocks.tutorial.requirements.Delay(2, default(global::haxe.lang.Null<bool>))}), default(global::Array));
 				this.steps.get_last().add("it is time to move sludge from the gardens into the kitchen.", default(global::Array), default(global::Array));

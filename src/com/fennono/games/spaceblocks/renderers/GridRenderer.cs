@@ -42,7 +42,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		/// Null arguments take these defaults: renderCells true, colour -1 (use each cell type's
 		/// own colour), overlapping false, outline false.
 		/// </summary>
-		public static void render(global::psm.display.Renderable r, com.fennono.games.spaceblocks.grid.Grid grid, haxe.lang.Null<bool> renderOutline, haxe.lang.Null<bool> asOverlapping, haxe.lang.Null<int> color, haxe.lang.Null<bool> renderCells) {
+		public static void render(global::com.fennono.games.spaceblocks.Renderable r, com.fennono.games.spaceblocks.grid.Grid grid, haxe.lang.Null<bool> renderOutline, haxe.lang.Null<bool> asOverlapping, haxe.lang.Null<int> color, haxe.lang.Null<bool> renderCells) {
 			unchecked {
 			#line 26 "renderers/GridRenderer.hx"
 			bool render_cells_ = ( global::haxe.lang.Runtime.eq(renderCells.toDynamic(), default(haxe.lang.Null<bool>).toDynamic()) || renderCells.@value );
@@ -220,7 +220,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		/// A link widens the 45 block toward its neighbour: 53 covers both sides, 49 shifted by 2
 		/// covers one side.
 		/// </summary>
-		public static void renderCellWithLinks(global::psm.display.Renderable r, com.fennono.games.spaceblocks.grid.Grid grid, com.fennono.games.spaceblocks.grid.Cell cell, int cellColor, double scale, double offsetX, double offsetY) {
+		public static void renderCellWithLinks(global::com.fennono.games.spaceblocks.Renderable r, com.fennono.games.spaceblocks.grid.Grid grid, com.fennono.games.spaceblocks.grid.Cell cell, int cellColor, double scale, double offsetX, double offsetY) {
 			unchecked {
 			#line 88 "renderers/GridRenderer.hx"
 			// Only vertical links, with no horizontal ones, stretch the block on the y axis.
@@ -296,7 +296,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		/// <summary>
 		/// Outlines every cell in the grid. A null inset is treated as 0.
 		/// </summary>
-		public static void outline(global::psm.display.Renderable r, com.fennono.games.spaceblocks.grid.Grid grid, int color, int w, int h, haxe.lang.Null<double> inset) {
+		public static void outline(global::com.fennono.games.spaceblocks.Renderable r, com.fennono.games.spaceblocks.grid.Grid grid, int color, int w, int h, haxe.lang.Null<double> inset) {
 			unchecked {
 			#line 155 "renderers/GridRenderer.hx"
 			double inset_ = (((( global::haxe.lang.Runtime.eq(inset.toDynamic(), default(haxe.lang.Null<double>).toDynamic()) ) ? (((double) (0) )) : (inset.@value) )));
@@ -326,7 +326,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		/// the top bar centres at -(45+3)/2 = -24, just outside the 45 block. Side bars swap w and
 		/// h.
 		/// </summary>
-		public static void outlineCell(global::psm.display.Renderable r, com.fennono.games.spaceblocks.grid.Grid grid, com.fennono.games.spaceblocks.grid.Cell cell, int color, int w, int h, double inset) {
+		public static void outlineCell(global::com.fennono.games.spaceblocks.Renderable r, com.fennono.games.spaceblocks.grid.Grid grid, com.fennono.games.spaceblocks.grid.Cell cell, int color, int w, int h, double inset) {
 			unchecked {
 			#line 167 "renderers/GridRenderer.hx"
 			if ( ! (cell.links[0]) ) {
@@ -360,7 +360,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		/// Draws a 28-square marker with a 16-square centre at the midpoint between each pair of
 		/// linked cells.
 		/// </summary>
-		public static void renderPreview(global::psm.display.Renderable r, com.fennono.games.spaceblocks.grid.Grid grid, global::haxe.ds.StringMap<object> links) {
+		public static void renderPreview(global::com.fennono.games.spaceblocks.Renderable r, com.fennono.games.spaceblocks.grid.Grid grid, global::haxe.ds.StringMap<object> links) {
 			unchecked {
 			#line 185 "renderers/GridRenderer.hx"
 			object _g_iterator = ((object) (links.iterator()) );
@@ -386,7 +386,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		/// A height of -100 means "same as width". Unless center is false, the offsets are from the
 		/// cell centre.
 		/// </summary>
-		public static void rect(global::psm.display.Renderable r, com.fennono.games.spaceblocks.grid.Grid grid, com.fennono.games.spaceblocks.grid.Cell cell, int color, double width, double height, double offsetX, double offsetY, bool center, double alpha) {
+		public static void rect(global::com.fennono.games.spaceblocks.Renderable r, com.fennono.games.spaceblocks.grid.Grid grid, com.fennono.games.spaceblocks.grid.Cell cell, int color, double width, double height, double offsetX, double offsetY, bool center, double alpha) {
 			unchecked {
 			#line 194 "renderers/GridRenderer.hx"
 			if (( height == ((double) (-100) ) )) {
@@ -412,7 +412,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		/// The resource cell cache is built on first use. Cells outside the stage plus a margin are
 		/// culled before drawing.
 		/// </summary>
-		public static void renderResourceCells(global::psm.display.Renderable r, com.fennono.games.spaceblocks.grid.Grid grid, double time, double zoom) {
+		public static void renderResourceCells(global::com.fennono.games.spaceblocks.Renderable r, com.fennono.games.spaceblocks.grid.Grid grid, double time, double zoom) {
 			unchecked {
 			#line 208 "renderers/GridRenderer.hx"
 			if (( global::com.fennono.games.spaceblocks.managers.GridManager.resourceCellCache == null )) {
@@ -490,7 +490,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		/// Shades each covered cell at 0.45 alpha, then draws a border bar on each side whose
 		/// neighbour is not covered. Keys take the form "x,y".
 		/// </summary>
-		public static void renderWeaponCells(global::psm.display.Renderable r, com.fennono.games.spaceblocks.grid.Station station, global::haxe.ds.StringMap<object> weaponCells) {
+		public static void renderWeaponCells(global::com.fennono.games.spaceblocks.Renderable r, com.fennono.games.spaceblocks.grid.Station station, global::haxe.ds.StringMap<object> weaponCells) {
 			unchecked {
 			#line 249 "renderers/GridRenderer.hx"
 			// One scratch cell is reused for every position. Only x and y are changed for each

@@ -55,7 +55,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		}
 		
 		
-		public static void renderMinions(global::com.fennono.games.spaceblocks.renderers.Renderable r, global::com.fennono.games.spaceblocks.grid.Station station) {
+		public static void renderMinions(global::com.fennono.games.spaceblocks.Renderable r, global::com.fennono.games.spaceblocks.grid.Station station) {
 			int i = 0;
 			global::Array<object> minions = station.minions;
 			while (i < minions.length) {
@@ -75,7 +75,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		/// worker. Harvester rooms draw a beam to their resource source. The time argument is read
 		/// only by the floating monolith effect.
 		/// </summary>
-		public static void renderRoomItems(global::com.fennono.games.spaceblocks.renderers.Renderable r, global::com.fennono.games.spaceblocks.grid.Station station, double time) {
+		public static void renderRoomItems(global::com.fennono.games.spaceblocks.Renderable r, global::com.fennono.games.spaceblocks.grid.Station station, double time) {
 			double wX = 0;
 			double wY = 0;
 			int i = 0;
@@ -197,7 +197,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		/// The lasers themselves project minion.x and minion.y again, so they follow the grid
 		/// position and not the x and y passed in.
 		/// </summary>
-		public static void renderMinion(global::com.fennono.games.spaceblocks.renderers.Renderable r, global::com.fennono.games.spaceblocks.actors.Minion minion, double x, double y, global::haxe.lang.Null<bool> renderLasers) {
+		public static void renderMinion(global::com.fennono.games.spaceblocks.Renderable r, global::com.fennono.games.spaceblocks.actors.Minion minion, double x, double y, global::haxe.lang.Null<bool> renderLasers) {
 			// Only an explicit false turns lasers off. When renderLasers has no value this flag is
 			// true, so the value read on the next line is never the deciding one.
 			bool lasersNotDisabled = ( (renderLasers.hasValue && ! renderLasers.value )  ? false : true );
@@ -344,7 +344,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		}
 		
 		
-		public static void renderRoomResources(global::com.fennono.games.spaceblocks.renderers.Renderable r, global::com.fennono.games.spaceblocks.grid.Room room) {
+		public static void renderRoomResources(global::com.fennono.games.spaceblocks.Renderable r, global::com.fennono.games.spaceblocks.grid.Room room) {
 			// Stacks are placed one per cell, starting at the last ordered cell and walking
 			// backwards. When they pass cell 0 they wrap to the end, so more units than cells
 			// overlap on cells already used.
@@ -444,7 +444,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		/// least as many ordered cells as there are listed types. Frames 0 to 9 show counts 1 to
 		/// 10.
 		/// </summary>
-		public static void renderCoreResources(global::com.fennono.games.spaceblocks.renderers.Renderable r, global::com.fennono.games.spaceblocks.grid.Room room) {
+		public static void renderCoreResources(global::com.fennono.games.spaceblocks.Renderable r, global::com.fennono.games.spaceblocks.grid.Room room) {
 			double rX = 0;
 			double rY = 0;
 			int numResources = 0;
@@ -811,7 +811,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		/// first, so that every enemy body sits above every shadow. Each enemy that leaves the
 		/// bounds also gets an edge marker on the gui layer.
 		/// </summary>
-		public static void renderEnemies(global::com.fennono.games.spaceblocks.renderers.Renderable r, global::com.fennono.games.spaceblocks.renderers.Renderable gui, global::Array<object> enemies, bool renderShadows) {
+		public static void renderEnemies(global::com.fennono.games.spaceblocks.Renderable r, global::com.fennono.games.spaceblocks.Renderable gui, global::Array<object> enemies, bool renderShadows) {
 			double sX = 0;
 			double sY = 0;
 			global::com.fennono.games.spaceblocks.actors.EnemyWorm worm = default(global::com.fennono.games.spaceblocks.actors.EnemyWorm);
@@ -914,7 +914,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		/// 1 or more draw the whole line. Default width is 2 and default gap is 0.3. Example: gap
 		/// 0.3 at progress 0.5 covers 0.35 to 0.65 of the line.
 		/// </summary>
-		public static void renderLaser(global::com.fennono.games.spaceblocks.renderers.Renderable r, int color, double startX, double startY, double endX, double endY, double progress, global::haxe.lang.Null<double> gapSize, global::haxe.lang.Null<double> width) {
+		public static void renderLaser(global::com.fennono.games.spaceblocks.Renderable r, int color, double startX, double startY, double endX, double endY, double progress, global::haxe.lang.Null<double> gapSize, global::haxe.lang.Null<double> width) {
 			double width1 = ( (! width.hasValue)  ? 2 : width.@value );
 			double gapSize1 = ( (! gapSize.hasValue)  ? 0.3 : gapSize.@value );
 			// The angle is negated so that (sin, cos) of it gives an offset perpendicular to the
@@ -940,7 +940,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		}
 		
 		
-		public static void renderParticles(global::com.fennono.games.spaceblocks.renderers.Renderable r) {
+		public static void renderParticles(global::com.fennono.games.spaceblocks.Renderable r) {
 			string texture = "";
 			int frames = 0;
 			global::Array<object> particles = global::com.fennono.games.spaceblocks.managers.ParticleManager.particles;

@@ -1,6 +1,5 @@
 using System;
 using com.fennono.games.spaceblocks;
-using com.fennono.games.spaceblocks.calcs;
 using com.fennono.games.spaceblocks.grid;
 namespace com.fennono.games.spaceblocks.renderers {
 	/// <summary>
@@ -37,7 +36,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		
 		public static int BUILD_METER_S;
 		
-		public static global::Array<global::com.fennono.games.spaceblocks.calcs.Resource> constructionResources;
+		public static global::Array<global::com.fennono.games.spaceblocks.Resource> constructionResources;
 		
 		static MeterRenderer() {
 			unchecked {
@@ -46,7 +45,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 				global::com.fennono.games.spaceblocks.renderers.MeterRenderer.BUILD_METER_S = 9;
 				// The order here fixes each bar's horizontal slot. The first resource is drawn at
 				// offset 9 * -1 = -9, the second at 0 and the third at +9.
-				global::com.fennono.games.spaceblocks.renderers.MeterRenderer.constructionResources = new global::Array<global::com.fennono.games.spaceblocks.calcs.Resource>(new global::com.fennono.games.spaceblocks.calcs.Resource[]{global::com.fennono.games.spaceblocks.calcs.Resource.energy, global::com.fennono.games.spaceblocks.calcs.Resource.material, global::com.fennono.games.spaceblocks.calcs.Resource.food});
+				global::com.fennono.games.spaceblocks.renderers.MeterRenderer.constructionResources = new global::Array<global::com.fennono.games.spaceblocks.Resource>(new global::com.fennono.games.spaceblocks.Resource[]{global::com.fennono.games.spaceblocks.Resource.energy, global::com.fennono.games.spaceblocks.Resource.material, global::com.fennono.games.spaceblocks.Resource.food});
 			}
 		}
 		
@@ -120,9 +119,9 @@ namespace com.fennono.games.spaceblocks.renderers {
 							int c1 = -1;
 							{
 								int _g1 = ((int) (0) );
-								global::Array<global::com.fennono.games.spaceblocks.calcs.Resource> _g = global::com.fennono.games.spaceblocks.renderers.MeterRenderer.constructionResources;
+								global::Array<global::com.fennono.games.spaceblocks.Resource> _g = global::com.fennono.games.spaceblocks.renderers.MeterRenderer.constructionResources;
 								while (( _g1 < _g.length )) {
-									global::com.fennono.games.spaceblocks.calcs.Resource i = _g[_g1];
+									global::com.fennono.games.spaceblocks.Resource i = _g[_g1];
 									_g1++;
 									double p = ((double) (0) );
 									int price = 0;
@@ -239,9 +238,9 @@ namespace com.fennono.games.spaceblocks.renderers {
 			unchecked {
 				int c = -1;
 				int _g1 = 0;
-				global::Array<global::com.fennono.games.spaceblocks.calcs.Resource> _g = global::com.fennono.games.spaceblocks.renderers.MeterRenderer.constructionResources;
+				global::Array<global::com.fennono.games.spaceblocks.Resource> _g = global::com.fennono.games.spaceblocks.renderers.MeterRenderer.constructionResources;
 				while (( _g1 < _g.length )) {
-					global::com.fennono.games.spaceblocks.calcs.Resource i = _g[_g1];
+					global::com.fennono.games.spaceblocks.Resource i = _g[_g1];
 					_g1++;
 					double p = ((double) (0) );
 					int price = 0;
@@ -333,7 +332,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		/// The result is stock divided by price, or -1 when the room has no price for this
 		/// resource. Callers treat a negative value as "no bar".
 		/// </summary>
-		public static double getBuildProgress(global::com.fennono.games.spaceblocks.calcs.Resource type, global::com.fennono.games.spaceblocks.grid.Room room) {
+		public static double getBuildProgress(global::com.fennono.games.spaceblocks.Resource type, global::com.fennono.games.spaceblocks.grid.Room room) {
 			unchecked {
 				int price = 0;
 				switch (haxe.lang.Runtime.toInt(type)) {
@@ -375,7 +374,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 		/// These are the same track colors written inline in renderMeters and renderBuildMeter, so
 		/// all three must change together.
 		/// </summary>
-		public static int getDarkResourceColor(global::com.fennono.games.spaceblocks.calcs.Resource type) {
+		public static int getDarkResourceColor(global::com.fennono.games.spaceblocks.Resource type) {
 			unchecked {
 				switch (haxe.lang.Runtime.toInt(type)) {
 					case 1:

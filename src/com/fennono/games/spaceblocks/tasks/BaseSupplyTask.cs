@@ -41,7 +41,7 @@ namespace com.fennono.games.spaceblocks.tasks {
 		
 		public global::com.fennono.games.spaceblocks.grid.CellType _sourceType;
 		
-		public global::Array<global::Resource> resources;
+		public global::Array<global::com.fennono.games.spaceblocks.Resource> resources;
 		
 		/// <summary>
 		/// Returns -1 for a room that cannot be a home. Otherwise the score is 3 minus the
@@ -105,7 +105,7 @@ namespace com.fennono.games.spaceblocks.tasks {
 			this.targetCell = null;
 			// A minion already carrying something serves that resource first. The counter limits
 			// the rotation to one full pass in case the carried item is not in the queue.
-			if ((this.minion.carrying != global::Resource.empty) && (this.minion.carrying != global::Resource._null)) {
+			if ((this.minion.carrying != global::com.fennono.games.spaceblocks.Resource.empty) && (this.minion.carrying != global::com.fennono.games.spaceblocks.Resource._null)) {
 				int i = 0;
 				while (( i++ < this.resources.length ) && ( this.resources[0] != this.minion.carrying )) {
 					this.nextTargetResource();
@@ -116,7 +116,7 @@ namespace com.fennono.games.spaceblocks.tasks {
 			bool foundRoom = false;
 			// With empty hands and a still-valid home, the queue skips resources the home has no
 			// room for. This keeps the current home if possible.
-			if (( ( this.homeRoom != null ) && ( this.isValidHome(this.homeRoom) ) ) && ( ( this.minion.carrying == global::Resource.empty ) || ( this.minion.carrying == global::Resource._null ) )) {
+			if (( ( this.homeRoom != null ) && ( this.isValidHome(this.homeRoom) ) ) && ( ( this.minion.carrying == global::com.fennono.games.spaceblocks.Resource.empty ) || ( this.minion.carrying == global::com.fennono.games.spaceblocks.Resource._null ) )) {
 				int i = 0;
 				while (( i++ < this.resources.length ) && ( ! (this.homeRoom.inventory.hasRoom(this.resources[0])) )) {
 					this.nextTargetResource();
@@ -135,7 +135,7 @@ namespace com.fennono.games.spaceblocks.tasks {
 				
 				// When no pair works for the carried resource, the item is handed back so that
 				// later tries are made with empty hands.
-				if (( ( ! (foundRoom) ) && ( this.minion.carrying != global::Resource.empty ) ) && ( this.minion.carrying != global::Resource._null )) {
+				if (( ( ! (foundRoom) ) && ( this.minion.carrying != global::com.fennono.games.spaceblocks.Resource.empty ) ) && ( this.minion.carrying != global::com.fennono.games.spaceblocks.Resource._null )) {
 					this.minion.returnCarriedResource();
 				}
 				
@@ -151,7 +151,7 @@ namespace com.fennono.games.spaceblocks.tasks {
 			}
 			
 			// A minion that is already loaded goes straight home. Otherwise it goes to the source.
-			if ( ( this.minion.carrying != global::Resource.empty ) && ( this.minion.carrying != global::Resource._null ) ) {
+			if ( ( this.minion.carrying != global::com.fennono.games.spaceblocks.Resource.empty ) && ( this.minion.carrying != global::com.fennono.games.spaceblocks.Resource._null ) ) {
 				this.targetCell = this.homeRoom.entrance;
 			}
 			else {
@@ -161,15 +161,15 @@ namespace com.fennono.games.spaceblocks.tasks {
 				// food, [2] for energy and [3] for material. This requires the core to have at
 				// least four ordered cells.
 				if (scratch == global::com.fennono.games.spaceblocks.grid.CellType.core) {
-					if (this.resources[0] == global::Resource.food) {
+					if (this.resources[0] == global::com.fennono.games.spaceblocks.Resource.food) {
 						this.targetCell = ( (global::com.fennono.games.spaceblocks.grid.Cell) (this.sourceRoom.cellsOrdered[1]) );
 					}
 					
-					if (this.resources[0] == global::Resource.energy) {
+					if (this.resources[0] == global::com.fennono.games.spaceblocks.Resource.energy) {
 						this.targetCell = ( (global::com.fennono.games.spaceblocks.grid.Cell) (this.sourceRoom.cellsOrdered[2]) );
 					}
 					
-					if (this.resources[0] == global::Resource.material) {
+					if (this.resources[0] == global::com.fennono.games.spaceblocks.Resource.material) {
 						this.targetCell = ( (global::com.fennono.games.spaceblocks.grid.Cell) (this.sourceRoom.cellsOrdered[3]) );
 					}
 					
@@ -200,11 +200,11 @@ namespace com.fennono.games.spaceblocks.tasks {
 			// Replans when the home is no longer valid or can no longer take the carried item.
 			// When the minion is empty-handed, it replans if the chosen source has run out of the
 			// target resource.
-			if (( this.homeRoom != null ) && ( ( ! (this.isValidHome(this.homeRoom)) ) || ( ( this.minion.carrying != global::Resource.empty ) && ( this.minion.carrying != global::Resource._null ) && ( ! (this.homeRoom.inventory.hasRoom(this.minion.carrying)) ) ) )) {
+			if (( this.homeRoom != null ) && ( ( ! (this.isValidHome(this.homeRoom)) ) || ( ( this.minion.carrying != global::com.fennono.games.spaceblocks.Resource.empty ) && ( this.minion.carrying != global::com.fennono.games.spaceblocks.Resource._null ) && ( ! (this.homeRoom.inventory.hasRoom(this.minion.carrying)) ) ) )) {
 				this.recalculate();
 			}
 			else {
-				if (( ( ( this.minion.carrying == global::Resource.empty ) || ( this.minion.carrying == global::Resource._null ) ) && ( this.sourceRoom != null ) ) && ( ! (this.sourceRoom.inventory.has(this.resources[0])) )) {
+				if (( ( ( this.minion.carrying == global::com.fennono.games.spaceblocks.Resource.empty ) || ( this.minion.carrying == global::com.fennono.games.spaceblocks.Resource._null ) ) && ( this.sourceRoom != null ) ) && ( ! (this.sourceRoom.inventory.has(this.resources[0])) )) {
 					this.recalculate();
 				}
 				
@@ -215,7 +215,7 @@ namespace com.fennono.games.spaceblocks.tasks {
 		
 		public override void arriveAtSource() {
 			this.minion.pickUp(this.resources[0], this.sourceRoom.inventory);
-			global::com.fennono.games.spaceblocks.managers.SoundManager.playPositional(global::Sfx.minion_resource_pickup, this.minion);
+			global::com.fennono.games.spaceblocks.managers.SoundManager.playPositional(global::com.fennono.games.spaceblocks.Sfx.minion_resource_pickup, this.minion);
 			base.arriveAtSource();
 		}
 		
@@ -227,7 +227,7 @@ namespace com.fennono.games.spaceblocks.tasks {
 		public override void arriveAtHome() {
 			this.minion.dropOff(this.homeRoom.inventory);
 			base.arriveAtHome();
-			global::com.fennono.games.spaceblocks.managers.SoundManager.playPositional(global::Sfx.minion_resource_drop, this.minion);
+			global::com.fennono.games.spaceblocks.managers.SoundManager.playPositional(global::com.fennono.games.spaceblocks.Sfx.minion_resource_drop, this.minion);
 			this.recalculate();
 		}
 		
@@ -238,7 +238,7 @@ namespace com.fennono.games.spaceblocks.tasks {
 		
 		
 		public bool isCarrying() {
-			return ( ( this.minion.carrying != global::Resource.empty ) && ( ! (this.minion.carrying == global::Resource._null) ) );
+			return ( ( this.minion.carrying != global::com.fennono.games.spaceblocks.Resource.empty ) && ( ! (this.minion.carrying == global::com.fennono.games.spaceblocks.Resource._null) ) );
 		}
 		
 		
@@ -247,7 +247,7 @@ namespace com.fennono.games.spaceblocks.tasks {
 		/// bounded loops in recalculate depend on.
 		/// </summary>
 		public virtual void nextTargetResource() {
-			global::Resource value = this.resources.shift().@value;
+			global::com.fennono.games.spaceblocks.Resource value = this.resources.shift().@value;
 			this.resources.push(value);
 		}
 		
@@ -268,7 +268,7 @@ namespace com.fennono.games.spaceblocks.tasks {
 		/// A carrying minion needs no source, so this returns true without searching.
 		/// </summary>
 		public virtual bool findSourceRoom() {
-			if (( ( this.minion.carrying == global::Resource.empty ) || ( this.minion.carrying == global::Resource._null ) )) {
+			if (( ( this.minion.carrying == global::com.fennono.games.spaceblocks.Resource.empty ) || ( this.minion.carrying == global::com.fennono.games.spaceblocks.Resource._null ) )) {
 				this.sourceRoom = this.findRoom(false);
 				if (this.sourceRoom != null) {
 					return true;
@@ -297,8 +297,8 @@ namespace com.fennono.games.spaceblocks.tasks {
 		public override object _serialize() {
 			object baseData = base._serialize();
 			object data = default(object);
-			int homeTypeIndex = global::Serializer.serializeEnum(((object) (this._homeType) ));
-			int sourceTypeIndex = global::Serializer.serializeEnum(((object) (this._sourceType) ));
+			int homeTypeIndex = global::com.fennono.games.spaceblocks.Serializer.serializeEnum(((object) (this._homeType) ));
+			int sourceTypeIndex = global::com.fennono.games.spaceblocks.Serializer.serializeEnum(((object) (this._sourceType) ));
 			global::Array<int> tempArray = new global::Array<int>(new int[]{});
 			global::Array<object> tempArray1 = new global::Array<object>(new object[]{});
 			global::Array<int> tempArray2 = new global::Array<int>(new int[]{948823161, 1970067765});
@@ -310,8 +310,8 @@ namespace com.fennono.games.spaceblocks.tasks {
 		public override void deserialize(object data) {
 			base.deserialize(data);
 			// Field names and hashes must stay in step with the keys written by _serialize.
-			this._homeType = ( (global::com.fennono.games.spaceblocks.grid.CellType) (global::Deserializer.getEnum(typeof(global::com.fennono.games.spaceblocks.grid.CellType), ((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "homeType", 948823161, true))) ))) );
-			this._sourceType = ( (global::com.fennono.games.spaceblocks.grid.CellType) (global::Deserializer.getEnum(typeof(global::com.fennono.games.spaceblocks.grid.CellType), ((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "sourceType", 1970067765, true))) ))) );
+			this._homeType = ( (global::com.fennono.games.spaceblocks.grid.CellType) (global::com.fennono.games.spaceblocks.Deserializer.getEnum(typeof(global::com.fennono.games.spaceblocks.grid.CellType), ((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "homeType", 948823161, true))) ))) );
+			this._sourceType = ( (global::com.fennono.games.spaceblocks.grid.CellType) (global::com.fennono.games.spaceblocks.Deserializer.getEnum(typeof(global::com.fennono.games.spaceblocks.grid.CellType), ((int) (global::haxe.lang.Runtime.toInt(global::haxe.lang.Runtime.getField(data, "sourceType", 1970067765, true))) ))) );
 			// Rebuilds resources, which the loaded data does not contain.
 			this.initResources();
 		}
@@ -321,7 +321,7 @@ namespace com.fennono.games.spaceblocks.tasks {
 			switch (hash) {
 				case 967890917:
 				{
-					this.resources = ((global::Array<global::Resource>) (global::Array<object>.__hx_cast<global::Resource>(((global::Array) (value) ))) );
+					this.resources = ((global::Array<global::com.fennono.games.spaceblocks.Resource>) (global::Array<object>.__hx_cast<global::com.fennono.games.spaceblocks.Resource>(((global::Array) (value) ))) );
 					return value;
 				}
 				

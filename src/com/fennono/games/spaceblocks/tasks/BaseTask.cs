@@ -1,6 +1,5 @@
 using System;
 using com.fennono.games.spaceblocks.grid;
-using com.fennono.games.spaceblocks.calcs;
 namespace com.fennono.games.spaceblocks.tasks {
 	using Station = com.fennono.games.spaceblocks.grid.Station;
 	using Minion = com.fennono.games.spaceblocks.actors.Minion;

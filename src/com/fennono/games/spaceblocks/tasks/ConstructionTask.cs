@@ -24,21 +24,21 @@ namespace com.fennono.games.spaceblocks.tasks {
 		/// Reads how much of a resource the price object asks for. Resources other than material,
 		/// energy and food count as 0.
 		/// </summary>
-		public static int getNumRequiredResource(global::Resource type, object price) {
+		public static int getNumRequiredResource(global::com.fennono.games.spaceblocks.Resource type, object price) {
 			switch (type) {
-				case global::Resource.material:
+				case global::com.fennono.games.spaceblocks.Resource.material:
 				{
 					return ((int) (global::haxe.lang.Runtime.getField_f(price, "material", 1889885351, true)) );
 				}
 				
 				
-				case global::Resource.energy:
+				case global::com.fennono.games.spaceblocks.Resource.energy:
 				{
 					return ((int) (global::haxe.lang.Runtime.getField_f(price, "energy", 2067310792, true)) );
 				}
 				
 				
-				case global::Resource.food:
+				case global::com.fennono.games.spaceblocks.Resource.food:
 				{
 					return ((int) (global::haxe.lang.Runtime.getField_f(price, "food", 1136680606, true)) );
 				}
@@ -69,8 +69,8 @@ namespace com.fennono.games.spaceblocks.tasks {
 		/// first.
 		/// </summary>
 		public override void initResources() {
-			this.@resources = new global::Array<global::Resource>(new global::Resource[]{global::Resource.energy, global::Resource.material, global::Resource.food});
-			global::com.fennono.utils.ArrayTools.shuffle<global::Resource>(this.resources);
+			this.@resources = new global::Array<global::com.fennono.games.spaceblocks.Resource>(new global::com.fennono.games.spaceblocks.Resource[]{global::com.fennono.games.spaceblocks.Resource.energy, global::com.fennono.games.spaceblocks.Resource.material, global::com.fennono.games.spaceblocks.Resource.food});
+			global::com.fennono.utils.ArrayTools.shuffle<global::com.fennono.games.spaceblocks.Resource>(this.resources);
 		}
 		
 		
@@ -157,7 +157,7 @@ namespace com.fennono.games.spaceblocks.tasks {
 		/// Reshuffles before every replan so the resource order differs each time.
 		/// </summary>
 		public override void recalculate() {
-			global::com.fennono.utils.ArrayTools.shuffle<global::Resource>(this.resources);
+			global::com.fennono.utils.ArrayTools.shuffle<global::com.fennono.games.spaceblocks.Resource>(this.resources);
 			base.recalculate();
 		}
 		
@@ -175,8 +175,8 @@ namespace com.fennono.games.spaceblocks.tasks {
 				return true;
 			}
 			
-			if (( ( ! (this.homeRoom.inventory.hasRoom(global::Resource.energy)) ) && ( ! (this.homeRoom.inventory.hasRoom(global::Resource.food)) ) )) {
-				return ! (this.homeRoom.inventory.hasRoom(global::Resource.material));
+			if (( ( ! (this.homeRoom.inventory.hasRoom(global::com.fennono.games.spaceblocks.Resource.energy)) ) && ( ! (this.homeRoom.inventory.hasRoom(global::com.fennono.games.spaceblocks.Resource.food)) ) )) {
+				return ! (this.homeRoom.inventory.hasRoom(global::com.fennono.games.spaceblocks.Resource.material));
 			}
 			
 			return false;
@@ -187,7 +187,7 @@ namespace com.fennono.games.spaceblocks.tasks {
 		/// Requires that the room holds the resource and that the home's stock of it is still below
 		/// the price. Calling it needs a non-null homeRoom.
 		/// </summary>
-		public virtual bool hasNeededResource(global::Resource resource, global::com.fennono.games.spaceblocks.grid.Room room) {
+		public virtual bool hasNeededResource(global::com.fennono.games.spaceblocks.Resource resource, global::com.fennono.games.spaceblocks.grid.Room room) {
 			return ( room.inventory.has(resource) && ( this.homeRoom.inventory.resources[global::Type.enumIndex(((object) (resource) ))] < global::com.fennono.games.spaceblocks.tasks.ConstructionTask.getNumRequiredResource(resource, this.homeRoom.price) ) );
 		}
 		
@@ -292,7 +292,7 @@ namespace com.fennono.games.spaceblocks.tasks {
 				
 				case 1719607581:
 				{
-					return ((bool) (this.hasNeededResource(((global::Resource) (dynargs[0])), ((global::com.fennono.games.spaceblocks.grid.Room) (dynargs[1])))) );
+					return ((bool) (this.hasNeededResource(((global::com.fennono.games.spaceblocks.Resource) (dynargs[0])), ((global::com.fennono.games.spaceblocks.grid.Room) (dynargs[1])))) );
 				}
 				
 				

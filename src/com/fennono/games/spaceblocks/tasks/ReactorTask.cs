@@ -45,7 +45,7 @@ namespace com.fennono.games.spaceblocks.tasks {
 			
 			// Emptier, closer and less busy reactors score higher. Example: half-full energy at
 			// distance 0 and activity 0 gives 4 - 0 - 0.5 - 0 = 3.5.
-			return (((4.0 - ((this.station.pathfinder.measure(this.minion.currentCell, room.entrance)) / this.station.pathfinder.maxDistance)) - room.inventory.fullness(global::Resource.energy)) - room.activity);
+			return (((4.0 - ((this.station.pathfinder.measure(this.minion.currentCell, room.entrance)) / this.station.pathfinder.maxDistance)) - room.inventory.fullness(global::com.fennono.games.spaceblocks.Resource.energy)) - room.activity);
 		}
 		
 		
@@ -65,7 +65,7 @@ namespace com.fennono.games.spaceblocks.tasks {
 			// Wanders to a random cell of the reactor so it keeps working there. Once the reactor
 			// has no more energy room, it replans elsewhere.
 			this.targetCell = this.homeRoom.getRandomCell();
-			if (( ! (this.homeRoom.inventory.hasRoom(global::Resource.energy)) )) {
+			if (( ! (this.homeRoom.inventory.hasRoom(global::com.fennono.games.spaceblocks.Resource.energy)) )) {
 				this.recalculate();
 			}
 			
@@ -76,7 +76,7 @@ namespace com.fennono.games.spaceblocks.tasks {
 			this.sourceRoom.module.addProgress(0.2);
 			base.arriveAtSource();
 			this.targetCell = this.homeRoom.getRandomCell();
-			if (( ! (this.homeRoom.inventory.hasRoom(global::Resource.energy)) )) {
+			if (( ! (this.homeRoom.inventory.hasRoom(global::com.fennono.games.spaceblocks.Resource.energy)) )) {
 				this.recalculate();
 			}
 			

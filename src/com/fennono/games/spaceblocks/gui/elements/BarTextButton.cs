@@ -54,17 +54,17 @@ unchecked {
             bool animate = ( ! ( global::haxe.lang.Runtime.eq(instant.toDynamic(), default(global::haxe.lang.Null<bool>).toDynamic()) ) ) && instant.@value;
             base.show(new global::haxe.lang.Null<bool>(animate, true));
             // Final text x: 30 when an icon sits to its left, 0 otherwise.
-            int start = this.icon == default(global::com.fennono.games.spaceblocks.gui.Renderable) ? 0 : 30;
+            int start = this.icon == default(global::com.fennono.games.spaceblocks.Renderable) ? 0 : 30;
             // For the animated path, text and icon start 60 px to the right and transparent, then
             // slide left into place.
             if (( ! ( animate ) )) {
                 // Example with an icon: the text starts at 90 and ends at 30.
                 this.textfield.set_x(( start + 60 ));
                 this.textfield.set_alpha(0d);
-                if (this.icon != default(global::com.fennono.games.spaceblocks.gui.Renderable)) {
+                if (this.icon != default(global::com.fennono.games.spaceblocks.Renderable)) {
                     this.icon.set_x(60d);
                 }
-                if (this.icon != default(global::com.fennono.games.spaceblocks.gui.Renderable)) {
+                if (this.icon != default(global::com.fennono.games.spaceblocks.Renderable)) {
                     this.icon.set_alpha(0d);
                 }
             }
@@ -82,8 +82,8 @@ unchecked {
             // Each button waits index * 0.2 s, so a bar's buttons appear one after another.
             // Example: index 3 waits 0.6 s.
             global::motion.Actuate.tween(__temp_odecl54, __temp_odecl55, new global::haxe.lang.DynamicObject(__temp_ofield66, __temp_ofield67, __temp_ofield68, __temp_ofield69), default(object)).@ease(global::motion.easing.Quad.get_easeOut()).autoVisible(new haxe.lang.Null<bool>(true, true)).onComplete(new global::haxe.lang.Closure(this, "handleShowComplete", 2037383838), default(global::Array)).delay(animate ? 0d : ((double) (this.index) ) * 0.2);
-            if (this.icon != default(global::com.fennono.games.spaceblocks.gui.Renderable)) {
-                global::com.fennono.games.spaceblocks.gui.Renderable __temp_odecl57 = this.icon;
+            if (this.icon != default(global::com.fennono.games.spaceblocks.Renderable)) {
+                global::com.fennono.games.spaceblocks.Renderable __temp_odecl57 = this.icon;
                 double __temp_odecl58 = animate ? 0.01 : 1d;
                 global::Array<int> __temp_ofield70 = new global::Array<int>(new int[]{});
                 global::Array<object> __temp_ofield71 = new global::Array<object>(new object[]{});

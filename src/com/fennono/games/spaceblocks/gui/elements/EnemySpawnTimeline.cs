@@ -25,7 +25,7 @@ namespace com.fennono.games.spaceblocks.gui.elements{
 			__temp_me118._bar_h = 14;
 			// Caption is built faded out at a small negative y, so it sits just above the bar
 			// until a wave event tweens it in.
-			__temp_me118._text = global::FontSettings.getDefaultTextField(new haxe.lang.Null<int>(20, true), new haxe.lang.Null<int>(12327451, true), new haxe.lang.Null<double>(500, true));
+			__temp_me118._text = global::com.fennono.games.spaceblocks.gui.FontSettings.getDefaultTextField(new haxe.lang.Null<int>(20, true), new haxe.lang.Null<int>(12327451, true), new haxe.lang.Null<double>(500, true));
 			__temp_me118._text.set_alpha(0.9);
 			__temp_me118._text.set_x(10);
 			__temp_me118._text.set_y(- 25);
@@ -60,7 +60,7 @@ namespace com.fennono.games.spaceblocks.gui.elements{
 			base.handleResize();
 			// Bar width is the stage width less the task picker's right margin and 10 more pixels,
 			// so it is only correct after the first resize.
-			this._bar_w = ( global::Settings.STAGE_W - global::com.fennono.games.spaceblocks.gui.elements.TaskPicker.MARGIN_R ) - 10;
+			this._bar_w = ( global::com.fennono.games.spaceblocks.Settings.STAGE_W - global::com.fennono.games.spaceblocks.gui.TaskPicker.MARGIN_R ) - 10;
 		}
 		
 		
@@ -70,7 +70,7 @@ namespace com.fennono.games.spaceblocks.gui.elements{
 		/// </summary>
 		public virtual   void render(){
 			this.renderer.clearGraphics();
-			if (global::Settings.GAME_MODE == 2) {
+			if (global::com.fennono.games.spaceblocks.Settings.GAME_MODE == 2) {
 				return;
 			}
 			
@@ -116,17 +116,17 @@ namespace com.fennono.games.spaceblocks.gui.elements{
 		
 		
 		public override   object getHideValues(){
-			return new haxe.lang.DynamicObject(new Array<int>(new int[]{}), new Array<object>(new object[]{}), new Array<int>(new int[]{121}), new Array<double>(new double[]{global::Settings.STAGE_H}));
+			return new haxe.lang.DynamicObject(new Array<int>(new int[]{}), new Array<object>(new object[]{}), new Array<int>(new int[]{121}), new Array<double>(new double[]{global::com.fennono.games.spaceblocks.Settings.STAGE_H}));
 		}
 		
 		
 		public override   object getShowValues(){
 			// Small screens place the bar 15 pixels lower, at 88 above the bottom instead of 103.
-			if (global::Settings.SCREEN_SMALL) {
-				return new haxe.lang.DynamicObject(new Array<int>(new int[]{}), new Array<object>(new object[]{}), new Array<int>(new int[]{121}), new Array<double>(new double[]{( global::Settings.STAGE_H - 103 ) + 15}));
+			if (global::com.fennono.games.spaceblocks.Settings.SCREEN_SMALL) {
+				return new haxe.lang.DynamicObject(new Array<int>(new int[]{}), new Array<object>(new object[]{}), new Array<int>(new int[]{121}), new Array<double>(new double[]{( global::com.fennono.games.spaceblocks.Settings.STAGE_H - 103 ) + 15}));
 			}
 			
-			return new haxe.lang.DynamicObject(new Array<int>(new int[]{}), new Array<object>(new object[]{}), new Array<int>(new int[]{121}), new Array<double>(new double[]{global::Settings.STAGE_H - 103}));
+			return new haxe.lang.DynamicObject(new Array<int>(new int[]{}), new Array<object>(new object[]{}), new Array<int>(new int[]{121}), new Array<double>(new double[]{global::com.fennono.games.spaceblocks.Settings.STAGE_H - 103}));
 		}
 		
 		

@@ -17,8 +17,8 @@ namespace com.fennono.games.spaceblocks.gui.elements{
 		
 		public static    void __hx_ctor_com_fennono_games_spaceblocks_gui_elements_GameCenterIcon(global::com.fennono.games.spaceblocks.gui.elements.GameCenterIcon __temp_me120){
 			global::com.fennono.games.spaceblocks.gui.GUIBase.__hx_ctor_com_fennono_games_spaceblocks_gui_GUIBase(__temp_me120);
-			__temp_me120.icon = new global::psm.display.Renderable();
-			__temp_me120.icon2 = new global::psm.display.Renderable();
+			__temp_me120.icon = new global::com.fennono.games.spaceblocks.Renderable();
+			__temp_me120.icon2 = new global::com.fennono.games.spaceblocks.Renderable();
 			__temp_me120.addChild(__temp_me120.icon);
 			// The rectangle is filled at alpha 0, so it only serves as a click area centred on the
 			// origin. The second one is 75 wide instead of 100.
@@ -50,13 +50,13 @@ namespace com.fennono.games.spaceblocks.gui.elements{
 		}
 		
 		
-		public  psm.display.Renderable icon;
+		public  com.fennono.games.spaceblocks.Renderable icon;
 		
-		public  psm.display.Renderable icon2;
+		public  com.fennono.games.spaceblocks.Renderable icon2;
 		
 		public override   void handleResize(){
 			base.handleResize();
-			if (global::Settings.SCREEN_SMALL) {
+			if (global::com.fennono.games.spaceblocks.Settings.SCREEN_SMALL) {
 				// Scaling the whole element doubles icon positions measured in the parent, while
 				// the offsets in show and getShowValues read the child icon's scale.
 				this.set_scaleX(this.set_scaleY(2));
@@ -77,7 +77,7 @@ namespace com.fennono.games.spaceblocks.gui.elements{
 			switch (e.type){
 				case "gamecenter_failed":
 				{
-					global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::Sfx.menu_error, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+					global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.Sfx.menu_error, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 					break;
 				}
 				
@@ -99,7 +99,7 @@ namespace com.fennono.games.spaceblocks.gui.elements{
 		
 		
 		public virtual   void handleClick(psm.events.MouseEvent e){
-			global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::Sfx.menu_select, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+			global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.Sfx.menu_select, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 			// True only when the click hit icon2. Any other target, including icon, passes false.
 			com.fennono.games.spaceblocks.managers.GameCenter.show(new global::haxe.lang.Null<bool>(global::haxe.lang.Runtime.eq(e.target, this.icon2), true));
 		}
@@ -112,19 +112,19 @@ namespace com.fennono.games.spaceblocks.gui.elements{
 			bool isInstant = ! (global::haxe.lang.Runtime.eq(instant.toDynamic(), nullableBool.toDynamic())) && instant.value;
 			// The start position just off the right edge matches getHideValues, so the element
 			// slides in from the hidden position.
-			this.set_x(global::Settings.STAGE_W + ( 20.0 * this.icon.scaleX ));
+			this.set_x(global::com.fennono.games.spaceblocks.Settings.STAGE_W + ( 20.0 * this.icon.scaleX ));
 			this.set_y(20.0 * this.icon.scaleY);
 			base.show(new global::haxe.lang.Null<bool>(isInstant, true));
 		}
 		
 		
 		public override   object getShowValues(){
-			return new haxe.lang.DynamicObject(new Array<int>(new int[]{}), new Array<object>(new object[]{}), new Array<int>(new int[]{120}), new Array<double>(new double[]{global::Settings.STAGE_W - ( 20.0 * this.icon.scaleX )}));
+			return new haxe.lang.DynamicObject(new Array<int>(new int[]{}), new Array<object>(new object[]{}), new Array<int>(new int[]{120}), new Array<double>(new double[]{global::com.fennono.games.spaceblocks.Settings.STAGE_W - ( 20.0 * this.icon.scaleX )}));
 		}
 		
 		
 		public override   object getHideValues(){
-			return new haxe.lang.DynamicObject(new Array<int>(new int[]{}), new Array<object>(new object[]{}), new Array<int>(new int[]{120}), new Array<double>(new double[]{global::Settings.STAGE_W + ( 20.0 * this.icon.scaleX )}));
+			return new haxe.lang.DynamicObject(new Array<int>(new int[]{}), new Array<object>(new object[]{}), new Array<int>(new int[]{120}), new Array<double>(new double[]{global::com.fennono.games.spaceblocks.Settings.STAGE_W + ( 20.0 * this.icon.scaleX )}));
 		}
 		
 		
@@ -132,14 +132,14 @@ namespace com.fennono.games.spaceblocks.gui.elements{
 			switch (hash){
 				case 920101529:
 				{
-					this.icon2 = ( (( psm.display.Renderable )@value) );
+					this.icon2 = ( (( com.fennono.games.spaceblocks.Renderable )@value) );
 					return @value;
 				}
 				
 				
 				case 1169352569:
 				{
-					this.icon = ( (( psm.display.Renderable )@value) );
+					this.icon = ( (( com.fennono.games.spaceblocks.Renderable )@value) );
 					return @value;
 				}
 				

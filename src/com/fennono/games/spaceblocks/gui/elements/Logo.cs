@@ -42,8 +42,8 @@ namespace com.fennono.games.spaceblocks.gui.elements{
 			base.handleResize();
 			// Centres a logo about 630 wide and 105 high, then moves it 15 right and 40 up. For a
 			// stage of 960 by 544 that gives x 180 and y 179.5.
-			this.set_x(( ( ((double) (global::Settings.STAGE_W) ) / 2.0 ) - 315.0 ) + 15.0);
-			this.set_y(( ( ((double) (global::Settings.STAGE_H) ) / 2.0 ) - 52.5 ) - 40.0);
+			this.set_x(( ( ((double) (global::com.fennono.games.spaceblocks.Settings.STAGE_W) ) / 2.0 ) - 315.0 ) + 15.0);
+			this.set_y(( ( ((double) (global::com.fennono.games.spaceblocks.Settings.STAGE_H) ) / 2.0 ) - 52.5 ) - 40.0);
 		}
 		
 		
@@ -59,7 +59,7 @@ namespace com.fennono.games.spaceblocks.gui.elements{
 			// The sound plays only on the first animated show. Instant shows do not use up the
 			// first show.
 			if (! (isInstant) && this._firstShow) {
-				global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::Sfx.logo_sound, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
+				global::com.fennono.games.spaceblocks.managers.SoundManager.play(global::com.fennono.games.spaceblocks.Sfx.logo_sound, default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<double>));
 				this._firstShow = false;
 			}
 			

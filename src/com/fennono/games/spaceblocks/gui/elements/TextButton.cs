@@ -14,7 +14,7 @@ namespace com.fennono.games.spaceblocks.gui.elements{
 		public global::psm.text.TextField textfield;
 
         public double padding;
-		public global::com.fennono.games.spaceblocks.gui.Renderable icon;
+		public global::com.fennono.games.spaceblocks.Renderable icon;
 
         public TextButton(global::haxe.lang.EmptyObject empty) :  base(global::haxe.lang.EmptyObject.EMPTY) { unchecked {  }}
 		
@@ -42,7 +42,7 @@ unchecked {
             __temp_me106.textfield = FontSettings.getDefaultTextField(new global::haxe.lang.Null<int>(textSizeRef, true), new global::haxe.lang.Null<int>(color, true), new global::haxe.lang.Null<double>(200, true));
             __temp_me106.addChild(__temp_me106.textfield);
             if (( ! ( string.Equals(((string) (iconName) ), "") ) )) {
-                __temp_me106.icon = new global::com.fennono.games.spaceblocks.gui.Renderable();
+                __temp_me106.icon = new global::com.fennono.games.spaceblocks.Renderable();
                 __temp_me106.icon.renderer.drawTexturedRectFixedSize(((string) (iconName) ), ((int) (iconOffsetXRef) ), ((int) (iconOffsetYRef) ));
                 __temp_me106.addChild(__temp_me106.icon);
                 // Text starts after the icon: 21 plus the icon's x offset plus the gap. Example
@@ -134,7 +134,7 @@ unchecked {
             switch (hash) {
                 case 1169352569:
                 {
-                    this.icon = ((global::com.fennono.games.spaceblocks.gui.Renderable) (value) );
+                    this.icon = ((global::com.fennono.games.spaceblocks.Renderable) (value) );
                     return value;
                 }
                 

@@ -17,7 +17,7 @@ namespace com.fennono.games.spaceblocks.gui.elements{
 		
 		public static    void __hx_ctor_com_fennono_games_spaceblocks_gui_elements_TimeDisplay(global::com.fennono.games.spaceblocks.gui.elements.TimeDisplay __temp_me125){
 			global::com.fennono.games.spaceblocks.gui.GUIBase.__hx_ctor_com_fennono_games_spaceblocks_gui_GUIBase(__temp_me125);
-			__temp_me125.textfield = global::FontSettings.getDefaultTextField(new haxe.lang.Null<int>(16, true), new haxe.lang.Null<int>(9013900, true), new haxe.lang.Null<double>(200, true));
+			__temp_me125.textfield = global::com.fennono.games.spaceblocks.gui.FontSettings.getDefaultTextField(new haxe.lang.Null<int>(16, true), new haxe.lang.Null<int>(9013900, true), new haxe.lang.Null<double>(200, true));
 			__temp_me125.set_x(20);
 			__temp_me125.set_y(1);
 			__temp_me125.addChild(__temp_me125.textfield);
@@ -62,7 +62,7 @@ namespace com.fennono.games.spaceblocks.gui.elements{
 				int minutes = ((int) (System.Math.Floor(this.time / 60.0)) );
 				int seconds = ((int) (System.Math.Floor(this.time - ( minutes * 60 ))) );
 				// The leading newline moves the line down one row inside the text field.
-				this.textfield.set_text(( ( ( ( ( ( "\n" + global::Settings.getGameModeName(global::Settings.GAME_MODE) ) + ", time played: " ) + global::StringTools.lpad(global::Std.@string(((object) (minutes) )), "0", 2) ) + ":" ) + global::StringTools.lpad(global::Std.@string(((object) (seconds) )), "0", 2) ) + " " ));
+				this.textfield.set_text(( ( ( ( ( ( "\n" + global::com.fennono.games.spaceblocks.Settings.getGameModeName(global::com.fennono.games.spaceblocks.Settings.GAME_MODE) ) + ", time played: " ) + global::StringTools.lpad(global::Std.@string(((object) (minutes) )), "0", 2) ) + ":" ) + global::StringTools.lpad(global::Std.@string(((object) (seconds) )), "0", 2) ) + " " ));
 				// A negative wave leaves out the wave part. A wave of 0 or more is shown one
 				// based.
 				if (! (( this.wave < 0 ))) {

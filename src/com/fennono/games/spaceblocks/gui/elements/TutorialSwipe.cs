@@ -33,8 +33,8 @@ namespace com.fennono.games.spaceblocks.gui.elements {
             __temp_me128.trail = new global::com.fennono.games.spaceblocks.Renderable();
             __temp_me128.trail.renderer.drawTexturedRectFixedSize(((string) ("tutorial-swipe-trail") ), ((double) (-124.0) ), ((double) (-4.0) ));
             // The trail is added before the center so that the center draws on top of it.
-            __temp_me128.addChild(((global::openfl.display.DisplayObject) (__temp_me128.trail) ));
-            __temp_me128.addChild(((global::openfl.display.DisplayObject) (__temp_me128.center) ));
+            __temp_me128.addChild(((global::psm.display.Sprite) (__temp_me128.trail) ));
+            __temp_me128.addChild(((global::psm.display.Sprite) (__temp_me128.center) ));
             // Input is turned off on the hint and its children so it never takes taps meant for
             // the task buttons underneath.
             __temp_me128.mouseEnabled = ((bool) (false) );
@@ -94,10 +94,10 @@ namespace com.fennono.games.spaceblocks.gui.elements {
             this.to = to;
             // Both ends share one Y from TaskPicker, so the swipe is always horizontal. The Y
             // terms in the distance below are then zero.
-            this.fromX = global::com.fennono.games.spaceblocks.gui.elements.TaskPicker.getSwipeX(((global::com.fennono.games.spaceblocks.tasks.TaskType) (from) ));
-            this.fromY = global::com.fennono.games.spaceblocks.gui.elements.TaskPicker.getSwipeY();
-            this.toX = global::com.fennono.games.spaceblocks.gui.elements.TaskPicker.getSwipeX(((global::com.fennono.games.spaceblocks.tasks.TaskType) (to) ));
-            this.toY = global::com.fennono.games.spaceblocks.gui.elements.TaskPicker.getSwipeY();
+            this.fromX = global::com.fennono.games.spaceblocks.gui.TaskPicker.getSwipeX(((global::com.fennono.games.spaceblocks.tasks.TaskType) (from) ));
+            this.fromY = global::com.fennono.games.spaceblocks.gui.TaskPicker.getSwipeY();
+            this.toX = global::com.fennono.games.spaceblocks.gui.TaskPicker.getSwipeX(((global::com.fennono.games.spaceblocks.tasks.TaskType) (to) ));
+            this.toY = global::com.fennono.games.spaceblocks.gui.TaskPicker.getSwipeY();
             // Duration is the distance in pixels divided by 100, so the speed is about 100 px per
             // second. For example, buttons 200 px apart give a 2 s pass. If from and to share one
             // X, the duration is 0.

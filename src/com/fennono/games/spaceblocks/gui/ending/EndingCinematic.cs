@@ -31,18 +31,18 @@ namespace com.fennono.games.spaceblocks.gui.ending {
             __temp_me131._stars = new global::com.fennono.games.spaceblocks.renderers.StarfieldRenderer();
             // Children are added back to front: stars, white bar, white hexagon, main hexagon,
             // then text on top.
-            __temp_me131.addChild(((global::openfl.display.DisplayObject) (__temp_me131._stars) ));
+            __temp_me131.addChild(((global::psm.display.Sprite) (__temp_me131._stars) ));
             __temp_me131._white = new global::com.fennono.games.spaceblocks.Renderable();
-            __temp_me131.addChild(((global::openfl.display.DisplayObject) (__temp_me131._white) ));
+            __temp_me131.addChild(((global::psm.display.Sprite) (__temp_me131._white) ));
             __temp_me131._whitehex = new global::com.fennono.games.spaceblocks.gui.ending.HexagonMonolith();
-            __temp_me131.addChild(((global::openfl.display.DisplayObject) (__temp_me131._whitehex) ));
+            __temp_me131.addChild(((global::psm.display.Sprite) (__temp_me131._whitehex) ));
             __temp_me131._hex = new global::com.fennono.games.spaceblocks.gui.ending.HexagonMonolith();
-            __temp_me131.addChild(((global::openfl.display.DisplayObject) (__temp_me131._hex) ));
+            __temp_me131.addChild(((global::psm.display.Sprite) (__temp_me131._hex) ));
             // The text field width is the full stage width. reset() still centers it by measured
             // text width.
-            __temp_me131._text = global::com.fennono.games.spaceblocks.FontSettings.getDefaultTextField(new global::haxe.lang.Null<int>(((int) (30) ), ((bool) (true) )), new global::haxe.lang.Null<int>(((int) (13753053) ), ((bool) (true) )), new global::haxe.lang.Null<double>(((double) (global::com.fennono.games.spaceblocks.Settings.STAGE_W) ), ((bool) (true) )));
+            __temp_me131._text = global::com.fennono.games.spaceblocks.gui.FontSettings.getDefaultTextField(new global::haxe.lang.Null<int>(((int) (30) ), ((bool) (true) )), new global::haxe.lang.Null<int>(((int) (13753053) ), ((bool) (true) )), new global::haxe.lang.Null<double>(((double) (global::com.fennono.games.spaceblocks.Settings.STAGE_W) ), ((bool) (true) )));
             __temp_me131._text.set_text("the end.");
-            __temp_me131.addChild(((global::openfl.display.DisplayObject) (__temp_me131._text) ));
+            __temp_me131.addChild(((global::psm.display.Sprite) (__temp_me131._text) ));
             // Sets every child to its starting pose, then hides the screen instantly so nothing
             // shows until show() is called.
             __temp_me131.reset();

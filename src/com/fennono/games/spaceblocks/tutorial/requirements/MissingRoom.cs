@@ -34,7 +34,7 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements {
 		/// </summary>
 		public override bool test() {
 			int _g = 0;
-			global::Array<object> _g1 = global::com.fennono.games.spaceblocks.tutorial.requirements.Requirement.build.station.rooms;
+			global::Array<object> _g1 = this.build.station.rooms;
 			while (_g < _g1.length) {
 				global::com.fennono.games.spaceblocks.grid.Room room = ((global::com.fennono.games.spaceblocks.grid.Room) (_g1[_g]) );
 				++_g;

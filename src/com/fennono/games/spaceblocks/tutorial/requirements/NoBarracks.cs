@@ -31,7 +31,7 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements {
 		/// set.
 		/// </summary>
 		public override bool test() {
-			return !(((bool) (global::com.fennono.games.spaceblocks.tutorial.requirements.Requirement.build.station.hasBuiltBarracks) ));
+			return !(((bool) (this.build.station.hasBuiltBarracks) ));
 		}
 		
 		

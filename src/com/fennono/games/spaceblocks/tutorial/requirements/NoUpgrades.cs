@@ -32,7 +32,7 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements {
 		/// </summary>
 		public override bool test() {
 			int _g = 0;
-			global::Array<bool> _g1 = global::com.fennono.games.spaceblocks.tutorial.requirements.Requirement.build.station.upgrades;
+			global::Array<bool> _g1 = this.build.station.upgrades;
 			while (_g < _g1.length) {
 				bool upgrade = _g1[_g];
 				++_g;

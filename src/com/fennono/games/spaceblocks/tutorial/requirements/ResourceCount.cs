@@ -7,7 +7,7 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements {
 		public ResourceCount(haxe.lang.EmptyObject empty): base(haxe.lang.EmptyObject.EMPTY) {
 		}
 		
-		public ResourceCount(global::Resource resource, int threshold, haxe.lang.Null<bool> biggerThan) {
+		public ResourceCount(global::com.fennono.games.spaceblocks.Resource resource, int threshold, haxe.lang.Null<bool> biggerThan) {
 			global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCount.__hx_ctor_com_fennono_games_spaceblocks_tutorial_requirements_ResourceCount(this, resource, threshold, biggerThan);
 		}
 		
@@ -15,7 +15,7 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements {
 		/// <summary>
 		/// A null biggerThan becomes false, so leaving it out gives the "at most" check.
 		/// </summary>
-		public static void __hx_ctor_com_fennono_games_spaceblocks_tutorial_requirements_ResourceCount(global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCount __temp_me237, global::Resource resource, int threshold, haxe.lang.Null<bool> biggerThan) {
+		public static void __hx_ctor_com_fennono_games_spaceblocks_tutorial_requirements_ResourceCount(global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCount __temp_me237, global::com.fennono.games.spaceblocks.Resource resource, int threshold, haxe.lang.Null<bool> biggerThan) {
 			object _hx_tmp;
 			bool _hx_tmp1;
 			haxe.lang.Null<bool> _hx_local_1 = ((haxe.lang.Null<bool>) (default(haxe.lang.Null<bool>)) );
@@ -42,11 +42,11 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements {
 		public static new object __hx_create(global::Array arr) {
 			// The array holds resource, threshold and flag in constructor order. A missing or null
 			// flag ends up false.
-			return new global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCount(((global::Resource) (arr[0]) ), ((int) (global::haxe.lang.Runtime.toInt(arr[1])) ), ((haxe.lang.Null<bool>) (global::haxe.lang.Null<object>.ofDynamic<bool>(arr[2])) ));
+			return new global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCount(((global::com.fennono.games.spaceblocks.Resource) (arr[0]) ), ((int) (global::haxe.lang.Runtime.toInt(arr[1])) ), ((haxe.lang.Null<bool>) (global::haxe.lang.Null<object>.ofDynamic<bool>(arr[2])) ));
 		}
 		
 		
-		public global::Resource _resource;
+		public global::com.fennono.games.spaceblocks.Resource _resource;
 		
 		public int _threshold;
 		
@@ -59,10 +59,10 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements {
 		public override bool test() {
 			bool _hx_tmp;
 			if (this._biggerThan) {
-				_hx_tmp = (((int) (global::com.fennono.games.spaceblocks.tutorial.requirements.Requirement.resources.getNumResources(((global::Resource) (this._resource) ))) ) >= ((int) (this._threshold) ));
+				_hx_tmp = (((int) (this.resources.getNumResources(((global::com.fennono.games.spaceblocks.Resource) (this._resource) ))) ) >= ((int) (this._threshold) ));
 			}
 			else {
-				_hx_tmp = (((int) (global::com.fennono.games.spaceblocks.tutorial.requirements.Requirement.resources.getNumResources(((global::Resource) (this._resource) ))) ) <= ((int) (this._threshold) ));
+				_hx_tmp = (((int) (this.resources.getNumResources(((global::com.fennono.games.spaceblocks.Resource) (this._resource) ))) ) <= ((int) (this._threshold) ));
 			}
 			return _hx_tmp;
 		}
@@ -108,7 +108,7 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements {
 				
 				case 1513509933:
 				{
-					this._resource = ((global::Resource) (value) );
+					this._resource = ((global::com.fennono.games.spaceblocks.Resource) (value) );
 					return value;
 				}
 				

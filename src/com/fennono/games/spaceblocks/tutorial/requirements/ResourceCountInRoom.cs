@@ -7,7 +7,7 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements {
 		public ResourceCountInRoom(haxe.lang.EmptyObject empty): base(haxe.lang.EmptyObject.EMPTY) {
 		}
 		
-		public ResourceCountInRoom(global::Resource resource, global::com.fennono.games.spaceblocks.grid.CellType roomType, int threshold, haxe.lang.Null<bool> biggerThan) {
+		public ResourceCountInRoom(global::com.fennono.games.spaceblocks.Resource resource, global::com.fennono.games.spaceblocks.grid.CellType roomType, int threshold, haxe.lang.Null<bool> biggerThan) {
 			global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCountInRoom.__hx_ctor_com_fennono_games_spaceblocks_tutorial_requirements_ResourceCountInRoom(this, resource, roomType, threshold, biggerThan);
 		}
 		
@@ -15,7 +15,7 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements {
 		/// <summary>
 		/// A null biggerThan becomes false, so leaving it out gives the "at most" check.
 		/// </summary>
-		public static void __hx_ctor_com_fennono_games_spaceblocks_tutorial_requirements_ResourceCountInRoom(global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCountInRoom __temp_me239, global::Resource resource, global::com.fennono.games.spaceblocks.grid.CellType roomType, int threshold, haxe.lang.Null<bool> biggerThan) {
+		public static void __hx_ctor_com_fennono_games_spaceblocks_tutorial_requirements_ResourceCountInRoom(global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCountInRoom __temp_me239, global::com.fennono.games.spaceblocks.Resource resource, global::com.fennono.games.spaceblocks.grid.CellType roomType, int threshold, haxe.lang.Null<bool> biggerThan) {
 			object _hx_tmp;
 			bool _hx_tmp1;
 			haxe.lang.Null<bool> _hx_local_1 = ((haxe.lang.Null<bool>) (default(haxe.lang.Null<bool>)) );
@@ -42,11 +42,11 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements {
 		
 		public static new object __hx_create(global::Array arr) {
 			// The array holds resource, room type, threshold and flag in constructor order.
-			return new global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCountInRoom(((global::Resource) (arr[0]) ), ((global::com.fennono.games.spaceblocks.grid.CellType) (arr[1]) ), ((int) (global::haxe.lang.Runtime.toInt(arr[2])) ), ((haxe.lang.Null<bool>) (global::haxe.lang.Null<object>.ofDynamic<bool>(arr[3])) ));
+			return new global::com.fennono.games.spaceblocks.tutorial.requirements.ResourceCountInRoom(((global::com.fennono.games.spaceblocks.Resource) (arr[0]) ), ((global::com.fennono.games.spaceblocks.grid.CellType) (arr[1]) ), ((int) (global::haxe.lang.Runtime.toInt(arr[2])) ), ((haxe.lang.Null<bool>) (global::haxe.lang.Null<object>.ofDynamic<bool>(arr[3])) ));
 		}
 		
 		
-		public global::Resource _resource;
+		public global::com.fennono.games.spaceblocks.Resource _resource;
 		
 		public global::com.fennono.games.spaceblocks.grid.CellType _roomType;
 		
@@ -61,7 +61,7 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements {
 		public override bool test() {
 			int count = 0;
 			int _g = 0;
-			global::Array<object> _g1 = global::com.fennono.games.spaceblocks.tutorial.requirements.Requirement.build.station.rooms;
+			global::Array<object> _g1 = this.build.station.rooms;
 			while (_g < _g1.length) {
 				global::com.fennono.games.spaceblocks.grid.Room room = ((global::com.fennono.games.spaceblocks.grid.Room) (_g1[_g]) );
 				++_g;
@@ -137,7 +137,7 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements {
 				
 				case 1513509933:
 				{
-					this._resource = ((global::Resource) (value) );
+					this._resource = ((global::com.fennono.games.spaceblocks.Resource) (value) );
 					return value;
 				}
 				

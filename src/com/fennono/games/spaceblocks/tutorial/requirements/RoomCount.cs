@@ -56,10 +56,10 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements {
 		public override bool test() {
 			bool _hx_tmp;
 			if (this._below) {
-				_hx_tmp = (((int) (global::com.fennono.games.spaceblocks.tutorial.requirements.Requirement.build.station.get_roomCount()) ) <= ((int) (this._count) ));
+				_hx_tmp = (((int) (this.build.station.get_roomCount()) ) <= ((int) (this._count) ));
 			}
 			else {
-				_hx_tmp = (((int) (global::com.fennono.games.spaceblocks.tutorial.requirements.Requirement.build.station.get_roomCount()) ) >= ((int) (this._count) ));
+				_hx_tmp = (((int) (this.build.station.get_roomCount()) ) >= ((int) (this._count) ));
 			}
 			return _hx_tmp;
 		}

@@ -32,12 +32,12 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements {
 			bool _hx_tmp;
 			// The null check has to come first, because the type lookup reads build.room's
 			// entrance and cells.
-			bool _hx_tmp1 = (!((global::com.fennono.games.spaceblocks.tutorial.requirements.Requirement.build.room == default(global::com.fennono.games.spaceblocks.grid.Room))));
+			bool _hx_tmp1 = (!((this.build.room == default(global::com.fennono.games.spaceblocks.grid.Room))));
 			if (_hx_tmp1) {
 				global::com.fennono.games.spaceblocks.grid.CellType cellType = global::com.fennono.games.spaceblocks.grid.CellType._null;
 				// The same type rule as MissingRoom: the entrance cell's type, or the first
 				// ordered cell's type when there is no entrance.
-				cellType = ((((global::com.fennono.games.spaceblocks.tutorial.requirements.Requirement.build.room.entrance != null) ? ( (global::com.fennono.games.spaceblocks.grid.Cell) (global::com.fennono.games.spaceblocks.tutorial.requirements.Requirement.build.room.entrance) ).type : ( (global::com.fennono.games.spaceblocks.grid.Cell) (((global::com.fennono.games.spaceblocks.grid.Cell) (global::com.fennono.games.spaceblocks.tutorial.requirements.Requirement.build.room.cellsOrdered[0]) )) ).type)));
+				cellType = ((((this.build.room.entrance != null) ? ( (global::com.fennono.games.spaceblocks.grid.Cell) (this.build.room.entrance) ).type : ( (global::com.fennono.games.spaceblocks.grid.Cell) (((global::com.fennono.games.spaceblocks.grid.Cell) (this.build.room.cellsOrdered[0]) )) ).type)));
 				_hx_tmp = (cellType == this._celltype);
 			}
 			else {

@@ -56,10 +56,10 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements {
 		public override bool test() {
 			bool _hx_tmp;
 			if (this._trueBefore) {
-				_hx_tmp = ((global::com.fennono.games.spaceblocks.tutorial.requirements.Requirement.build.station.core.age <= this._age));
+				_hx_tmp = ((this.build.station.core.age <= this._age));
 			}
 			else {
-				_hx_tmp = ((global::com.fennono.games.spaceblocks.tutorial.requirements.Requirement.build.station.core.age >= this._age));
+				_hx_tmp = ((this.build.station.core.age >= this._age));
 			}
 			return _hx_tmp;
 		}

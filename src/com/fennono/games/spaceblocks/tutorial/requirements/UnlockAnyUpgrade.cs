@@ -6,7 +6,7 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements{
 	/// ignoreUnlockedOnInit set, a station that already had an upgrade when the step began makes it
 	/// never pass.
 	/// </summary>
-	public class UnlockAnyUpgrade : com.fennono.games.spaceblocks.tutorial.Requirement{
+	public class UnlockAnyUpgrade : com.fennono.games.spaceblocks.tutorial.requirements.Requirement{
 		public UnlockAnyUpgrade(haxe.lang.EmptyObject empty)
 			:base(haxe.lang.EmptyObject.EMPTY){
 		}

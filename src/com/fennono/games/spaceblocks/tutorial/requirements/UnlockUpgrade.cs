@@ -6,7 +6,7 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements{
 	/// The upgrade list is indexed by the enum position of _type, so its order must match the
 	/// Upgrade enum.
 	/// </summary>
-	public class UnlockUpgrade : com.fennono.games.spaceblocks.tutorial.Requirement{
+	public class UnlockUpgrade : com.fennono.games.spaceblocks.tutorial.requirements.Requirement{
 		public UnlockUpgrade(haxe.lang.EmptyObject empty)
 			:base(haxe.lang.EmptyObject.EMPTY){
 		}

@@ -5,7 +5,7 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements{
 	/// Tutorial requirement that holds the step until every sub-step has been removed from its
 	/// list.
 	/// </summary>
-	public class WaitForSubsteps : com.fennono.games.spaceblocks.tutorial.Requirement{
+	public class WaitForSubsteps : com.fennono.games.spaceblocks.tutorial.requirements.Requirement{
 		public WaitForSubsteps(haxe.lang.EmptyObject empty)
 			:base(haxe.lang.EmptyObject.EMPTY){
 		}
