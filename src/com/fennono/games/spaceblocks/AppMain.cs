@@ -23,6 +23,9 @@ namespace com.fennono.games.spaceblocks {
 
 		public static void init() {
 			graphics = new GraphicsContext();
+			// The stage is the handheld's screen.
+			global::com.fennono.games.spaceblocks.Settings.STAGE_W = graphics.Screen.Width;
+			global::com.fennono.games.spaceblocks.Settings.STAGE_H = graphics.Screen.Height;
 			stage = new global::psm.display.Stage();
 			global::psm.Lib.current = stage;
 			global::com.fennono.games.spaceblocks.managers.TextureManager.init();

@@ -88,8 +88,9 @@ namespace com.fennono.games.spaceblocks.grid
 				int food = (int)haxe.lang.Runtime.getField_f(this.price, "food", 1136680606, true);
 				int stored = this.inventory.resources[(int)Resource.material] + this.inventory.resources[(int)Resource.energy] + this.inventory.resources[(int)Resource.food];
 				// Only material, energy and food count toward progress; rawfood does not. Example:
-				// price 10/5/5 with 10 stored gives 0.5.
-				this.constructionProgress = (double)stored / (double)(material + energy + food);
+				// price 10/5/5 with 10 stored gives 0.5. A room without a price (the core) keeps its
+				// own progress.
+				this.constructionProgress = material + energy + food > 0 ? (double)stored / (double)(material + energy + food) : this.constructionProgress;
 				if (this.constructionProgress >= 1)
 				{
 					this.completeConstruction();

@@ -130,7 +130,7 @@ namespace com.fennono.games.spaceblocks.modules {
 			}
 			
 			#line 40 "modules/MonolithModule.hx"
-			if (! (object.ReferenceEquals(minion.task.type, com.fennono.games.spaceblocks.tasks.TaskType.research))) {
+			if (! (minion.task.type == com.fennono.games.spaceblocks.tasks.TaskType.research)) {
 				#line 41 "modules/MonolithModule.hx"
 				return false;
 			}

@@ -72,7 +72,7 @@ namespace com.fennono.games.spaceblocks.modules {
 			}
 			
 			#line 22 "modules/WeaponModule.hx"
-			if (! (object.ReferenceEquals(minion.task.type, com.fennono.games.spaceblocks.tasks.TaskType.weapons))) {
+			if (! (minion.task.type == com.fennono.games.spaceblocks.tasks.TaskType.weapons)) {
 				#line 23 "modules/WeaponModule.hx"
 				return false;
 			}

@@ -85,7 +85,7 @@ namespace com.fennono.games.spaceblocks.renderers {
 					// to the next cell.
 					c = color_;
 					#line 42 "renderers/GridRenderer.hx"
-					if ((cell.enemy && object.ReferenceEquals(cell.type, com.fennono.games.spaceblocks.grid.CellType.floor))) {
+					if ((cell.enemy && cell.type == com.fennono.games.spaceblocks.grid.CellType.floor)) {
 						#line 42 "renderers/GridRenderer.hx"
 						// Enemy floor cells always take this fixed colour, even when the caller
 						// passes a colour.
