@@ -1,4 +1,3 @@
-using System.Collections.Generic;
 using com.fennono.games.spaceblocks;
 using Sce.PlayStation.Core.Input;
 using Xunit;
@@ -6,7 +5,8 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Starts the game once, as AppMain joins it, and drives it with touches on the stage.
+/// Starts the game once, as AppMain joins it, and drives it with touches on the stage (screen
+/// pixels, the stage being the screen) and with frames of real time.
 /// </summary>
 public static class Play {
 	static bool started;
@@ -16,6 +16,7 @@ public static class Play {
 	public static void start() {
 		if (started) return;
 		started = true;
+		if (global::System.IO.Directory.Exists("Documents")) global::System.IO.Directory.Delete("Documents", true);
 		AppMain.init();
 	}
 
@@ -23,6 +24,8 @@ public static class Play {
 		start();
 		for (int i = 0; i < n; i++) AppMain.frame();
 	}
+
+	public static void seconds(double s) { frames((int) (s * 60)); }
 
 	public static void touch(TouchStatus status, double x, double y, int id = 0) {
 		start();
@@ -34,5 +37,30 @@ public static class Play {
 		frames(1);
 		touch(TouchStatus.Up, x, y);
 		frames(1);
+	}
+
+	/// <summary>Where the middle of a button's click box is on the screen.</summary>
+	public static psm.geom.Point centre(Renderable r) {
+		return r.localToGlobal(new psm.geom.Point(new haxe.lang.Null<double>(r.clickBoxX + r.clickBoxW / 2, true), new haxe.lang.Null<double>(r.clickBoxY + r.clickBoxH / 2, true)));
+	}
+
+	public static void tapOn(Renderable r) {
+		psm.geom.Point p = centre(r);
+		tap(p.x, p.y);
+	}
+
+	/// <summary>From the running game or the menu: home, then "new game" and the mode, saying yes to an overwrite.</summary>
+	public static void newGame(int mode) {
+		start();
+		if (game.gui.menu.get_isHidden()) tapOn(game.gui._home);
+		seconds(1);
+		tapOn(game.gui.menu.menu.getIndex(0));
+		seconds(0.5);
+		tapOn(game.gui.menu.pickGameType.getIndex(mode));
+		seconds(0.5);
+		if (!game.gui.menu.newGameConfirm.get_isHidden()) {
+			tapOn(game.gui.menu.newGameConfirm.getIndex(1));
+		}
+		seconds(1);
 	}
 }

@@ -2,9 +2,14 @@ using Xunit;
 
 public class StartTests {
 	[Fact]
-	public void TheStartBuildsAStationWithItsCore() {
-		Play.frames(2);
+	public void TheStartShowsTheMenuAndANewGameHasAStationWithItsCore() {
+		Play.seconds(2.5);
+		Assert.True(Play.game.gui.menu.get_isShowing(), "menu state " + Play.game.gui.menu.state);
+		Play.newGame(0);
+		Assert.True(Play.game.gui.menu.get_isHidden());
+		Assert.Equal(0, com.fennono.games.spaceblocks.Settings.GAME_MODE);
 		Assert.NotNull(Play.game.build.station.core);
-		Assert.True(Play.game.build.station.rooms.length > 0);
+		Play.seconds(3);
+		Assert.Equal(1.0, Play.game.build.station.core.constructionProgress);
 	}
 }
