@@ -147,6 +147,9 @@ namespace psm.display {
 		}
 
 
+		/// <summary>
+		/// Triangles that index past the points are left out.
+		/// </summary>
 		public override void drawPolygonD(int rgb, global::psm.Vector<double> xy, global::psm.Vector<int> indices, double alpha) {
 			if (alpha <= 0) {
 				return;
@@ -155,11 +158,13 @@ namespace psm.display {
 			for (int i = 0; i < pts.Length; i++) {
 				pts[i] = xy[i];
 			}
-			int[] tris = new int[indices.length - indices.length % 3];
-			for (int i = 0; i < tris.Length; i++) {
-				tris[i] = indices[i];
+			global::System.Collections.Generic.List<int> tris = new global::System.Collections.Generic.List<int>();
+			for (int i = 0; i + 2 < indices.length; i += 3) {
+				if (indices[i] < pts.Length / 2 && indices[i + 1] < pts.Length / 2 && indices[i + 2] < pts.Length / 2) {
+					tris.AddRange(new int[] { indices[i], indices[i + 1], indices[i + 2] });
+				}
 			}
-			colored(this.batches, rgb, alpha, pts, tris);
+			colored(this.batches, rgb, alpha, pts, tris.ToArray());
 		}
 
 
