@@ -155,7 +155,8 @@ public class LayerTests : System.IDisposable {
 		Assert.InRange(shown, stars._skips.length / 10, stars._skips.length / 5);
 		Assert.Equal(new double[] { 1, 2, 3 }, new System.Collections.Generic.SortedSet<double>(sizes));
 		Assert.Equal(4, colours.Count);
-		Assert.Equal(stars._skips.length, new com.fennono.games.spaceblocks.renderers.StarfieldRenderer()._skips.length);
+		var again = new com.fennono.games.spaceblocks.renderers.StarfieldRenderer();
+		Assert.Equal(stars._skips.ToString() + stars._colors, again._skips.ToString() + again._colors);
 	}
 
 	// Issue 6: the station built from the level maps
@@ -290,24 +291,31 @@ public class LayerTests : System.IDisposable {
 	// The runtime the save code reads back
 
 	[Fact]
-	public void TheSavesTextFormsReadBackToTheSameValues() {
-		Assert.Equal("true", Std.@string(true));
-		Assert.Equal("false", Std.@string(false));
-		Assert.Equal("150", Std.@string(150.0));
-		Assert.Equal("0.25", Std.@string(0.25));
-		Assert.Equal(11, Std.parseInt("11").value);
-		Assert.Equal(0.25, Std.parseFloat(Std.@string(0.25)));
-		var state = new EnemyManagerState();
-		state.wave = 3;
-		state.cooldown = 42.5;
-		state.enabled = true;
-		var back = new EnemyManagerState();
-		back.deserialize(haxe.Json.parse(haxe.Json.stringify(state.serialize(), null)));
-		Assert.Equal(3, back.wave);
-		Assert.Equal(42.5, back.cooldown);
-		Assert.True(back.enabled);
-		Assert.False(back.warned);
-		Game g = Play.game;
+	public void SettingsEnemiesAndMissionsWrittenAsTextBySaveCodeReadBackTheSame() {
+		Game g = newGame(0);
+		try {
+			Settings.COLORBLIND_ENABLED = true;
+			Settings.MUSIC_ENABLED = false;
+			SaveManager.save();
+			while (SaveManager.saveInProgress) System.Threading.Thread.Sleep(10);
+			Assert.Equal("true", SaveManager.data.get("colorblind_enabled", default(haxe.lang.Null<bool>)));
+			Settings.COLORBLIND_ENABLED = false;
+			Settings.MUSIC_ENABLED = true;
+			SaveManager.loadSettings();
+			Assert.True(Settings.COLORBLIND_ENABLED);
+			Assert.False(Settings.MUSIC_ENABLED);
+		}
+		finally {
+			Settings.COLORBLIND_ENABLED = false;
+			Settings.MUSIC_ENABLED = true;
+		}
+		g.enemies.state.wave = 3;
+		g.enemies.state.cooldown = 150;
+		g.enemies.state.enabled = true;
+		g.enemies.reset(haxe.Json.parse(haxe.Json.stringify(g.enemies.serialize(), null)));
+		Assert.Equal(3, g.enemies.state.wave);
+		Assert.Equal(150, g.enemies.state.cooldown);
+		Assert.True(g.enemies.state.enabled);
 		var missions = new MissionManager(g.build, g.input, g.tasks, g.resources, g.enemies);
 		((Mission) missions.missions.first().value).setCompletedPreviously();
 		var read = new MissionManager(g.build, g.input, g.tasks, g.resources, g.enemies);
