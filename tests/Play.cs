@@ -53,8 +53,9 @@ public static class Play {
 	public static void newGame(int mode) {
 		start();
 		if (game.gui.menu.get_isHidden()) tapOn(game.gui._home);
-		seconds(1);
-		tapOn(game.gui.menu.menu.getIndex(0));
+		for (int i = 0; i < 180 && !game.gui.menu.get_isShowing(); i++) frames(1);
+		seconds(0.5);
+		if (game.gui.menu.pickGameType.get_isHidden()) tapOn(game.gui.menu.menu.getIndex(0));
 		seconds(0.5);
 		tapOn(game.gui.menu.pickGameType.getIndex(mode));
 		seconds(0.5);
