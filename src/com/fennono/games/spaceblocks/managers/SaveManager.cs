@@ -132,7 +132,7 @@ namespace com.fennono.games.spaceblocks.managers{
 				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "New save requested while saving in progress, queuing save", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"save", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{96.0})));
 				global::com.fennono.games.spaceblocks.managers.SaveManager.saveIsQueued = true;
 			}
-			else if (( global::com.fennono.games.spaceblocks.managers.SaveManager.hasSave() && (( time - global::Std.parseInt(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("timestamp", default(global::haxe.lang.Null<bool>))).value) < 500) )) {
+			else if (( global::com.fennono.games.spaceblocks.managers.SaveManager.hasSave() && (( time - global::Std.parseFloat(global::com.fennono.games.spaceblocks.managers.SaveManager.data.get("timestamp", default(global::haxe.lang.Null<bool>)))) < 500) )) {
 				global::haxe.Log.trace.__hx_invoke2_o(0.0, 0, "already saved less than 500ms seconds ago, bailing", new global::haxe.lang.DynamicObject(new global::Array<int>(new int[]{302979532, 1547539107, 1648581351}), new global::Array<object>(new object[]{"save", "com.fennono.games.spaceblocks.managers.SaveManager", "SaveManager.hx"}), new global::Array<int>(new int[]{1981972957}), new global::Array<double>(new double[]{103.0})));
 			}
 			else {
