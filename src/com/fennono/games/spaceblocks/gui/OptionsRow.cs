@@ -135,7 +135,7 @@ namespace com.fennono.games.spaceblocks.gui {
                 if (this.doToggle) {
                     this.toggleValue();
                 }
-                if (( this.callb != default(haxe.lang.Function) )) {
+                if (( this.callb != default(haxe.lang.Function) ) && ! (this.requireHold)) {
                     ( (haxe.lang.Function) (this.callb) ).__hx_invoke0_o();
                 }
                 this.updateText();
