@@ -72,6 +72,8 @@ public static class Type {
 	}
 
 	public static T createEmptyInstance<T>(System.Type c) {
-		return (T) c.GetMethod("__hx_createEmpty", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static).Invoke(null, null);
+		System.Reflection.MethodInfo m = c.GetMethod("__hx_createEmpty", System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static);
+		// Hand-written classes (Room, Core, MonolithRoom) have none: made without a constructor too.
+		return (T) (m != null ? m.Invoke(null, null) : System.Runtime.CompilerServices.RuntimeHelpers.GetUninitializedObject(c));
 	}
 }
