@@ -195,10 +195,10 @@ namespace com.fennono.games.spaceblocks{
 				}
 				global::com.fennono.games.spaceblocks.managers.GridManager.createStation(this.build.station, station);
 				this.enemies.reset(default(object));
+				this.tutorial.reset(default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<int>));
 			}
-			// Tutorial, missions, camera, input and the station render are reset on both paths, so
-			// a loaded game and a new game start from the same view state.
-			this.tutorial.reset(default(global::haxe.lang.Null<double>), default(global::haxe.lang.Null<int>));
+			// Missions, camera, input and the station render are reset on both paths, so a loaded
+			// game and a new game start from the same view state.
 			this.missions.reset();
 			this.render.center();
 			this.render.starfield.render();
