@@ -151,6 +151,16 @@ namespace haxe {
 				}
 				b.Append(']');
 			}
+			else if (v is global::haxe.ds.StringMap) {
+				// Written as an object of its keys, as Haxe's JSON printer does.
+				global::haxe.ds.StringMap<object> m = (global::haxe.ds.StringMap<object>) ((global::haxe.ds.StringMap) v).haxe_ds_StringMap_cast<object>();
+				global::haxe.lang.DynamicObject o = new global::haxe.lang.DynamicObject();
+				for (object it = m.keys(); global::haxe.lang.Runtime.toBool(global::haxe.lang.Runtime.callField(it, "hasNext", 407283053, null)); ) {
+					string k = (string) global::haxe.lang.Runtime.callField(it, "next", 1224901875, null);
+					o.__hx_setField(k, global::haxe.lang.FieldLookup.hash(k), m.@get(k).toDynamic(), false);
+				}
+				write(b, o);
+			}
 			else if (v is global::haxe.lang.IHxObject) {
 				global::haxe.lang.IHxObject h = (global::haxe.lang.IHxObject) v;
 				global::Array<object> f = new global::Array<object>();
