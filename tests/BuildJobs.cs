@@ -30,7 +30,7 @@ public class BuildJobs : System.IDisposable {
 		warm = true;
 		Play.newGame(mode);
 		for (int i = 0; i < 90 && !g.gui.menu.get_isHidden(); i++) Play.frames(1);
-		Assert.True(g.gui.menu.get_isHidden(), "menu " + g.gui.menu.state + " pick " + g.gui.menu.pickGameType.state + " confirm " + g.gui.menu.newGameConfirm.state + " home " + g.gui._home.state + " held " + (g.build.room != null) + " touches " + g.input.touchCount + " mode " + g.input.mode);
+		Assert.True(g.gui.menu.get_isHidden());
 		if (crew) until(() => g.build.station.minions.length == 2, 4);
 	}
 
@@ -40,10 +40,10 @@ public class BuildJobs : System.IDisposable {
 
 	static void tapGrid(double gx, double gy) { var p = scr(gx, gy); Play.tap(p.x, p.y); Play.frames(3); }
 
-	static void drag(double x0, double y0, double x1, double y1, int id = 0) {
-		Play.touch(TouchStatus.Down, x0, y0, id); Play.frames(2);
-		for (int i = 1; i <= 4; i++) { Play.touch(TouchStatus.Move, x0 + (x1 - x0) * i / 4, y0 + (y1 - y0) * i / 4, id); Play.frames(2); }
-		Play.touch(TouchStatus.Up, x1, y1, id); Play.frames(2);
+	static void drag(double x0, double y0, double x1, double y1) {
+		Play.touch(TouchStatus.Down, x0, y0); Play.frames(2);
+		for (int i = 1; i <= 4; i++) { Play.touch(TouchStatus.Move, x0 + (x1 - x0) * i / 4, y0 + (y1 - y0) * i / 4); Play.frames(2); }
+		Play.touch(TouchStatus.Up, x1, y1); Play.frames(2);
 	}
 
 	/// <summary>Presses the type's column in the top strip and drags the room out so its origin lands on (ox, oy).</summary>
@@ -57,17 +57,24 @@ public class BuildJobs : System.IDisposable {
 		if (release) { Play.touch(TouchStatus.Up, q.x, q.y); Play.frames(10); }
 	}
 
-	/// <summary>Drags the held room by whole cells, grabbing it at its cell nearest the middle of the screen (clear of the buttons).</summary>
-	static void moveHeld(int dx, int dy) {
-		Room r = g.build.room;
-		psm.geom.Point a = null;
-		Cell c = null;
+	/// <summary>The grid point of the room's cell nearest the middle of the screen, clear of the buttons.</summary>
+	static psm.geom.Point mid(Room r) {
+		psm.geom.Point best = null;
+		double d = 0;
 		for (int i = 0; i < r.cellsOrdered.length; i++) {
-			var o = (Cell) r.cellsOrdered[i];
-			var p = scr(r.offsetX + o.x, r.offsetY + o.y);
-			if (a == null || System.Math.Abs(p.x - 480) + System.Math.Abs(p.y - 272) < System.Math.Abs(a.x - 480) + System.Math.Abs(a.y - 272)) { a = p; c = o; }
+			var c = (Cell) r.cellsOrdered[i];
+			var p = scr(r.offsetX + c.x, r.offsetY + c.y);
+			double e = System.Math.Abs(p.x - 480) + System.Math.Abs(p.y - 272);
+			if (best == null || e < d) { d = e; best = new psm.geom.Point(new haxe.lang.Null<double>(r.offsetX + c.x, true), new haxe.lang.Null<double>(r.offsetY + c.y, true)); }
 		}
-		var b = scr(r.offsetX + c.x + dx, r.offsetY + c.y + dy);
+		return best;
+	}
+
+	/// <summary>Drags the held room by whole cells, grabbing it at one of its cells.</summary>
+	static void moveHeld(int dx, int dy) {
+		var c = mid(g.build.room);
+		var a = scr(c.x, c.y);
+		var b = scr(c.x + dx, c.y + dy);
 		drag(a.x, a.y, b.x, b.y);
 	}
 
@@ -130,6 +137,16 @@ public class BuildJobs : System.IDisposable {
 	}
 
 	static int core(Resource r) { return g.build.station.core.inventory.resources[(int) r]; }
+
+	/// <summary>Energy, material and food in the core and in the minions' hands.</summary>
+	static int stock() {
+		int n = core(Resource.energy) + core(Resource.material) + core(Resource.food);
+		for (int i = 0; i < g.build.station.minions.length; i++) {
+			var m = (com.fennono.games.spaceblocks.actors.Minion) g.build.station.minions[i];
+			if (m.carrying == Resource.energy || m.carrying == Resource.material || m.carrying == Resource.food) n++;
+		}
+		return n;
+	}
 
 	// J5
 	[Fact]
@@ -342,9 +359,9 @@ public class BuildJobs : System.IDisposable {
 		System.Action refused = () => {
 			Assert.False(g.build.get_canBuild());
 			Assert.False(g.gui.selectedview._confirm.get_isShowing());
-			var c = (Cell) held.cellsOrdered[0];
+			var c = mid(held);
 			hush();
-			tapGrid(held.offsetX + c.x, held.offsetY + c.y);
+			tapGrid(c.x, c.y);
 			Assert.True(heard("room_place_invalid"));
 			Assert.Same(held, g.build.room);
 			Assert.Equal(rooms, g.build.station.rooms.length);
@@ -389,17 +406,17 @@ public class BuildJobs : System.IDisposable {
 		Room corridor = place(0, -1, -4);
 		assign(0, 3); assign(0, 3);
 		until(() => core(Resource.food) == 8 && corridor.constructionProgress >= 1, 6);
-		int energy = core(Resource.energy), material = core(Resource.material), food = core(Resource.food);
+		int before = stock();
 		Room reactor = place(2, -3, -2, -2, -3);
 		int shape = reactor.shape;
-		tapGrid(reactor.offsetX + ((Cell) reactor.cellsOrdered[0]).x, reactor.offsetY + ((Cell) reactor.cellsOrdered[0]).y);
-		Play.frames(10);
+		var c = mid(reactor);
+		tapGrid(c.x, c.y); Play.frames(10);
 		Assert.Equal("cancel (no cost)  ", g.gui.selectedview._cancel.get_text());
-		Play.tapOn(g.gui.selectedview._cancel);
+		Play.tapOn(g.gui.selectedview._cancel); Play.frames(10);
 		Assert.Null(g.build.get_selected());
 		for (int i = 0; i < g.build.station.rooms.length; i++) Assert.NotSame(reactor, g.build.station.rooms[i]);
 		Assert.Equal(shape, g.build.queue.shapes[2]);
-		Assert.Equal(energy + material + food, core(Resource.energy) + core(Resource.material) + core(Resource.food) - reactor.inventory.resources[1] - reactor.inventory.resources[2] - reactor.inventory.resources[4]);
+		Assert.Equal(before, stock());
 		tapGrid(-1, -4);
 		Assert.Null(g.build.get_selected());
 		tapGrid(1, 0);
