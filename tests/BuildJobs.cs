@@ -8,20 +8,10 @@ using Xunit;
 /// Jobs J5-J16: building rooms, managing them, the view, crew tasks and the economy, played with
 /// touches on the stage. Grid points are turned into screen points with the game's own view.
 /// </summary>
-public class BuildJobs : System.IDisposable {
+public class BuildJobs {
 	static bool warm;
 	static Game g { get { return Play.game; } }
 
-	/// <summary>
-	/// Each test ends in the main menu over a new station that has no minions yet, as the game
-	/// is found at its start, so the next new game is not asked to overwrite anything.
-	/// </summary>
-	public void Dispose() {
-		Play.newGame(0);
-		for (int i = 0; i < 150 && !g.gui._home.get_isShowing(); i++) Play.frames(1);
-		Play.tapOn(g.gui._home);
-		for (int i = 0; i < 150 && !g.gui.menu.get_isShowing(); i++) Play.frames(1);
-	}
 
 	/// <summary>A new game in the mode; with crew, played on until its two minions are out.</summary>
 	static void fresh(int mode = 0, bool crew = true) {

@@ -62,6 +62,6 @@ public static class Play {
 		if (!game.gui.menu.newGameConfirm.get_isHidden()) {
 			tapOn(game.gui.menu.newGameConfirm.getIndex(1));
 		}
-		seconds(1);
+		for (int i = 0; i < 180 && !game.gui.menu.get_isHidden(); i++) frames(1);
 	}
 }

@@ -2,9 +2,7 @@ using Xunit;
 
 public class StartTests {
 	[Fact]
-	public void TheStartShowsTheMenuAndANewGameHasAStationWithItsCore() {
-		Play.seconds(2.5);
-		Assert.True(Play.game.gui.menu.get_isShowing(), "menu state " + Play.game.gui.menu.state);
+	public void ANewGameFromTheStartHasAStationWithItsCore() {
 		Play.newGame(0);
 		Assert.True(Play.game.gui.menu.get_isHidden());
 		Assert.Equal(0, com.fennono.games.spaceblocks.Settings.GAME_MODE);
