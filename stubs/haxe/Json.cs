@@ -151,6 +151,19 @@ namespace haxe {
 				}
 				b.Append(']');
 			}
+			else if (v is global::haxe.ds.StringMap) {
+				// As Haxe's printer does: an object with one field per key.
+				b.Append('{');
+				bool first = true;
+				foreach (System.Collections.DictionaryEntry e in (System.Collections.IEnumerable) v) {
+					if (!first) b.Append(',');
+					first = false;
+					quote(b, (string) e.Key);
+					b.Append(':');
+					write(b, e.Value);
+				}
+				b.Append('}');
+			}
 			else if (v is global::haxe.lang.IHxObject) {
 				global::haxe.lang.IHxObject h = (global::haxe.lang.IHxObject) v;
 				global::Array<object> f = new global::Array<object>();

@@ -1,6 +1,6 @@
 // Stand-in for the Haxe C# standard library (haxe.ds.StringMap<T>): written from this project's callers.
 namespace haxe.ds {
-	public class StringMap<T> : global::haxe.lang.HxObject, global::haxe.ds.StringMap {
+	public class StringMap<T> : global::haxe.lang.HxObject, global::haxe.ds.StringMap, System.Collections.IEnumerable {
 		System.Collections.Generic.Dictionary<string, T> d = new System.Collections.Generic.Dictionary<string, T>();
 
 		public StringMap() {
@@ -29,6 +29,11 @@ namespace haxe.ds {
 
 		public object keys() {
 			return new global::Array<string>(System.Linq.Enumerable.ToArray(this.d.Keys)).iterator();
+		}
+
+		/// <summary>The entries as DictionaryEntry, for haxe.Json.</summary>
+		public System.Collections.IEnumerator GetEnumerator() {
+			return ((System.Collections.IDictionary) this.d).GetEnumerator();
 		}
 
 		public static global::haxe.ds.StringMap<T1> __hx_cast<T1>(global::haxe.ds.StringMap me) {
