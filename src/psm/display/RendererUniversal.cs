@@ -155,11 +155,14 @@ namespace psm.display {
 			for (int i = 0; i < pts.Length; i++) {
 				pts[i] = xy[i];
 			}
-			int[] tris = new int[indices.length - indices.length % 3];
-			for (int i = 0; i < tris.Length; i++) {
-				tris[i] = indices[i];
+			// A triangle naming a vertex past the end is left out (the worm's list ends with one).
+			global::System.Collections.Generic.List<int> tris = new global::System.Collections.Generic.List<int>();
+			for (int i = 0; i + 2 < indices.length; i += 3) {
+				if (indices[i] * 2 < pts.Length && indices[i + 1] * 2 < pts.Length && indices[i + 2] * 2 < pts.Length) {
+					tris.AddRange(new int[] { indices[i], indices[i + 1], indices[i + 2] });
+				}
 			}
-			colored(this.batches, rgb, alpha, pts, tris);
+			colored(this.batches, rgb, alpha, pts, tris.ToArray());
 		}
 
 
