@@ -303,7 +303,7 @@ public class MenuJobs {
 
 	[Fact]
 	public void J26_WithoutAServiceTheIconStaysHiddenAndReportsStayQueued() {
-		Home();
+		FreshStart(); // no mission completed yet
 		Assert.False(GameCenter.capable);
 		Assert.False(Menu._gameCenterIcon.icon.visible);
 		Play.tap(940, 36);
