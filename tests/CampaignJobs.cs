@@ -124,6 +124,8 @@ public class CampaignJobs {
 
 	[Fact]
 	public void ResearchCrewDecodeAMonolithAndUnlockItsUpgrade() {
+		// Done in an earlier round, so its level-0 mission shows no overlay over the message.
+		game.missions.getMission(MissionType.researchAnyMonolith).setCompletedPreviously();
 		start(0);
 		pathToFirstMonolith();
 		MonolithRoom m = monolith(Upgrade.weaponRange);
