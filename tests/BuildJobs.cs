@@ -106,12 +106,7 @@ public class BuildJobs {
 	}
 
 	/// <summary>Holds three fingers on the station (fast-forward) until done, for at most the given real time.</summary>
-	static void until(System.Func<bool> done, double seconds) {
-		for (int i = 0; i < 3; i++) Play.touch(TouchStatus.Down, 330 + 150 * i, 300, i);
-		for (int f = 0; f < seconds * 60 && !done(); f++) { for (int i = 0; i < 3; i++) Play.touch(TouchStatus.Move, 330 + 150 * i, 300, i); Play.frames(1); }
-		for (int i = 0; i < 3; i++) Play.touch(TouchStatus.Up, 330 + 150 * i, 300, i);
-		Play.frames(30);
-	}
+	static void until(System.Func<bool> done, double seconds) { Play.fastForward(seconds, done, 330, 150, 300, 30); }
 
 	static void hush() { foreach (var p in SoundPlayer.sounds.Values) p.Stop(); }
 

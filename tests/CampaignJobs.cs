@@ -88,15 +88,7 @@ public class CampaignJobs {
 	}
 
 	/// <summary>Holds three fingers on the station (fast-forward) until the condition holds.</summary>
-	static void fast(double seconds, System.Func<bool> until = null) {
-		for (int i = 0; i < 3; i++) Play.touch(TouchStatus.Down, 300 + 150 * i, 250, i);
-		for (int f = 0; f < seconds * 60 && (until == null || !until()); f++) {
-			for (int i = 0; i < 3; i++) Play.touch(TouchStatus.Move, 300 + 150 * i, 250, i);
-			Play.frames(1);
-		}
-		for (int i = 0; i < 3; i++) Play.touch(TouchStatus.Up, 300 + 150 * i, 250, i);
-		Play.frames(2);
-	}
+	static void fast(double seconds, System.Func<bool> until = null) { Play.fastForward(seconds, until, 300, 150, 250, 2); }
 
 	static bool taskOpen(int slot) {
 		return ((com.fennono.games.spaceblocks.managers._TaskManager.MinionTasks) game.tasks.get_tasks()[slot]).available;
@@ -108,15 +100,7 @@ public class CampaignJobs {
 		return t.active.length + t.inactive.length;
 	}
 
-	static string traced(System.Action a) {
-		System.IO.TextWriter was = System.Console.Out;
-		System.IO.StringWriter w = new System.IO.StringWriter();
-		System.Console.SetOut(w);
-		try { a(); }
-		finally { System.Console.SetOut(was); }
-		was.Write(w.ToString());
-		return w.ToString();
-	}
+	static string traced(System.Action a) { return Play.output(a); }
 
 	static void waitFor(double seconds, System.Func<bool> until) {
 		for (int f = 0; f < seconds * 60 && !until(); f++) Play.frames(1);

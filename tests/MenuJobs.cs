@@ -12,13 +12,7 @@ public class MenuJobs {
 	static global::com.fennono.games.spaceblocks.gui.MainMenu Menu { get { return Play.game.gui.menu; } }
 
 	/// <summary>Standard output (traces, url lines) while the action runs.</summary>
-	static string Out(System.Action a) {
-		System.IO.StringWriter w = new System.IO.StringWriter();
-		System.IO.TextWriter old = System.Console.Out;
-		System.Console.SetOut(w);
-		try { a(); } finally { System.Console.SetOut(old); }
-		return w.ToString();
-	}
+	static string Out(System.Action a) { return Play.output(a); }
 
 	/// <summary>Menu panels slide for 1 s (a panel still sliding out takes the taps).</summary>
 	static void Tap(Renderable r, double wait = 1.4) {
@@ -57,15 +51,7 @@ public class MenuJobs {
 	}
 
 	/// <summary>Holds three fingers (fast-forward) for the given real time.</summary>
-	static void FastForward(double s) {
-		for (int i = 0; i < 3; i++) Play.touch(TouchStatus.Down, 400 + 40 * i, 300, i);
-		for (int f = 0; f < s * 60; f++) {
-			for (int i = 0; i < 3; i++) Play.touch(TouchStatus.Move, 400 + 40 * i, 300, i);
-			Play.frames(1);
-		}
-		for (int i = 0; i < 3; i++) Play.touch(TouchStatus.Up, 400 + 40 * i, 300, i);
-		Play.frames(1);
-	}
+	static void FastForward(double s) { Play.fastForward(s, null, 400, 40, 300, 1); }
 
 	static Mission FirstMission { get { return (Mission) Play.game.missions.missions.first().value; } }
 

@@ -39,6 +39,29 @@ public static class Play {
 		frames(1);
 	}
 
+	/// <summary>
+	/// Holds three fingers (x, x+dx, x+2dx at y) on the stage, which runs the game ten times
+	/// faster, until done or the real time is up; then lifts them and lets the frames pass.
+	/// </summary>
+	public static void fastForward(double seconds, global::System.Func<bool> done, double x, double dx, double y, int after) {
+		for (int i = 0; i < 3; i++) touch(TouchStatus.Down, x + dx * i, y, i);
+		for (int f = 0; f < seconds * 60 && (done == null || !done()); f++) {
+			for (int i = 0; i < 3; i++) touch(TouchStatus.Move, x + dx * i, y, i);
+			frames(1);
+		}
+		for (int i = 0; i < 3; i++) touch(TouchStatus.Up, x + dx * i, y, i);
+		frames(after);
+	}
+
+	/// <summary>What the action printed on standard output (the game's traces).</summary>
+	public static string output(global::System.Action a) {
+		global::System.IO.StringWriter w = new global::System.IO.StringWriter();
+		global::System.IO.TextWriter old = global::System.Console.Out;
+		global::System.Console.SetOut(w);
+		try { a(); } finally { global::System.Console.SetOut(old); }
+		return w.ToString();
+	}
+
 	/// <summary>Where the middle of a button's click box is on the screen.</summary>
 	public static psm.geom.Point centre(Renderable r) {
 		return r.localToGlobal(new psm.geom.Point(new haxe.lang.Null<double>(r.clickBoxX + r.clickBoxW / 2, true), new haxe.lang.Null<double>(r.clickBoxY + r.clickBoxH / 2, true)));
