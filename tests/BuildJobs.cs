@@ -68,24 +68,13 @@ public class BuildJobs {
 		drag(a.x, a.y, b.x, b.y);
 	}
 
-	/// <summary>Picks a room and tries the origins in turn, in every rotation (the rotate button), until "build room" takes it.</summary>
+	/// <summary>Holds the room at the first origin and turn where it could be built (holdValid), then "build room" takes it.</summary>
 	static Room place(int column, params int[] origins) {
-		pick(column, origins[0], origins[1]);
-		for (int i = 0; i < origins.Length; i += 2) {
-			if (i > 0) moveHeld(origins[i] - g.build.room.offsetX, origins[i + 1] - g.build.room.offsetY);
-			for (int r = 0; r < 4; r++) {
-				Play.frames(8);
-				if (g.build.get_canBuild()) {
-					int n = g.build.station.rooms.length;
-					Play.tapOn(g.gui.selectedview._confirm); Play.frames(10);
-					Assert.Equal(n + 1, g.build.station.rooms.length);
-					return (Room) g.build.station.rooms[n];
-				}
-				Play.tapOn(g.gui.selectedview._rotate);
-			}
-		}
-		Assert.Fail("no place for the room");
-		return null;
+		holdValid(column, origins);
+		int n = g.build.station.rooms.length;
+		Play.tapOn(g.gui.selectedview._confirm); Play.frames(10);
+		Assert.Equal(n + 1, g.build.station.rooms.length);
+		return (Room) g.build.station.rooms[n];
 	}
 
 	static int slot(int task) { return 35 + 132 * task + 66; }
