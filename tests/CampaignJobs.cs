@@ -15,29 +15,9 @@ public class CampaignJobs {
 
 	static Station station { get { return Play.game.build.station; } }
 
-	/// <summary>
-	/// A new game in the mode, from play or the menu. Each bar button is tapped once it has slid
-	/// in (0.2 s a button, then the tween), which Play.newGame does not wait for.
-	/// </summary>
+	/// <summary>A new game in the mode, from play or the menu (Play.newGame).</summary>
 	static void start(int mode) {
-		if (!game.gui._initialized) Play.seconds(1);
-		if (!game.gui.menu.pickGameType.get_isHidden()) {
-			Play.tapOn(game.gui.menu.menu.getIndex(0)); // a second "new game" closes the picker
-			Play.seconds(0.5);
-		}
-		if (game.gui.menu.get_isHidden()) {
-			Play.tapOn(game.gui._home);
-			Play.seconds(1);
-		}
-		Play.tapOn(game.gui.menu.menu.getIndex(0));
-		Play.seconds(1 + 0.2 * mode);
-		Play.tapOn(game.gui.menu.pickGameType.getIndex(mode));
-		Play.seconds(0.3);
-		if (!game.gui.menu.newGameConfirm.get_isHidden()) {
-			Play.seconds(0.7);
-			Play.tapOn(game.gui.menu.newGameConfirm.getIndex(1));
-		}
-		waitFor(3, () => game.gui.menu.get_isHidden());
+		Play.newGame(mode);
 		Assert.True(game.gui.menu.get_isHidden(), "no new game");
 		Assert.Equal(mode, Settings.GAME_MODE);
 	}

@@ -72,17 +72,21 @@ public static class Play {
 		tap(p.x, p.y);
 	}
 
-	/// <summary>From the running game or the menu: home, then "new game" and the mode, saying yes to an overwrite.</summary>
+	/// <summary>
+	/// From the running game or the menu: home, then "new game" and the mode, saying yes to an
+	/// overwrite. Each bar button is tapped once it has slid in (0.2 s a button, then the tween).
+	/// </summary>
 	public static void newGame(int mode) {
 		start();
 		if (game.gui.menu.get_isHidden()) tapOn(game.gui._home);
 		for (int i = 0; i < 180 && !game.gui.menu.get_isShowing(); i++) frames(1);
 		seconds(0.5);
 		if (game.gui.menu.pickGameType.get_isHidden()) tapOn(game.gui.menu.menu.getIndex(0));
-		seconds(0.5);
+		seconds(1 + 0.2 * mode);
 		tapOn(game.gui.menu.pickGameType.getIndex(mode));
 		seconds(0.5);
 		if (!game.gui.menu.newGameConfirm.get_isHidden()) {
+			seconds(0.5);
 			tapOn(game.gui.menu.newGameConfirm.getIndex(1));
 		}
 		for (int i = 0; i < 180 && !game.gui.menu.get_isHidden(); i++) frames(1);
