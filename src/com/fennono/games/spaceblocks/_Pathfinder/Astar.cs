@@ -125,10 +125,10 @@ namespace com.fennono.games.spaceblocks._Pathfinder{
 					return;
 				}
 				global::com.fennono.games.spaceblocks._Pathfinder.Node node1 = new global::com.fennono.games.spaceblocks._Pathfinder.Node(new global::haxe.lang.Null<int>(x, true), new global::haxe.lang.Null<int>(y, true), parentNode, new global::haxe.lang.Null<int>(cost, true));
-				// The heuristic here is the Manhattan distance to the start node, not to the
-				// target. For example, a node at (4,2) with the start at (1,0) gets HCost 3 + 2 =
+				// The heuristic here is the Manhattan distance to the target node. For example, a
+				// node at (4,2) with the target at (1,0) gets HCost 3 + 2 =
 				// 5.
-				node1.HCost = ( global::System.Math.Abs(((double) (( node1.x - this._startNode.x )) )) + global::System.Math.Abs(((double) (( node1.y - this._startNode.y )) )) );
+				node1.HCost = ( global::System.Math.Abs(((double) (( node1.x - this._targetNode.x )) )) + global::System.Math.Abs(((double) (( node1.y - this._targetNode.y )) )) );
 				// Adds the parent's GCost to the step cost, giving the total cost along the path.
 				node1.GCost -= (( - (parentNode.GCost) ));
 				// FCost = GCost + HCost, floored to an int.
