@@ -160,10 +160,11 @@ namespace com.fennono.games.spaceblocks.actors {
 			// The index buffer is static and built once, then shared by every worm. It depends
 			// only on TRAIL_L, so changing TRAIL_L after the first worm exists leaves it stale.
 			if (( global::com.fennono.games.spaceblocks.actors.EnemyWorm.indices == default(global::psm.Vector<int>) )) {
-				// 108 indices make 36 triangles, one per counter step over TRAIL_L*2.
+				// 108 indices hold 36 triangles. The strip over 37 vertices fills 35, one per counter
+				// step below TRAIL_L*2-1; the last three indices stay 0 as a degenerate triangle.
 				global::com.fennono.games.spaceblocks.actors.EnemyWorm.indices = new global::psm.Vector<int>(108);
 				int counter = 0;
-				int count = ( global::com.fennono.games.spaceblocks.actors.EnemyWorm.TRAIL_L * 2);
+				int count = ( ( global::com.fennono.games.spaceblocks.actors.EnemyWorm.TRAIL_L * 2) - 1 );
 				while ((counter < count)) {
 					int vertex = counter++;
 					// Neighbouring triangles use opposite vertex orders so the strip keeps the
