@@ -109,9 +109,9 @@ namespace com.fennono.games.spaceblocks.actors {
 				// A path still held when the task has no target leads to cancelPath.
 				if (( ( ( this.task.targetCell != default(object) ) || ( this._path == default(object) ) ) || ( this._path.length <= 0 ) )) {
 					#line 68 "Minion.hx"
-					if (( ( ( ( ( this.task.targetCell != default(object) ) && ( this._path != default(object) ) ) && ( this._path.length > 0 ) ) && ( this._path.length > 1 ) ) && ( this.task.targetCell.x != ((int) (global::haxe.lang.Runtime.getField_f(this._path.last().toDynamic(), "x", 120, true)) ) ) )) {
+					if (( ( ( ( ( this.task.targetCell != default(object) ) && ( this._path != default(object) ) ) && ( this._path.length > 0 ) ) && ( this._path.length > 1 ) ) && ( ( this.task.targetCell.x != ((int) (global::haxe.lang.Runtime.getField_f(this._path.last().toDynamic(), "x", 120, true)) ) ) || ( this.task.targetCell.y != ((int) (global::haxe.lang.Runtime.getField_f(this._path.last().toDynamic(), "y", 121, true)) ) ) ) )) {
 						#line 68 "Minion.hx"
-						keepPath = ( this.task.targetCell.y == ((int) (global::haxe.lang.Runtime.getField_f(this._path.last().toDynamic(), "y", 121, true)) ) );
+						keepPath = false;
 					}
 					else {
 						#line 68 "Minion.hx"
