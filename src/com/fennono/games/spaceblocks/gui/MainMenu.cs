@@ -65,7 +65,7 @@ namespace com.fennono.games.spaceblocks.gui{
 				self.pickGameType = new global::com.fennono.games.spaceblocks.gui.MenuBar(((global::Array<object>) (gameTypeItems) ), ((double) (565) ), new global::haxe.lang.Null<double>(-15, true));
 				self.pickGameType.durationHide = 0.3;
 				self.addChild(self.pickGameType);
-				self.pickGameType.show(default(global::haxe.lang.Null<bool>));
+				self.pickGameType.hide(new global::haxe.lang.Null<bool>(true, true));
 				self._missions = new global::com.fennono.games.spaceblocks.gui.MissionDisplay(missions, true);
 				self.addChild(self._missions);
 				self._credits = new global::com.fennono.games.spaceblocks.gui.Credits();
