@@ -192,6 +192,12 @@ public class CampaignJobs {
 		Assert.Equal(1, station.get_roomCount());
 		waitFor(5, () => game.gui.tutorial.bar.get_message().StartsWith("you will need"));
 		Assert.Equal("you will need to start with a corridor so you can expand your station.", game.gui.tutorial.bar.get_message());
+		// A coloured word keeps the spaces and the full stop around it.
+		com.fennono.games.spaceblocks.gui.MessageBar bar = game.gui.tutorial.bar;
+		bar.setMessage("you have run out of food.");
+		string shown = "";
+		for (int i = 0; i < bar._text.get_numChildren(); i++) shown += ((psm.text.TextField) bar._text.getChildAt(i)).text;
+		Assert.Equal("you have run out of food.", shown);
 	}
 
 	[Fact]

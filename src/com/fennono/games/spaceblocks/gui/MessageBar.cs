@@ -58,7 +58,7 @@ namespace com.fennono.games.spaceblocks.gui {
 				global::EReg _g = new global::EReg(haxe.lang.Runtime.toString(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("([\\s^])(", tag), ")([\\,\\s\\.$\\r\\n\\?\\!])")), haxe.lang.Runtime.toString("gi"));
 				// The colour is written in decimal and left-padded with zeros to 8 characters, the
 				// width split reads back.
-				return _g.replace(text, haxe.lang.Runtime.toString(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("<font color=\"", global::StringTools.lpad(global::System.String.Concat(((object) (color) )), "0", (int)8)), "\">"), tag), "</font>")));
+				return _g.replace(text, haxe.lang.Runtime.toString(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat(global::haxe.lang.Runtime.concat("$1<font color=\"", global::StringTools.lpad(global::System.String.Concat(((object) (color) )), "0", (int)8)), "\">"), tag), "</font>$3")));
 			}
 		}
 		
@@ -195,8 +195,9 @@ namespace com.fennono.games.spaceblocks.gui {
 					firstPart = global::haxe.lang.StringExt.substr(text, 0, new haxe.lang.Null<int>(((int) (colorOpenStart) ), true));
 				}
 				
-				// A space is appended to each part; plain parts use a fixed colour.
-				psm.text.TextField label = this.getTextfield(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.concat(firstPart, " ")), ((int) (13753053) ));
+				// Each part keeps the spacing and punctuation that colorize wrote back; plain parts
+				// use a fixed colour.
+				psm.text.TextField label = this.getTextfield(firstPart, ((int) (13753053) ));
 				this._text.addChild(label);
 				label.set_x(((double) (offsetX) ));
 				if ((colorOpenStart == -1)) {
@@ -205,7 +206,7 @@ namespace com.fennono.games.spaceblocks.gui {
 				
 				// 2 skips the "\">" closing the opening tag.
 				string coloredPart = global::haxe.lang.StringExt.substr(text, colorOpenEnd + 2, new haxe.lang.Null<int>(((colorCloseStart - colorOpenEnd) - 2), true));
-				psm.text.TextField label2 = this.getTextfield(global::haxe.lang.Runtime.toString(global::haxe.lang.Runtime.concat(coloredPart, " ")), ((int) (color.@value) ));
+				psm.text.TextField label2 = this.getTextfield(coloredPart, ((int) (color.@value) ));
 				this._text.addChild(label2);
 				label2.set_x((double) (((label.x + ((double) (label.get_textWidth()) )) + this._spacepad)));
 				// 7 skips "</font>".
