@@ -176,6 +176,9 @@ namespace com.fennono.games.spaceblocks.gui {
 					if ((j != offset)) {
 						row.set_alpha(((double) (0.6) ));
 					}
+					 else {
+						row.set_alpha(((double) (1) ));
+					}
 					
 					if (row.mission.completedPreviously) {
 						// Previously completed rows are dimmed further, overriding 0.6.
@@ -337,12 +340,12 @@ namespace com.fennono.games.spaceblocks.gui {
 		public virtual    void handleCompletMissionTransitionComplete() {
 			unchecked {
 				this.hide(default(haxe.lang.Null<bool>));
-				if ((this._onCompleteCallback != null)) {
-					((haxe.lang.Function) (this._onCompleteCallback) ).__hx_invoke0_o();
-				}
-				
-				// Cleared after the call so a later timer cannot invoke it twice.
+				haxe.lang.Function callback = this._onCompleteCallback;
+				// Cleared before the call so a later timer cannot invoke it twice.
 				this._onCompleteCallback = null;
+				if ((callback != null)) {
+					((haxe.lang.Function) (callback) ).__hx_invoke0_o();
+				}
 			}
 		}
 		
