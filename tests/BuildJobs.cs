@@ -281,6 +281,11 @@ public class BuildJobs {
 		fresh();
 		place(0, -1, -4);
 		hush();
+		// Released above the panel, the drag is cancelled and no one moves.
+		Play.touch(TouchStatus.Down, slot(0), 500); Play.frames(3);
+		Play.touch(TouchStatus.Move, slot(3), 300); Play.frames(12);
+		Play.touch(TouchStatus.Up, slot(3), 300); Play.frames(3);
+		Assert.Equal(0, crew(3));
 		assign(0, 3);
 		Assert.True(heard("minion_task_assign"));
 		Assert.Equal(1, crew(3));

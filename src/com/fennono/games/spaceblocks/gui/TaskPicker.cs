@@ -254,9 +254,9 @@ namespace com.fennono.games.spaceblocks.gui {
 			mouseX /= ((double) (global::com.fennono.games.spaceblocks.Settings.SCREEN_SCALING) );
 			mouseY /= ((double) (global::com.fennono.games.spaceblocks.Settings.SCREEN_SCALING) );
 			int task = ((int) (this.getTaskIndex(mouseX)) );
-			// A pointer above the panel's top edge (y < 0) counts as no slot. Dragging upward off
-			// the panel is therefore a way to cancel.
-			if (( mouseY < 0 )) {
+			// A pointer above the panel's top edge (y above the panel's own y) counts as no slot.
+			// Dragging upward off the panel is therefore a way to cancel.
+			if (( mouseY < this.y )) {
 				task = ((int) (-1) );
 			}
 			if (( task == this._dragLast )) {
@@ -279,7 +279,7 @@ namespace com.fennono.games.spaceblocks.gui {
 			mouseX /= ((double) (global::com.fennono.games.spaceblocks.Settings.SCREEN_SCALING) );
 			mouseY /= ((double) (global::com.fennono.games.spaceblocks.Settings.SCREEN_SCALING) );
 			int task = ((int) (this.getTaskIndex(mouseX)) );
-			if (( mouseY < 0 )) {
+			if (( mouseY < this.y )) {
 				task = ((int) (-1) );
 			}
 			// The closures are built fresh here, with the same target and method name as the ones
