@@ -92,6 +92,7 @@ namespace com.fennono.games.spaceblocks.gui.ending {
             this._white.renderer.drawFilledRect(((int) (16777215) ), ((double) (1.0) ), ((double) (( -0.5 ))), ((double) (( -0.5 ))), ((double) (1.0) ), ((double) (1.0) ));
             this._white.set_scaleX(((double) (123.0) ));
             this._white.set_scaleY(((double) (0.0) ));
+            this._white.visible = ((bool) (true) );
             // These X, offsetY and stretchY values equal the end values of the main hexagon's
             // second tween. The white hexagon then appears exactly where the main one stops when
             // the two swap.
