@@ -326,9 +326,8 @@ public class TaskManager : psm.events.EventDispatcher
                     continue;
                 }
                 
-                // The entrance is dereferenced here before the null check below, so a room with no
-                // entrance throws at this line.
-                if (room.entrance.enemy)
+                // A room with no entrance skips the enemy check and is typed by its cells below.
+                if (( room.entrance != default(global::com.fennono.games.spaceblocks.grid.Cell) ) && room.entrance.enemy)
                 {
                     continue;
                 }
