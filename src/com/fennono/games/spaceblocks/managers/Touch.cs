@@ -129,9 +129,9 @@ namespace com.fennono.games.spaceblocks.managers{
 		
 		
 		/// <summary>
-		/// Delta is taken against last before last is moved up to the old current. Reordering these
+		/// Delta is taken against last before last is moved up to the new position. Reordering these
 		/// steps changes which movement delta describes. With last at 10 and updates to 14 and then
-		/// 20, the deltas are 4 and then 10, because last only trails current by one update.
+		/// 20, the deltas are 4 and then 6, because last is moved to each new position.
 		/// </summary>
 		public virtual void _update(double x, double y, bool isStart, bool partialUpdate){
 			unchecked{
@@ -142,9 +142,9 @@ namespace com.fennono.games.spaceblocks.managers{
 					#line 57 "src/com/fennono/games/spaceblocks/managers/Touch.hx"
 					this.delta.y = y - this.last.y;
 					#line 58 "src/com/fennono/games/spaceblocks/managers/Touch.hx"
-					this.last.x = this.current.x;
+					this.last.x = x;
 					#line 59 "src/com/fennono/games/spaceblocks/managers/Touch.hx"
-					this.last.y = this.current.y;
+					this.last.y = y;
 				}
 				#line 62 "src/com/fennono/games/spaceblocks/managers/Touch.hx"
 				this.current.x = x;
