@@ -338,7 +338,7 @@ namespace com.fennono.games.spaceblocks.managers{
 					 ++_g;
 					// The type comes from the entrance cell, or from the first ordered cell when
 					// there is no entrance.
-					if (( ( (room.entrance != null) ? room.entrance.type : ((global::com.fennono.games.spaceblocks.grid.Cell) (room.cellsOrdered[0]) ).type ) == global::com.fennono.games.spaceblocks.grid.CellType.monolith ) && ! (room.entrance.enemy) ) {
+					if (( ( (room.entrance != null) ? room.entrance.type : ((global::com.fennono.games.spaceblocks.grid.Cell) (room.cellsOrdered[0]) ).type ) == global::com.fennono.games.spaceblocks.grid.CellType.monolith ) && ! (( (room.entrance != null) ? room.entrance.enemy : ((global::com.fennono.games.spaceblocks.grid.Cell) (room.cellsOrdered[0]) ).enemy )) ) {
 						foundMonolith = true;
 					}
 				}
