@@ -743,9 +743,9 @@ namespace com.fennono.games.spaceblocks.renderers {
 						
 					}
 					
-					// Above 20 the remainder frame is count - 11, which goes beyond frame 9 once
-					// the count passes 20. Example: 25 gives frame 14.
-					r.renderer.drawFrame(texStr5, rX, rY + 4, numResources - 10 - 1);
+					// Above 20 the remainder frame is count - 21, after the two full stacks.
+					// Example: 25 gives frame 4.
+					r.renderer.drawFrame(texStr5, rX, rY + 4, numResources - 20 - 1);
 				}
 				
 			}
