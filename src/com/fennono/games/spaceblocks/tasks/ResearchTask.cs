@@ -80,9 +80,9 @@ namespace com.fennono.games.spaceblocks.tasks{
 				return -1d;
 			}
 			
-			// This dereferences entrance before the null check on the next test, so a room without
-			// an entrance fails here.
-			if (room.entrance.enemy) {
+			// A room without an entrance is not rejected here and goes on to the next test, which
+			// handles the missing entrance.
+			if (((room.entrance != null) && room.entrance.enemy)) {
 				return -1d;
 			}
 			
