@@ -54,7 +54,7 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements {
 							continue;
 						}
 					}
-					if ( ( ( (room.entrance != null) ? room.entrance.type : ((global::com.fennono.games.spaceblocks.grid.Cell) (room.cellsOrdered[0]) ).type ) == this._celltype ) && ! (room.entrance.enemy) ) {
+					if ( ( ( (room.entrance != null) ? room.entrance.type : ((global::com.fennono.games.spaceblocks.grid.Cell) (room.cellsOrdered[0]) ).type ) == this._celltype ) && ( (room.entrance == null) || ! (room.entrance.enemy) ) ) {
 						return true;
 					}
 				}
