@@ -71,7 +71,7 @@ namespace com.fennono.games.spaceblocks.tutorial.requirements {
 					// Rooms whose entrance is marked enemy are left out even when their type
 					// matches. The type falls back to the first ordered cell when there is no
 					// entrance.
-					if ((room.entrance.enemy || ((((room.entrance != null) ? ( (global::com.fennono.games.spaceblocks.grid.Cell) (room.entrance) ).type : ( (global::com.fennono.games.spaceblocks.grid.Cell) (((global::com.fennono.games.spaceblocks.grid.Cell) (room.cellsOrdered[0]) )) ).type) != this._roomType)))) {
+					if ((((room.entrance != null) && room.entrance.enemy) || ((((room.entrance != null) ? ( (global::com.fennono.games.spaceblocks.grid.Cell) (room.entrance) ).type : ( (global::com.fennono.games.spaceblocks.grid.Cell) (((global::com.fennono.games.spaceblocks.grid.Cell) (room.cellsOrdered[0]) )) ).type) != this._roomType)))) {
 					}
 					else {
 						int count1 = ((int) (count) );
