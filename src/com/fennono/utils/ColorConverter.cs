@@ -126,9 +126,9 @@ namespace com.fennono.utils{
 				while (( i < count )) {
 					int idx = i++;
 					double comp = @out[idx];
-					// Each offset is wrapped once into 0..1; this is enough because hueFraction is
-					// in (−1, 1) and the offsets are ±1/3.
-					if (( comp < 0 )) {
+					// Each offset is wrapped into 0..1; a negative offset may need two steps up
+					// because hueFraction is in (−1, 1) and the offsets are ±1/3.
+					while (( comp < 0 )) {
 						 ++ comp;
 					}
 					if (( comp > 1 )) {
