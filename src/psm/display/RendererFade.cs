@@ -21,7 +21,7 @@ namespace psm.display
 			int segment;
 			int color; 
 			
-			raw[0] = 0; raw[1] = 0; raw[2] = 0; raw[3] = 1; raw[6] = 1; raw[7] = 0; raw[4] = 1; raw[5] = 1;
+			raw[0] = 0; raw[1] = 0; raw[2] = 0; raw[3] = 1; raw[4] = 1; raw[5] = 0; raw[6] = 1; raw[7] = 1;
 			
 					
 			segment=0;
