@@ -250,9 +250,8 @@ namespace com.fennono.games.spaceblocks.gui {
 					bool isOwn = false;
 					bool isRemovable = false;
 					if (isBuilt) {
-						// Ownership is read from the entrance without a null check, so a built
-						// selected room is expected to have an entrance here.
-						isOwn = (!this._build.get_selected().entrance.enemy);
+						// A room with no entrance counts as the station's own, as in the type check below.
+						isOwn = ( ( this._build.get_selected().entrance == null ) || !this._build.get_selected().entrance.enemy );
 						if (isOwn) {
 							global::com.fennono.games.spaceblocks.grid.CellType et = global::com.fennono.games.spaceblocks.grid.CellType._null;
 							global::com.fennono.games.spaceblocks.grid.Room r = this._build.get_selected();
