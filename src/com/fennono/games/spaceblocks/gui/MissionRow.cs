@@ -134,7 +134,7 @@ namespace com.fennono.games.spaceblocks.gui{
 				// The sound plays at 3 seconds, when the checkmark starts fading in, and only for
 				// a mission completed in this session.
 				if (completedNow) {
-					global::motion.Actuate.timer(3).onComplete(Fun_bce37b21.__hx_current ?? ( Fun_bce37b21.__hx_current = new Fun_bce37b21() ), ((global::Array) (default(global::Array)) ));
+					global::motion.Actuate.timer(3).onComplete(PlayMissionCompleteSound.__hx_current ?? ( PlayMissionCompleteSound.__hx_current = new PlayMissionCompleteSound() ), ((global::Array) (default(global::Array)) ));
 				}
 			}
 		}
@@ -272,9 +272,9 @@ namespace com.fennono.games.spaceblocks.gui{
 	/// Shared callback that plays the mission complete sound. One instance is created lazily and
 	/// reused by every row.
 	/// </summary>
-	public class Fun_bce37b21 : Function{
-		public static Fun_bce37b21 __hx_current;
-		public Fun_bce37b21() : base(0, 0){
+	public class PlayMissionCompleteSound : Function{
+		public static PlayMissionCompleteSound __hx_current;
+		public PlayMissionCompleteSound() : base(0, 0){
 			unchecked {
 			}
 		}

@@ -193,7 +193,7 @@ namespace com.fennono.games.spaceblocks.managers{
 				return;
 			}
 			
-			global::haxe.lang.Function entranceSource = new global::com.fennono.games.spaceblocks.managers.Fun_7f961c71(new global::Array<object>(new object[]{this.previewLinks}));
+			global::haxe.lang.Function entranceSource = new global::com.fennono.games.spaceblocks.managers.BuildRoomEntranceIterator(new global::Array<object>(new object[]{this.previewLinks}));
 			object entranceIt = entranceSource.__hx_invoke0_o();
 			object preview = default(object);
 			// Picks the first link marked potentialEntrance. get_canBuild only passes when such a
@@ -209,7 +209,7 @@ namespace com.fennono.games.spaceblocks.managers{
 				break;
 			}
 			
-			global::haxe.lang.Function linkSource = new global::com.fennono.games.spaceblocks.managers.Fun_56cb9b26(new global::Array<object>(new object[]{this.previewLinks}));
+			global::haxe.lang.Function linkSource = new global::com.fennono.games.spaceblocks.managers.BuildRoomLinkIterator(new global::Array<object>(new object[]{this.previewLinks}));
 			object linkIt = linkSource.__hx_invoke0_o();
 			// Links into resourceMaterial cells are removed before the room is stored. They are
 			// only needed by get_canBuild's harvester check, not as station connections.
@@ -400,7 +400,7 @@ namespace com.fennono.games.spaceblocks.managers{
 			entranceType = ( ( t.entrance != default(global::com.fennono.games.spaceblocks.grid.Cell) ) ? t.entrance.type : ( (global::com.fennono.games.spaceblocks.grid.Cell) (t.cellsOrdered[0]) ).type );
 			if (( entranceType == global::com.fennono.games.spaceblocks.grid.CellType.harvester )) {
 				bool touchesResource = false;
-				global::haxe.lang.Function resourceSource = new global::com.fennono.games.spaceblocks.managers.Fun_b20acfb3(new global::Array<object>(new object[]{this.previewLinks}));
+				global::haxe.lang.Function resourceSource = new global::com.fennono.games.spaceblocks.managers.CanBuildResourceIterator(new global::Array<object>(new object[]{this.previewLinks}));
 				object preview = resourceSource.__hx_invoke0_o();
 				while (((bool) (global::haxe.lang.Runtime.callField(preview, "hasNext", 407283053, ((global::Array) (default(global::Array)) ))) )) {
 					object link = global::haxe.lang.Runtime.callField(preview, "next", 1224901875, default(global::Array));
@@ -426,7 +426,7 @@ namespace com.fennono.games.spaceblocks.managers{
 				while (( cellIndex < cells.length )) {
 					global::com.fennono.games.spaceblocks.grid.Cell cell = ( (global::com.fennono.games.spaceblocks.grid.Cell) (cells[cellIndex]) );
 					 ++ cellIndex;
-					global::haxe.lang.Function rangeSource = new global::com.fennono.games.spaceblocks.managers.Fun_d6e03223(new global::Array<object>(new object[]{this.station.weaponRangeCells}));
+					global::haxe.lang.Function rangeSource = new global::com.fennono.games.spaceblocks.managers.CanBuildRangeIterator(new global::Array<object>(new object[]{this.station.weaponRangeCells}));
 					object rangeIt = rangeSource.__hx_invoke0_o();
 					while (((bool) (global::haxe.lang.Runtime.callField(rangeIt, "hasNext", 407283053, ((global::Array) (default(global::Array)) ))) )) {
 						global::com.fennono.games.spaceblocks.managers.CellPos rangeCell = ( (global::com.fennono.games.spaceblocks.managers.CellPos) (global::haxe.lang.Runtime.callField(rangeIt, "next", 1224901875, default(global::Array))) );
@@ -442,7 +442,7 @@ namespace com.fennono.games.spaceblocks.managers{
 				
 			}
 			
-			global::haxe.lang.Function entranceSource = new global::com.fennono.games.spaceblocks.managers.Fun_223f6639(new global::Array<object>(new object[]{this.previewLinks}));
+			global::haxe.lang.Function entranceSource = new global::com.fennono.games.spaceblocks.managers.CanBuildEntranceIterator(new global::Array<object>(new object[]{this.previewLinks}));
 			object entranceIt = entranceSource.__hx_invoke0_o();
 			while (((bool) (global::haxe.lang.Runtime.callField(entranceIt, "hasNext", 407283053, ((global::Array) (default(global::Array)) ))) )) {
 				object preview3 = global::haxe.lang.Runtime.callField(entranceIt, "next", 1224901875, default(global::Array));
@@ -814,8 +814,8 @@ namespace com.fennono.games.spaceblocks.managers{
 
 
 namespace com.fennono.games.spaceblocks.managers{
-public class Fun_7f961c71 : global::haxe.lang.Function {
-	public Fun_7f961c71(global::Array<object> _e) : base(0, 0) {
+public class BuildRoomEntranceIterator : global::haxe.lang.Function {
+	public BuildRoomEntranceIterator(global::Array<object> _e) : base(0, 0) {
 		this._e = _e;
 	}
 	
@@ -834,8 +834,8 @@ public class Fun_7f961c71 : global::haxe.lang.Function {
 
 namespace com.fennono.games.spaceblocks.managers{
 
-public class Fun_56cb9b26 : global::haxe.lang.Function {
-	public Fun_56cb9b26(global::Array<object> _e1) : base(0, 0) {
+public class BuildRoomLinkIterator : global::haxe.lang.Function {
+	public BuildRoomLinkIterator(global::Array<object> _e1) : base(0, 0) {
 		this._e1 = _e1;
 	}
 	
@@ -854,8 +854,8 @@ public class Fun_56cb9b26 : global::haxe.lang.Function {
 
 namespace com.fennono.games.spaceblocks.managers{
 
-public class Fun_b20acfb3 : global::haxe.lang.Function {
-	public Fun_b20acfb3(global::Array<object> _e) : base(0, 0) {
+public class CanBuildResourceIterator : global::haxe.lang.Function {
+	public CanBuildResourceIterator(global::Array<object> _e) : base(0, 0) {
 		this._e = _e;
 	}
 	
@@ -874,8 +874,8 @@ public class Fun_b20acfb3 : global::haxe.lang.Function {
 
 namespace com.fennono.games.spaceblocks.managers{
 
-public class Fun_d6e03223 : global::haxe.lang.Function {
-	public Fun_d6e03223(global::Array<object> _e1) : base(0, 0) {
+public class CanBuildRangeIterator : global::haxe.lang.Function {
+	public CanBuildRangeIterator(global::Array<object> _e1) : base(0, 0) {
 		this._e1 = _e1;
 	}
 	
@@ -894,8 +894,8 @@ public class Fun_d6e03223 : global::haxe.lang.Function {
 
 namespace com.fennono.games.spaceblocks.managers{
 
-public class Fun_223f6639 : global::haxe.lang.Function {
-	public Fun_223f6639(global::Array<object> _e2) : base(0, 0) {
+public class CanBuildEntranceIterator : global::haxe.lang.Function {
+	public CanBuildEntranceIterator(global::Array<object> _e2) : base(0, 0) {
 		this._e2 = _e2;
 	}
 	
