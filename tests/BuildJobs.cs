@@ -5,7 +5,7 @@ using Sce.PlayStation.Core.Input;
 using Xunit;
 
 /// <summary>
-/// Jobs J5-J16: building rooms, managing them, the view, crew tasks and the economy, played with
+/// Building rooms, managing them, the view, crew tasks and the economy, played with
 /// touches on the stage. Grid points are turned into screen points with the game's own view.
 /// </summary>
 public class BuildJobs {
@@ -122,7 +122,6 @@ public class BuildJobs {
 		return n;
 	}
 
-	// J5
 	[Fact]
 	public void PickingATypeAndDraggingOutOfTheStripHoldsARoomOfThatType() {
 		fresh();
@@ -135,7 +134,6 @@ public class BuildJobs {
 		Assert.Equal(CellType.garden, g.build.room.get_type());
 	}
 
-	// J6
 	[Fact]
 	public void DraggingTheHeldRoomMovesItByWholeCells() {
 		fresh();
@@ -145,7 +143,6 @@ public class BuildJobs {
 		Assert.False(g.build.get_canBuild());
 	}
 
-	// J7
 	[Fact]
 	public void ASecondFingerTheButtonAndTheShoulderButtonsTurnTheRoom() {
 		fresh();
@@ -165,7 +162,6 @@ public class BuildJobs {
 		Assert.Equal(turns + 3, g.tutorial.rotationCount);
 	}
 
-	// J8
 	[Fact]
 	public void TappingTheHeldRoomPlacesItAndTheCrewBuildsIt() {
 		fresh();
@@ -184,7 +180,6 @@ public class BuildJobs {
 		Assert.Equal(9, core(Resource.material));
 	}
 
-	// J9
 	[Fact]
 	public void TheCancelButtonAndTheTopAndBottomBarsHandTheRoomBack() {
 		fresh();
@@ -202,7 +197,6 @@ public class BuildJobs {
 		Assert.Null(g.build.room);
 	}
 
-	// J10
 	[Fact]
 	public void TappingARoomSelectsItAndTappingAgainLetsGo() {
 		fresh();
@@ -216,7 +210,6 @@ public class BuildJobs {
 		Assert.Null(g.build.get_selected());
 	}
 
-	// J11
 	[Fact]
 	public void DisassemblingAFinishedRoomRefundsThreeQuartersOfItsPrice() {
 		fresh();
@@ -233,7 +226,6 @@ public class BuildJobs {
 		Assert.Equal(material + 1, core(Resource.material));
 	}
 
-	// J12
 	[Fact]
 	public void PrioritizeMovesTheSelectedRoomToTheFrontOfConstruction() {
 		fresh();
@@ -247,7 +239,6 @@ public class BuildJobs {
 		Assert.False(g.gui.selectedview._priority.visible);
 	}
 
-	// J13
 	[Fact]
 	public void OneFingerPansAndAPinchZooms() {
 		fresh();
@@ -260,7 +251,6 @@ public class BuildJobs {
 		Assert.True(g.render.get_zoom() > zoom * 1.5, "zoom " + g.render.get_zoom());
 	}
 
-	// J14
 	[Fact]
 	public void ThreeFingersRunTheGameTenTimesFasterUntilLifted() {
 		fresh();
@@ -275,7 +265,6 @@ public class BuildJobs {
 		Assert.Equal(Settings.DEFAULT_GAME_SPEED, g.timestep.gameSpeed, 6);
 	}
 
-	// J15
 	[Fact]
 	public void DraggingBetweenSlotsMovesAMinionAndAQuickTapRepeatsIt() {
 		fresh();
@@ -295,7 +284,6 @@ public class BuildJobs {
 		Assert.Equal(com.fennono.games.spaceblocks.tasks.TaskType.construction, ((com.fennono.games.spaceblocks.actors.Minion) g.build.station.minions[0]).task.type);
 	}
 
-	// J16
 	[Fact]
 	public void AnExtractorBringsInMaterialAndTheCountersShowTheTotals() {
 		fresh(0, false);

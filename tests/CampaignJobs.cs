@@ -6,7 +6,7 @@ using Sce.PlayStation.Core.Input;
 using Xunit;
 
 /// <summary>
-/// Research, enemy waves, game over, tutorial, missions and the ending (jobs J17-J22). Station
+/// Research, enemy waves, game over, tutorial, missions and the ending. Station
 /// states that take minutes to build by hand are placed through BuildManager as a placed room is,
 /// and stocked as the construction crew would stock them; the game then runs.
 /// </summary>

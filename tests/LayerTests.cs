@@ -46,7 +46,7 @@ public class LayerTests : System.IDisposable {
 		return g;
 	}
 
-	// Issue 4: the display layer
+	// The display layer
 
 	[Fact]
 	public void APressOnTheWorldReachesTheStageAndPansWhileATapOnAButtonClicksIt() {
@@ -96,7 +96,7 @@ public class LayerTests : System.IDisposable {
 		Assert.True(g.gui.menu.get_isHidden());
 	}
 
-	// Issue 5: the tween library
+	// The tween library
 
 	[Fact]
 	public void PanelsShowAndHideOverTheirDurationAsTheFramesTickTheTweens() {
@@ -159,7 +159,7 @@ public class LayerTests : System.IDisposable {
 		Assert.Equal(stars._skips.ToString() + stars._colors, again._skips.ToString() + again._colors);
 	}
 
-	// Issue 6: the station built from the level maps
+	// The station built from the level maps
 
 	[Fact]
 	public void EachModeBuildsItsStationWithCoreDoorstepAndMonoliths() {

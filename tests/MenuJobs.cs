@@ -6,7 +6,7 @@ using Xunit;
 
 /// <summary>
 /// Menus, game modes, restore at launch, home, options, saving, credits and the online-service
-/// icon (jobs J1-J4, J23-J26), driven through the game as AppMain joins it.
+/// icon, driven through the game as AppMain joins it.
 /// </summary>
 public class MenuJobs {
 	static global::com.fennono.games.spaceblocks.gui.MainMenu Menu { get { return Play.game.gui.menu; } }
@@ -63,7 +63,7 @@ public class MenuJobs {
 	}
 
 	[Fact]
-	public void J1_AfterLaunchTheMenuShowsItsItemsAndTheMissionList() {
+	public void AfterLaunchTheMenuShowsItsItemsAndTheMissionList() {
 		string trace = FreshStart();
 		Assert.Contains("SaveManager.hx:181: No settings to load!", trace);
 		Assert.Contains("Game.hx:158: Reset completed...", trace);
@@ -75,7 +75,7 @@ public class MenuJobs {
 	}
 
 	[Fact]
-	public void J1_NewGamePlusAndZenOpenOnlyAfterTheFirstMissionAndBuildTheirStations() {
+	public void NewGamePlusAndZenOpenOnlyAfterTheFirstMissionAndBuildTheirStations() {
 		FreshStart();
 		Tap(Menu.menu.getIndex(0));
 		Assert.False(Menu.pickGameType.getIndex(1).get_enabled());
@@ -99,7 +99,7 @@ public class MenuJobs {
 	}
 
 	[Fact]
-	public void J1_WithMinionsOnTheStationANewGameAsksAndCancelKeepsIt() {
+	public void WithMinionsOnTheStationANewGameAsksAndCancelKeepsIt() {
 		NewGame(0);
 		FastForward(1.2);
 		int minions = Play.game.build.station.minions.length;
@@ -121,7 +121,7 @@ public class MenuJobs {
 	}
 
 	[Fact]
-	public void J2_ResumeIsRefusedOnAFreshStationAndReturnsToARunningOne() {
+	public void ResumeIsRefusedOnAFreshStationAndReturnsToARunningOne() {
 		FreshStart();
 		Assert.False(Menu.get_resumegame().get_enabled());
 		Tap(Menu.get_resumegame(), 0.5);
@@ -146,7 +146,7 @@ public class MenuJobs {
 	}
 
 	[Fact]
-	public void J3_AGameSavedOnCloseIsRestoredOnTheNextStart() {
+	public void AGameSavedOnCloseIsRestoredOnTheNextStart() {
 		FreshStart();
 		NewGame(0);
 		FastForward(1.5);
@@ -177,7 +177,7 @@ public class MenuJobs {
 	}
 
 	[Fact]
-	public void J3_ABrokenSaveStartsAFreshStationWithItsTrace() {
+	public void ABrokenSaveStartsAFreshStationWithItsTrace() {
 		Play.start();
 		WaitForSave();
 		System.IO.Directory.CreateDirectory("Documents");
@@ -191,7 +191,7 @@ public class MenuJobs {
 	}
 
 	[Fact]
-	public void J4_HomePausesTheGameShowsTheMenuAndSaves() {
+	public void HomePausesTheGameShowsTheMenuAndSaves() {
 		NewGame(0);
 		Play.seconds(0.5);
 		string stamp = Saved("timestamp");
@@ -205,7 +205,7 @@ public class MenuJobs {
 	}
 
 	[Fact]
-	public void J23_OptionsToggleColourBlindMusicAndTutorialAndSaveThem() {
+	public void OptionsToggleColourBlindMusicAndTutorialAndSaveThem() {
 		OpenOptions();
 		bool[] was = { Settings.COLORBLIND_ENABLED, Settings.MUSIC_ENABLED, Settings.TUTORIAL_ENABLED };
 		string[] keys = { "colorblind_enabled", "music_enabled", "tutorial_enabled" };
@@ -222,7 +222,7 @@ public class MenuJobs {
 	}
 
 	[Fact]
-	public void J23_ClearCompletedMissionsNeedsTheTwoSecondHold() {
+	public void ClearCompletedMissionsNeedsTheTwoSecondHold() {
 		OpenOptions();
 		FirstMission.setCompletedPreviously(); // as if done in an earlier run
 		Tap(Option(3), 2.3);
@@ -241,7 +241,7 @@ public class MenuJobs {
 	}
 
 	[Fact]
-	public void J24_AnOptionChangeAndTheCloseSaveTheStore() {
+	public void AnOptionChangeAndTheCloseSaveTheStore() {
 		OpenOptions();
 		Play.seconds(0.6);
 		bool was = Settings.COLORBLIND_ENABLED;
@@ -254,7 +254,7 @@ public class MenuJobs {
 	}
 
 	[Fact]
-	public void J24_ASaveDuringAWriteIsQueuedAndOneWithin500msBails() {
+	public void ASaveDuringAWriteIsQueuedAndOneWithin500msBails() {
 		OpenOptions();
 		Play.seconds(0.6);
 		string trace = Out(() => {
@@ -272,7 +272,7 @@ public class MenuJobs {
 	}
 
 	[Fact]
-	public void J25_TheCreditNameLinesOpenTheirLinks() {
+	public void TheCreditNameLinesOpenTheirLinks() {
 		Home();
 		Tap(Menu.menu.getIndex(3));
 		Assert.True(Menu._credits.get_isShowing());
@@ -288,7 +288,7 @@ public class MenuJobs {
 	}
 
 	[Fact]
-	public void J26_WithoutAServiceTheIconStaysHiddenAndReportsStayQueued() {
+	public void WithoutAServiceTheIconStaysHiddenAndReportsStayQueued() {
 		FreshStart(); // no mission completed yet
 		Assert.False(GameCenter.capable);
 		Assert.False(Menu._gameCenterIcon.icon.visible);
