@@ -80,7 +80,7 @@ namespace com.fennono.games.spaceblocks.gui {
 		
 		
 		/// <summary>
-		/// X position of a task's slot: 35 + ITEM_SIZE * index. For example, index 2 with ITEM_SIZE
+		/// X position of a task's slot: MARGIN_L + ITEM_SIZE * index. For example, index 2 with ITEM_SIZE
 		/// 140 gives 315. If the task is not in taskTypes, the loop runs to the end and the index
 		/// equals taskTypes.length, one slot past the last.
 		/// </summary>
@@ -98,7 +98,7 @@ namespace com.fennono.games.spaceblocks.gui {
 			}
 			// This uses the current static ITEM_SIZE, so the result is only correct after
 			// handleResize has run for the present stage size.
-			return ((double) (( ((int) (35) ) + ( ( global::com.fennono.games.spaceblocks.gui.TaskPicker.ITEM_SIZE * a ) ) )) );
+			return ((double) (( ( (int)(global::com.fennono.games.spaceblocks.gui.TaskPicker.MARGIN_L) ) + ( ( global::com.fennono.games.spaceblocks.gui.TaskPicker.ITEM_SIZE * a ) ) )) );
 		}
 		
 		
@@ -173,12 +173,12 @@ namespace com.fennono.games.spaceblocks.gui {
 		/// divide by zero.
 		/// </summary>
 		public override void handleResize() {
-			global::com.fennono.games.spaceblocks.gui.TaskPicker.ITEM_SIZE = global::Std.@int((( ( ( double ) (( global::com.fennono.games.spaceblocks.Settings.STAGE_W - ((int) (35) ) )) - ( ( (int)(global::com.fennono.games.spaceblocks.gui.TaskPicker.MARGIN_R) ) ) ) / global::com.fennono.games.spaceblocks.managers.TaskManager.taskTypes.length )));
+			global::com.fennono.games.spaceblocks.gui.TaskPicker.ITEM_SIZE = global::Std.@int((( ( ( double ) (( global::com.fennono.games.spaceblocks.Settings.STAGE_W - ( (int)(global::com.fennono.games.spaceblocks.gui.TaskPicker.MARGIN_L) ) )) - ( ( (int)(global::com.fennono.games.spaceblocks.gui.TaskPicker.MARGIN_R) ) ) ) / global::com.fennono.games.spaceblocks.managers.TaskManager.taskTypes.length )));
 			// Small screens use a wider slot formula that ignores the right margin, then raise
 			// MARGIN_R to 200. That value persists for any later resize, including the non-small
 			// branch.
 			if (global::com.fennono.games.spaceblocks.Settings.SCREEN_SMALL) {
-				global::com.fennono.games.spaceblocks.gui.TaskPicker.ITEM_SIZE = global::Std.@int((( ( ( double ) (( global::com.fennono.games.spaceblocks.Settings.STAGE_W - ((int) (35) ) )) + ((int) (40) ) ) / global::com.fennono.games.spaceblocks.managers.TaskManager.taskTypes.length )));
+				global::com.fennono.games.spaceblocks.gui.TaskPicker.ITEM_SIZE = global::Std.@int((( ( ( double ) (( global::com.fennono.games.spaceblocks.Settings.STAGE_W - ( (int)(global::com.fennono.games.spaceblocks.gui.TaskPicker.MARGIN_L) ) )) + ((int) (40) ) ) / global::com.fennono.games.spaceblocks.managers.TaskManager.taskTypes.length )));
 				global::com.fennono.games.spaceblocks.gui.TaskPicker.MARGIN_R = ((int) (200) );
 			}
 			// The background strip and the corner polygon are redrawn from scratch, so they follow
@@ -190,7 +190,7 @@ namespace com.fennono.games.spaceblocks.gui {
 			int num = this._options.length;
 			while (( i < num )) {
 				int _g = i++;
-				((global::com.fennono.games.spaceblocks.Renderable) (this._options[_g]) ).set_x(((double) (( ((int) (35) ) + ( ( global::com.fennono.games.spaceblocks.gui.TaskPicker.ITEM_SIZE * _g ) ) )) ));
+				((global::com.fennono.games.spaceblocks.Renderable) (this._options[_g]) ).set_x(((double) (( ( (int)(global::com.fennono.games.spaceblocks.gui.TaskPicker.MARGIN_L) ) + ( ( global::com.fennono.games.spaceblocks.gui.TaskPicker.ITEM_SIZE * _g ) ) )) ));
 			}
 			this.setClickBox(((double) (0) ), ((double) (0) ), ((double) (global::com.fennono.games.spaceblocks.Settings.STAGE_W) ), ((double) (global::com.fennono.games.spaceblocks.Settings.GUI_BOTTOM_HEIGHT) ));
 			base.handleResize();
@@ -395,13 +395,12 @@ namespace com.fennono.games.spaceblocks.gui {
 			int _g = global::com.fennono.games.spaceblocks.managers.TaskManager.taskTypes.length;
 			while (( i < _g )) {
 				int n = i++;
-				// The comparison truncates MARGIN_L to an int, while the slot test below uses the
-				// literal 35. The two only agree while MARGIN_L is 35.
+				// MARGIN_L is truncated to an int here and in the slot test below.
 				if (( mouseX < ( (int)(global::com.fennono.games.spaceblocks.gui.TaskPicker.MARGIN_L) ) )) {
 					res = ((int) (0) );
 					break;
 				}
-				if (( ( mouseX > ( ((int) (35) ) + ( ( global::com.fennono.games.spaceblocks.gui.TaskPicker.ITEM_SIZE * n ) ) ) ) && ( mouseX < ( ((int) (35) ) + ( ( global::com.fennono.games.spaceblocks.gui.TaskPicker.ITEM_SIZE * ( n + 1 ) ) ) ) ) )) {
+				if (( ( mouseX > ( ( (int)(global::com.fennono.games.spaceblocks.gui.TaskPicker.MARGIN_L) ) + ( ( global::com.fennono.games.spaceblocks.gui.TaskPicker.ITEM_SIZE * n ) ) ) ) && ( mouseX < ( ( (int)(global::com.fennono.games.spaceblocks.gui.TaskPicker.MARGIN_L) ) + ( ( global::com.fennono.games.spaceblocks.gui.TaskPicker.ITEM_SIZE * ( n + 1 ) ) ) ) ) )) {
 					res = ((int) (n) );
 					break;
 				}
