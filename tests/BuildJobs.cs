@@ -79,11 +79,11 @@ public class BuildJobs {
 
 	static int slot(int task) { return 35 + 132 * task + 66; }
 
-	/// <summary>Drags a minion icon from one task slot to another in the bottom panel.</summary>
-	static void assign(int from, int to) {
+	/// <summary>Drags a minion icon from one task slot to another, released at the height y (the bottom panel by default).</summary>
+	static void assign(int from, int to, int y = 500) {
 		Play.touch(TouchStatus.Down, slot(from), 500); Play.frames(3);
-		Play.touch(TouchStatus.Move, slot(to), 500); Play.frames(12);
-		Play.touch(TouchStatus.Up, slot(to), 500); Play.frames(3);
+		Play.touch(TouchStatus.Move, slot(to), y); Play.frames(12);
+		Play.touch(TouchStatus.Up, slot(to), y); Play.frames(3);
 	}
 
 	static int crew(int task) {
@@ -271,9 +271,7 @@ public class BuildJobs {
 		place(0, -1, -4);
 		hush();
 		// Released above the panel, the drag is cancelled and no one moves.
-		Play.touch(TouchStatus.Down, slot(0), 500); Play.frames(3);
-		Play.touch(TouchStatus.Move, slot(3), 300); Play.frames(12);
-		Play.touch(TouchStatus.Up, slot(3), 300); Play.frames(3);
+		assign(0, 3, 300);
 		Assert.Equal(0, crew(3));
 		assign(0, 3);
 		Assert.True(heard("minion_task_assign"));
